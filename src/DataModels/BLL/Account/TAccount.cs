@@ -1,0 +1,356 @@
+using System;
+using System.Linq;
+using System.Text;
+
+namespace com.YW.Models
+{
+    public class TAccount
+    {
+        private string j6MK15iUjj;
+
+        public string dGuid
+        {
+            get
+            {
+                return j6MK15iUjj;
+            }
+
+            set
+            {
+                j6MK15iUjj = value;
+            }
+        }	//唯一编号
+
+        private string imtKcVEjgQ;
+
+        public string dNO
+        {
+            get
+            {
+                return imtKcVEjgQ;
+            }
+
+            set
+            {
+                imtKcVEjgQ = value;
+            }
+        }	//账户编号
+
+        private string gUYKuNPO5T;
+
+        public string dName
+        {
+            get
+            {
+                return gUYKuNPO5T;
+            }
+
+            set
+            {
+                gUYKuNPO5T = value;
+            }
+        }	//账户名称
+
+        private decimal ao6KvpFjBu;
+
+        public decimal dAccount
+        {
+            get
+            {
+                return ao6KvpFjBu;
+            }
+
+            set
+            {
+                ao6KvpFjBu = value;
+            }
+        }	//账户期初余额
+
+        private string yKVKzd762u;
+
+        public string dAccountNumber
+        {
+            get
+            {
+                return yKVKzd762u;
+            }
+
+            set
+            {
+                yKVKzd762u = value;
+            }
+        }	//账户信息
+
+        private string pLhYq8Sdgy;
+
+        public string dMemo
+        {
+            get
+            {
+                return pLhYq8Sdgy;
+            }
+
+            set
+            {
+                pLhYq8Sdgy = value;
+            }
+        }	//备注
+
+        private string YfDYjspQ2l;
+
+        public string dUpdateUser
+        {
+            get
+            {
+                return YfDYjspQ2l;
+            }
+
+            set
+            {
+                YfDYjspQ2l = value;
+            }
+        }	//更新用户
+
+        private string m8BY77hVJE;
+
+        public string dUpdateDate
+        {
+            get
+            {
+                return m8BY77hVJE;
+            }
+
+            set
+            {
+                m8BY77hVJE = value;
+            }
+        }	//更新时间
+
+        private string PHIYFBgtR6;
+
+        public string ProjectCode
+        {
+            get
+            {
+                return PHIYFBgtR6;
+            }
+
+            set
+            {
+                PHIYFBgtR6 = value;
+            }
+        }	//ProjectCode
+
+        private string gfyYCZ9E4f;
+
+        public string CreateUser
+        {
+            get
+            {
+                return gfyYCZ9E4f;
+            }
+
+            set
+            {
+                gfyYCZ9E4f = value;
+            }
+        }	//CreateUser
+
+        private string r3mY3N3FYJ;
+
+        public string CreateDate
+        {
+            get
+            {
+                return r3mY3N3FYJ;
+            }
+
+            set
+            {
+                r3mY3N3FYJ = value;
+            }
+        }	//CreateDate
+
+        /// <summary>
+        /// 增加记录
+        /// </summary>
+        public int Add()
+        {
+            StringBuilder sbSql = new StringBuilder();
+            sbSql.Append("INSERT INTO dbo.TAccount ( ");
+            sbSql.Append("dNO,");
+            sbSql.Append("dName,");
+            sbSql.Append("dAccount,");
+            sbSql.Append("dAccountNumber,");
+            sbSql.Append("dMemo,");
+            sbSql.Append("ProjectCode,");
+            sbSql.Append("CreateUser,");
+            sbSql.Append("CreateDate,");
+            sbSql.Append("dUpdateUser,");
+            sbSql.Append("dUpdateDate ");
+            sbSql.Append(") VALUES ( ");
+            sbSql.Append("'" + SqlText(this.dNO) + "',");
+            sbSql.Append("'" + SqlText(this.dName) + "',");
+            sbSql.Append(this.dAccount.ToString() + ",");
+            sbSql.Append("'" + SqlText(this.dAccountNumber) + "',");
+            sbSql.Append("'" + SqlText(this.dMemo) + "',");
+            sbSql.Append("'" + SqlText(this.ProjectCode) + "',");
+            sbSql.Append("'" + SqlText(this.dUpdateUser) + "',");
+            sbSql.Append("'" + SqlText(this.dUpdateDate) + "',");
+            sbSql.Append("'" + SqlText(this.dUpdateUser) + "',");
+            sbSql.Append("'" + SqlText(this.dUpdateDate) + "'");
+            sbSql.Append(")");
+            try
+            {
+                return com.PelraVo.Common.TDBManager.ExeSQL(sbSql.ToString());
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 更新一个记录
+        /// </summary>
+        public int Update()
+        {
+            StringBuilder sbSql = new StringBuilder();
+            sbSql.Append("UPDATE dbo.TAccount SET ");
+            sbSql.Append("dName = N'" + SqlText(this.dName) + "',");
+            sbSql.Append("dAccount = " + this.dAccount.ToString() + ",");
+            sbSql.Append("dAccountNumber = N'" + SqlText(this.dAccountNumber) + "',");
+            sbSql.Append("dMemo = N'" + SqlText(this.dMemo) + "',");
+            sbSql.Append("dUpdateUser = N'" + SqlText(this.dUpdateUser) + "',");
+            sbSql.Append("dUpdateDate = N'" + SqlText(this.dUpdateDate) + "'");
+            sbSql.Append(" WHERE CAST( CAST( dNO as BINARY ) as VARCHAR ) = N'" + SqlText(this.dNO) + "'");
+            try
+            {
+                return com.PelraVo.Common.TDBManager.ExeSQL(sbSql.ToString());
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 重置账户的期初余额
+        /// </summary>
+        public static int ResetAndInitAccountJieYu()
+        {
+            StringBuilder sbSql = new StringBuilder();
+            sbSql.Append("UPDATE dbo.TAccount SET ");
+            sbSql.Append("dAccount = 0");
+            try
+            {
+                return com.PelraVo.Common.TDBManager.ExeSQL(sbSql.ToString());
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 重置账户的期初余额
+        /// </summary>
+        public static int InitOneProjectData(string ProjectCode)
+        {
+            StringBuilder sbSql = new StringBuilder();
+            sbSql.Append("UPDATE dbo.TAccount SET ");
+            sbSql.Append("dAccount = 0 WHERE ProjectCode = N'" + SqlText(ProjectCode) + "'");
+            try
+            {
+                return com.PelraVo.Common.TDBManager.ExeSQL(sbSql.ToString());
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 删除一个记录
+        /// </summary>
+        public int Delete()
+        {
+            StringBuilder sbSql = new StringBuilder();
+            sbSql.Append("DELETE FROM dbo.TAccount ");
+            sbSql.Append(" WHERE CAST( CAST( dNO as BINARY ) as VARCHAR ) = N'" + SqlText(this.dNO) + "'");
+            try
+            {
+                return com.PelraVo.Common.TDBManager.ExeSQL(sbSql.ToString());
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 删除一个工程的数据
+        /// </summary>
+        public static int DeleteOneProjectData(string ProjectCode)
+        {
+            StringBuilder sbSql = new StringBuilder();
+            sbSql.Append("DELETE FROM dbo.TAccount ");
+            sbSql.Append(" WHERE ProjectCode = N'" + SqlText(ProjectCode) + "'");
+            try
+            {
+                return com.PelraVo.Common.TDBManager.ExeSQL(sbSql.ToString());
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+
+        /// <summary>
+        /// 删除一个表格里所有记录
+        /// </summary>
+        public static int DeleteAllAndRebuildID()
+        {
+            StringBuilder sbSql = new StringBuilder();
+            sbSql.Append("DELETE FROM dbo.TAccount ");
+            try
+            {
+                com.PelraVo.Common.TDBManager.ExeSQL(sbSql.ToString());
+
+                string reSql = "DBCC CHECKIDENT(TAccount, RESEED, 1)";
+                return com.PelraVo.Common.TDBManager.ExeSQL(reSql);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        public static void RebuildID()
+        {
+            try
+            {
+                StringBuilder sb = new StringBuilder();
+                sb.Append("SELECT COUNT(1) FROM dbo.TAccount ");
+                int dataRecCount = int.Parse(com.PelraVo.Common.TDBManager.GetDataTable(sb.ToString()).Rows[0][0].ToString());
+                if (dataRecCount <= 0)    //此时数据记录为空，因此重置自然编号
+                {
+                    string reSql = "DBCC CHECKIDENT(TAccount, RESEED, 1)";
+                    com.PelraVo.Common.TDBManager.ExeSQL(reSql);
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        private static string SqlText(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
+        }
+
+    }
+
+}

@@ -1,0 +1,161 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Data;
+
+namespace com.YW.Models
+{
+    /// <summary>
+    /// 款项纪念类型
+    /// </summary>
+    public class TKuanTag
+    {
+        private string jduY5KNNlQ;
+
+        public string No
+        {
+            get
+            {
+                return jduY5KNNlQ;
+            }
+
+            set
+            {
+                jduY5KNNlQ = value;
+            }
+        }	//款项纪念编号
+
+        private string rMGYp53jcO;
+
+        public string Name
+        {
+            get
+            {
+                return rMGYp53jcO;
+            }
+
+            set
+            {
+                rMGYp53jcO = value;
+            }
+        }	//款项纪念类型名称
+
+        private string XPvYahnbvt;
+
+        public string ProjectCode
+        {
+            get
+            {
+                return XPvYahnbvt;
+            }
+
+            set
+            {
+                XPvYahnbvt = value;
+            }
+        }	//ProjectCode
+
+        /// <summary>
+        /// 获取全部纪念类型数据用于DGV显示和相关阶段
+        /// </summary>
+        /// <returns></returns>
+        public static DataTable GetDataForDGV(string ProjectCode)
+        {
+            try
+            {
+                return com.PelraVo.Common.TDBManager.GetDataTable("SELECT * FROM dbo.TKuanTag WHERE ProjectCode = N'" + SqlText(ProjectCode) + "' ORDER BY No ASC ");
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 增加记录
+        /// </summary>
+        public int Add()
+        {
+            StringBuilder sbSql = new StringBuilder();
+            sbSql.Append("INSERT INTO dbo.TKuanTag ( ");
+            sbSql.Append("Name,");
+            sbSql.Append("ProjectCode ");
+            sbSql.Append(") VALUES ( ");
+            sbSql.Append("'" + SqlText(this.Name) + "',");
+            sbSql.Append("'" + SqlText(this.ProjectCode) + "'");
+            sbSql.Append(")");
+
+            try
+            {
+
+                return com.PelraVo.Common.TDBManager.ExeSQL(sbSql.ToString());
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        public int Update()
+        {
+            StringBuilder sbSql = new StringBuilder();
+            sbSql.Append("UPDATE dbo.TKuanTag SET ");
+            sbSql.Append("Name = N'" + SqlText(this.Name) + "'");
+            sbSql.Append(" WHERE No = N'" + SqlText(this.No) + "'");
+            try
+            {
+
+                return com.PelraVo.Common.TDBManager.ExeSQL(sbSql.ToString());
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        public int Delete()
+        {
+            StringBuilder sbSql = new StringBuilder();
+            sbSql.Append("DELETE FROM dbo.TKuanTag ");
+            sbSql.Append(" WHERE No = N'" + SqlText(this.No) + "'");
+            try
+            {
+
+                return com.PelraVo.Common.TDBManager.ExeSQL(sbSql.ToString());
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// 是否已存在指定名称的记录
+        /// </summary>
+        /// <returns></returns>
+        public static bool Exists(string Name, string ProjectCode)
+        {
+            try
+            {
+                DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable("SELECT * FROM dbo.TKuanTag WHERE Name = N'" + SqlText(Name.ToLower()) + "' AND ProjectCode = N'" + SqlText(ProjectCode) + "'");
+                if (dt.Rows.Count > 0)
+                {
+                    return true;
+                }
+                else
+                {
+                    return false;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        private static string SqlText(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
+        }
+    }
+}

@@ -1,0 +1,21 @@
+namespace com.YW.Forms
+{
+	public partial class frmHome : System.Windows.Forms.Form
+	{
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void frmHome_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
+		{
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		protected override void Dispose(bool disposing)
+		{
+			if ((disposing && this.SwUfu7TQJm != null))
+			{
+				this.SwUfu7TQJm.Dispose();
+			}
+
+			base.Dispose(disposing);
+		}
+	}
+}

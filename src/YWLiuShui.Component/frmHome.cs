@@ -1,0 +1,290 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Windows.Forms;
+
+using com.PelraVo.Common;
+using com.YW.Models;
+namespace com.YW.Forms
+{
+    public partial class frmHome : Form
+    {
+        private void ShowFenLeiChart(object sender, EventArgs e)
+        {
+            try
+            {
+                TLoadingHelper.ShowLoadingScreen();
+                string startDate = TWbsWsCkEv.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
+                string endDate = A1rs01DdU5.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
+                TDailyManage manage = new TDailyManage();
+                ArrayList fenLeis = manage.GetFenLeis(esDfNmld2q.ProjectCode, startDate, endDate);
+                if (fenLeis.Count > 0)
+                {
+                    TStruct.TDailyData[] datas = new TStruct.TDailyData[fenLeis.Count];
+                    for (int i = 0; i < fenLeis.Count; i++)
+                    {
+                        datas[i].name = fenLeis[i].ToString();
+                        datas[i].shou = decimal.Zero;
+                        datas[i].zhi = decimal.Zero;
+                    }
+                    DataTable dtReport = manage.GetDailyData(startDate, endDate, esDfNmld2q.ProjectCode, true);
+                    for (int i = 0, iCount = dtReport.Rows.Count; i < iCount; i++)
+                    {
+                        for (int j = 0; j < datas.Length; j++)
+                        {
+                            if (datas[j].name == dtReport.Rows[i][3].ToString())
+                            {
+                                decimal recy = decimal.Parse(dtReport.Rows[i][0].ToString());
+                                if (recy > decimal.Zero)
+                                    datas[j].shou += recy;
+                                else
+                                    datas[j].zhi += recy;
+                                break;
+                            }
+                        }
+                    }
+
+                    string shou = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43094);
+                    string zhi = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43110);
+                    taKsuv1Cex.Series.Clear();
+                    taKsuv1Cex.Series.Add(shou);
+                    taKsuv1Cex.Series.Add(zhi);
+                    taKsuv1Cex.Series[shou].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
+                    taKsuv1Cex.Series[shou].IsValueShownAsLabel = true;
+                    taKsuv1Cex.Series[zhi].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
+                    taKsuv1Cex.Series[zhi].IsValueShownAsLabel = true;
+                    for (int i = 0; i < fenLeis.Count; i++)
+                    {
+                        taKsuv1Cex.Series[shou].Points.AddXY(datas[i].name, datas[i].shou);
+                        taKsuv1Cex.Series[zhi].Points.AddXY(datas[i].name, Math.Abs(datas[i].zhi));
+
+                    }
+
+                    taKsuv1Cex.ChartAreas[0].AxisX.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53506);
+                    taKsuv1Cex.ChartAreas[0].AxisY.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43226);
+                    taKsuv1Cex.Series[shou].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43234);
+                    taKsuv1Cex.Series[zhi].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43242);
+                }
+            }
+            catch (Exception ex)
+            {
+                TLoadingHelper.CloseForm();
+                TMsgBox.showError(ex.Message);
+            }
+            finally { TLoadingHelper.CloseForm(); }
+        }
+
+        private void ShowTagChart(object sender, EventArgs e)
+        {
+            try
+            {
+                TLoadingHelper.ShowLoadingScreen();
+                string startDate = TWbsWsCkEv.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
+                string endDate = A1rs01DdU5.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
+                TDailyManage manage = new TDailyManage();
+                ArrayList tags = manage.GetTags(esDfNmld2q.ProjectCode, startDate, endDate);
+                if (tags.Count > 0)
+                {
+                    TStruct.TDailyData[] datas = new TStruct.TDailyData[tags.Count];
+                    for (int i = 0; i < tags.Count; i++)
+                    {
+                        datas[i].name = tags[i].ToString();
+                        datas[i].shou = decimal.Zero;
+                        datas[i].zhi = decimal.Zero;
+                    }
+                    DataTable dtReport = manage.GetDailyData(startDate, endDate, esDfNmld2q.ProjectCode, true);
+                    for (int i = 0, iCount = dtReport.Rows.Count; i < iCount; i++)
+                    {
+                        for (int j = 0; j < datas.Length; j++)
+                        {
+                            if (datas[j].name == dtReport.Rows[i][4].ToString())
+                            {
+                                decimal recy = decimal.Parse(dtReport.Rows[i][0].ToString());
+                                if (recy > decimal.Zero)
+                                    datas[j].shou += recy;
+                                else
+                                    datas[j].zhi += recy;
+                                break;
+                            }
+                        }
+                    }
+
+                    string shou = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43094);
+                    string zhi = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43110);
+                    taKsuv1Cex.Series.Clear();
+                    taKsuv1Cex.Series.Add(shou);
+                    taKsuv1Cex.Series.Add(zhi);
+                    taKsuv1Cex.Series[shou].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
+                    taKsuv1Cex.Series[shou].IsValueShownAsLabel = true;
+                    taKsuv1Cex.Series[zhi].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
+                    taKsuv1Cex.Series[zhi].IsValueShownAsLabel = true;
+                    for (int i = 0; i < tags.Count; i++)
+                    {
+                        taKsuv1Cex.Series[shou].Points.AddXY(datas[i].name, datas[i].shou);
+                        taKsuv1Cex.Series[zhi].Points.AddXY(datas[i].name, Math.Abs(datas[i].zhi));
+
+                    }
+
+                    taKsuv1Cex.ChartAreas[0].AxisX.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53518);
+                    taKsuv1Cex.ChartAreas[0].AxisY.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43226);
+                    taKsuv1Cex.Series[shou].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43234);
+                    taKsuv1Cex.Series[zhi].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43242);
+                }
+            }
+            catch (Exception ex)
+            {
+                TLoadingHelper.CloseForm();
+                TMsgBox.showError(ex.Message);
+            }
+            finally { TLoadingHelper.CloseForm(); }
+        }
+
+        private void ShowJingBanRenChart(object sender, EventArgs e)
+        {
+            try
+            {
+                TLoadingHelper.ShowLoadingScreen();
+                string startDate = TWbsWsCkEv.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
+                string endDate = A1rs01DdU5.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
+                TDailyManage manage = new TDailyManage();
+                ArrayList jingBanRens = manage.GetJingBanRens(esDfNmld2q.ProjectCode, startDate, endDate);
+                if (jingBanRens.Count > 0)
+                {
+                    TStruct.TDailyData[] datas = new TStruct.TDailyData[jingBanRens.Count];
+                    for (int i = 0; i < jingBanRens.Count; i++)
+                    {
+                        datas[i].name = jingBanRens[i].ToString();
+                        datas[i].shou = decimal.Zero;
+                        datas[i].zhi = decimal.Zero;
+                    }
+                    DataTable dtReport = manage.GetDailyData(startDate, endDate, esDfNmld2q.ProjectCode, true);
+                    for (int i = 0, iCount = dtReport.Rows.Count; i < iCount; i++)
+                    {
+                        for (int j = 0; j < datas.Length; j++)
+                        {
+                            if (datas[j].name == dtReport.Rows[i][5].ToString())
+                            {
+                                decimal recy = decimal.Parse(dtReport.Rows[i][0].ToString());
+                                if (recy > decimal.Zero)
+                                    datas[j].shou += recy;
+                                else
+                                    datas[j].zhi += recy;
+                                break;
+                            }
+                        }
+                    }
+
+                    string shou = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43094);
+                    string zhi = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43110);
+                    taKsuv1Cex.Series.Clear();
+                    taKsuv1Cex.Series.Add(shou);
+                    taKsuv1Cex.Series.Add(zhi);
+                    taKsuv1Cex.Series[shou].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
+                    taKsuv1Cex.Series[shou].IsValueShownAsLabel = true;
+                    taKsuv1Cex.Series[zhi].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
+                    taKsuv1Cex.Series[zhi].IsValueShownAsLabel = true;
+                    for (int i = 0; i < jingBanRens.Count; i++)
+                    {
+                        taKsuv1Cex.Series[shou].Points.AddXY(datas[i].name, datas[i].shou);
+                        taKsuv1Cex.Series[zhi].Points.AddXY(datas[i].name, Math.Abs(datas[i].zhi));
+
+                    }
+
+                    taKsuv1Cex.ChartAreas[0].AxisX.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53530);
+                    taKsuv1Cex.ChartAreas[0].AxisY.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43226);
+                    taKsuv1Cex.Series[shou].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43234);
+                    taKsuv1Cex.Series[zhi].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43242);
+                }
+            }
+            catch (Exception ex)
+            {
+                TLoadingHelper.CloseForm();
+                TMsgBox.showError(ex.Message);
+            }
+            finally { TLoadingHelper.CloseForm(); }
+        }
+
+        private void ShowYearChart(object sender, EventArgs e)
+        {
+            try
+            {
+                TLoadingHelper.ShowLoadingScreen();
+                string startDate = HNnscwbKwk.Value.ToString() + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53442);
+                string endDate = HNnscwbKwk.Value.ToString() + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53458);
+                TDailyManage manage = new TDailyManage();
+                TStruct.TDailyData[] datas = new TStruct.TDailyData[12];
+                for (int i = 0; i < 12; i++)
+                {
+                    datas[i].name = i.ToString();
+                    datas[i].shou = decimal.Zero;
+                    datas[i].zhi = decimal.Zero;
+                }
+                DataTable dtReport = manage.GetDailyData(startDate, endDate, esDfNmld2q.ProjectCode, true);
+                int iCount = dtReport.Rows.Count;
+                decimal totalShou = decimal.Zero;
+                decimal totalZhi = decimal.Zero;
+                for (int i = 0; i < iCount; i++)
+                {
+                    decimal recy = decimal.Parse(dtReport.Rows[i][0].ToString());
+                    DateTime dtRqiq = DateTime.Parse(dtReport.Rows[i][1].ToString());
+                    if (recy > decimal.Zero)
+                    {
+                        datas[dtRqiq.Month - 1].shou += recy;
+                        totalShou += recy;
+                    }
+                    else
+                    {
+                        datas[dtRqiq.Month - 1].zhi += recy;
+                        totalZhi += recy;
+                    }
+                }
+
+                string shou = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43094);
+                string zhi = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43110);
+                taKsuv1Cex.Series.Clear();
+                taKsuv1Cex.Series.Add(shou);
+                taKsuv1Cex.Series.Add(zhi);
+                taKsuv1Cex.Series[shou].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
+                taKsuv1Cex.Series[shou].IsValueShownAsLabel = true;
+                taKsuv1Cex.Series[zhi].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
+                taKsuv1Cex.Series[zhi].IsValueShownAsLabel = true;
+
+                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43126), datas[0].shou);
+                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43126), Math.Abs(datas[0].zhi));
+                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43134), datas[1].shou);
+                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43134), Math.Abs(datas[1].zhi));
+                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43142), datas[2].shou);
+                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43142), Math.Abs(datas[2].zhi));
+                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43150), datas[3].shou);
+                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43150), Math.Abs(datas[3].zhi));
+                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43158), datas[4].shou);
+                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43158), Math.Abs(datas[4].zhi));
+                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43166), datas[5].shou);
+                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43166), Math.Abs(datas[5].zhi));
+                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43174), datas[6].shou);
+                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43174), Math.Abs(datas[6].zhi));
+                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43182), datas[7].shou);
+                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43182), Math.Abs(datas[7].zhi));
+                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43190), datas[8].shou);
+                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43190), Math.Abs(datas[8].zhi));
+                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43198), datas[9].shou);
+                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43198), Math.Abs(datas[9].zhi));
+                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43206), datas[10].shou);
+                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43206), Math.Abs(datas[10].zhi));
+                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43216), datas[11].shou);
+                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43216), Math.Abs(datas[11].zhi));
+
+                taKsuv1Cex.ChartAreas[0].AxisX.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53576);
+                taKsuv1Cex.ChartAreas[0].AxisY.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43226);
+                taKsuv1Cex.Series[shou].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43234);
+                taKsuv1Cex.Series[zhi].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43242);
+            }
+            catch (Exception ex)
+            {
+                TLoadingHelper.CloseForm();
+                TMsgBox.showError(ex.Message);
+            }
+            finally { TLoadingHelper.CloseForm(); }
+        }
+    }
+}
