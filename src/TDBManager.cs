@@ -47,7 +47,7 @@ namespace com.PelraVo.Common
             {
                 case TDBType.Sqlite:
                     result = sqliteConnectionString;
-                    result = result.Replace("<dbname>", TConst.DBName);
+                    result = result.Replace("<dbname>", TConst.DBPath);
                     result = result.Replace("<username>", TConst.DBUserName);
                     result = result.Replace("<dbpsw>", TConst.DBPsw);
                     break;

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 
-using KongJianYanShi.Util;
 using System.Data;
 using System.Data.SQLite;
 using com.PelraVo;

@@ -58,6 +58,10 @@ namespace com.PelraVo.Common
         /// </summary>
         public static readonly string DBUserName = "";
         /// <summary>
+        /// 配置文件中数据库连接信息（SN、DN、DU、DP）的DES密钥
+        /// </summary>
+        public static readonly string TDESCONFIGKEY = "YWLiuShuiConfig";
+        /// <summary>
         /// Config文件名
         /// </summary>
         public static readonly string configFileName = "FenriNor.UI.Client.exe.Config";

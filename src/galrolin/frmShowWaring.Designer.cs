@@ -1,4 +1,3 @@
-using com.PelraVo.Public;
 
 namespace com.PelraVo.Common
 {

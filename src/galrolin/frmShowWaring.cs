@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using com.PelraVo.Public.WhPrint;
-using com.PelraVo.Public;
 using System.Security.Cryptography;
 
 namespace com.PelraVo.Common

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Text;
-using com.YW.Lib;
 
 namespace com.YW.Models
 {

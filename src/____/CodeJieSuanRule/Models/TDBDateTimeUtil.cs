@@ -1,5 +1,4 @@
 using com.PelraVo.Common;
-using com.PelraVo.PublicClass;
 using System;
 
 namespace com.YW.Models

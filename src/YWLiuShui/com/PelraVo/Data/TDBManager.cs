@@ -46,6 +46,8 @@ namespace com.PelraVo.Data
 				}
 				if (arrTransationSQL.Count == 0)
 				{
+					bTransationBegin = false;
+					arrTransationSQL = null;
 					result = true;
 				}
 				else

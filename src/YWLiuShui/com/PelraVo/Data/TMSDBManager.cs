@@ -1,4 +1,3 @@
-using com.PelraVo.Core;
 using System;
 using System.Collections;
 using System.Data;

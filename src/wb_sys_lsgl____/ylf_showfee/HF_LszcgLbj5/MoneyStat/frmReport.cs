@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using System.Collections;
 using System.Data;
 using System.ComponentModel;
-using YWForm;
 using Microsoft.Reporting.WinForms;
 using com.YW.Models;
 using com.PelraVo.Common;

@@ -1,0 +1,33 @@
+-- 恒远UI数据处理系统 数据库结构 (SQLite). 程序启动时若 UI.db 不存在，按本文件建库。
+-- 日期为 TEXT yyyy-MM-dd，时间为 TEXT yyyy-MM-dd HH:mm:ss，金额为 DECIMAL。
+
+-- ===== 流水、项目、用户、月结存 =====
+CREATE TABLE daily_data (ycode TEXT NOT NULL UNIQUE, yDate TEXT NOT NULL, yName TEXT,
+  yZong DECIMAL(18,2) NOT NULL DEFAULT 0, yShenHeUser TEXT, yJingBanUser TEXT, yUpdateUser TEXT,
+  yUpdateDate TEXT, CreateUser TEXT, CreateDate TEXT, yType TEXT, ProjectCode TEXT NOT NULL, AccountNo TEXT,
+  AccountName TEXT, yleibie TEXT, yShuoMing TEXT, yMemo TEXT, id INTEGER PRIMARY KEY AUTOINCREMENT);
+CREATE INDEX ix_daily_proj_date ON daily_data(ProjectCode, yDate);
+CREATE TABLE users (usercode TEXT PRIMARY KEY, username TEXT NOT NULL, usertype TEXT, projectcode TEXT,
+  userRealNameID TEXT, userRealName TEXT, userpswsalt TEXT, userpsw TEXT, userphone TEXT, useremail TEXT,
+  usermemo TEXT, userUpdateUser TEXT, userUpdateDate TEXT, CreateUser TEXT, CreateDate TEXT);
+CREATE TABLE tProject (ProjectCode TEXT PRIMARY KEY, ProjectName TEXT NOT NULL, ProjectMemo TEXT,
+  isNeedJieCun TEXT DEFAULT '0', ProjectStartDate TEXT, shangqijieyu DECIMAL(18,2) NOT NULL DEFAULT 0,
+  CreateUser TEXT, CreateDate TEXT, UpdateUser TEXT, UpdateDate TEXT, isStartLog TEXT DEFAULT '0');
+CREATE TABLE m_jieyu (month INTEGER NOT NULL, shangqijieyu DECIMAL(18,2) NOT NULL DEFAULT 0,
+  benqizong DECIMAL(18,2) NOT NULL DEFAULT 0, benqijieyu DECIMAL(18,2) NOT NULL DEFAULT 0, updatedate TEXT,
+  updateuser TEXT, projectcode TEXT NOT NULL, b1 TEXT, b2 TEXT, d1 DECIMAL(18,2), d2 DECIMAL(18,2),
+  id INTEGER PRIMARY KEY AUTOINCREMENT, UNIQUE(projectcode, month));
+CREATE TABLE rptFormat (name TEXT PRIMARY KEY, decription TEXT, content TEXT, dGuid INTEGER);
+CREATE VIEW sampleflow AS SELECT * FROM daily_data;
+
+-- ===== 往来单位、项目科目、人员、部门、款项方式 =====
+CREATE TABLE TAccount (dNO TEXT PRIMARY KEY, dName TEXT NOT NULL, dAccount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  dAccountNumber TEXT, dMemo TEXT, ProjectCode TEXT NOT NULL, CreateUser TEXT, CreateDate TEXT,
+  dUpdateUser TEXT, dUpdateDate TEXT, dGuid INTEGER);
+CREATE TABLE TCustomer (sNO TEXT NOT NULL UNIQUE, sSupplyName TEXT NOT NULL, sContactName TEXT,
+  sShangQiJieYu DECIMAL(18,2) NOT NULL DEFAULT 0, sPhone TEXT, sAddress TEXT, sShortSupplyName TEXT, sMemo TEXT,
+  ProjectCode TEXT NOT NULL, sUpdateUser TEXT, sUpdateDate TEXT, CreateUser TEXT, CreateDate TEXT,
+  sFpShangQi DECIMAL(18,2) NOT NULL DEFAULT 0, sFenLeiNo TEXT, AreaNo TEXT, innerNo TEXT,
+  sGuid INTEGER PRIMARY KEY AUTOINCREMENT);
+
+-- ===== 记账分类字典 =====
