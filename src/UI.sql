@@ -31,3 +31,39 @@ CREATE TABLE TCustomer (sNO TEXT NOT NULL UNIQUE, sSupplyName TEXT NOT NULL, sCo
   sGuid INTEGER PRIMARY KEY AUTOINCREMENT);
 
 -- ===== 记账分类字典 =====
+-- 记账分类字典
+-- Type table: the 10-character name in string 9310/9448/9580/9742/9810/10020/10136/10252.
+-- Column order follows the insert of TDictionaryType.Add (string 9360:
+-- no,content,seq,parentno,isallowdelete,memo) after the identity column that
+-- RebuildID counts (9742, count(id)) and DeleteAllAndRebuildID resets (9656, sqlite_sequence).
+-- parentno '0' marks a root (frmDictionary loads roots with Select("parentno='0'"));
+-- isallowdelete '1' = may be deleted (string 240), '0' = built-in, never deleted.
+CREATE TABLE Dict_Types (
+  id            INTEGER PRIMARY KEY AUTOINCREMENT,
+  no            TEXT NOT NULL UNIQUE,
+  content       TEXT NOT NULL,
+  seq           TEXT,
+  parentno      TEXT NOT NULL DEFAULT '0',
+  isallowdelete TEXT NOT NULL DEFAULT '1',
+  memo          TEXT
+);
+
+-- Data table: Day_Dict_Data (comment in DictionaryData.cs; strings 8160-8950).
+-- Column order follows TDictionaryData (id, no, content, seq, dictypeno, memo) and its insert
+-- (no,content,seq,dictypeno,memo); GetDataForDGV returns id as its last column.
+CREATE TABLE Day_Dict_Data (
+  id        INTEGER PRIMARY KEY AUTOINCREMENT,
+  no        TEXT NOT NULL,
+  content   TEXT NOT NULL,
+  seq       TEXT,
+  dictypeno TEXT NOT NULL REFERENCES Dict_Types(no),
+  memo      TEXT
+);
+CREATE INDEX ix_day_dict_data_type ON Day_Dict_Data(dictypeno);
+
+-- The five built-in types the code refers to by fixed id (strings 9110, 9150, 9190, 9230, 9270).
+INSERT INTO Dict_Types (no, content, seq, parentno, isallowdelete, memo) VALUES ('100000000000000101', '款项方式', '1', '0', '0', '系统内置');
+INSERT INTO Dict_Types (no, content, seq, parentno, isallowdelete, memo) VALUES ('100000000000000102', '往来', '2', '0', '0', '系统内置');
+INSERT INTO Dict_Types (no, content, seq, parentno, isallowdelete, memo) VALUES ('100000000000000103', '标签', '3', '0', '0', '系统内置');
+INSERT INTO Dict_Types (no, content, seq, parentno, isallowdelete, memo) VALUES ('100000000000000104', '分类', '4', '0', '0', '系统内置');
+INSERT INTO Dict_Types (no, content, seq, parentno, isallowdelete, memo) VALUES ('100000000000000105', '经办人', '5', '0', '0', '系统内置');

@@ -31,8 +31,8 @@ namespace com.YW.Models
         public int Add()
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("insert into yw_005");
-            strSql.Append("(dictypeno,dictypectentc,customorder,ActiveFlag,memo");
+            strSql.Append("insert into Day_Dict_Data");
+            strSql.Append("(no,content,seq,dictypeno,memo");
             strSql.Append(")");
             strSql.Append(" values (");
             strSql.Append("'" + SqlText(no) + "',");
@@ -55,12 +55,12 @@ namespace com.YW.Models
         public int Update()
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("update yw_005 set ");
-            strSql.Append("customorder='" + SqlText(seq) + "',");
+            strSql.Append("update Day_Dict_Data set ");
+            strSql.Append("seq='" + SqlText(seq) + "',");
             strSql.Append("  dictypeno='" + SqlText(dictypeno) + "',");
             strSql.Append(" no='" + SqlText(no) + "',");
-            strSql.Append(" ActiveFlag='" + SqlText(memo) + "',");
-            strSql.Append("   dictypectentc='" + SqlText(content) + "'");
+            strSql.Append(" memo='" + SqlText(memo) + "',");
+            strSql.Append("   content='" + SqlText(content) + "'");
             strSql.Append(" where Id =" + SqlNumber(id) + "");
             try
             {
@@ -76,7 +76,7 @@ namespace com.YW.Models
         public static int Delete(string id)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("Delete From yw_005 ");
+            strSql.Append("Delete From Day_Dict_Data ");
             strSql.Append(" where Id =" + SqlNumber(id) + "");
             try
             {
@@ -92,12 +92,12 @@ namespace com.YW.Models
         public static int DeleteAllAndRebuildID()
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("Delete From yw_005 ");
+            strSql.Append("Delete From Day_Dict_Data ");
             try
             {
                 com.PelraVo.Common.TDBManager.ExeSQL(strSql.ToString());
 
-                return com.PelraVo.Common.TDBManager.ExeSQL("alter table  yw_005  alter column  id counter(1,1)");
+                return com.PelraVo.Common.TDBManager.ExeSQL("delete from sqlite_sequence where name='Day_Dict_Data'");
             }
             catch (System.Exception exp)
             {
@@ -110,11 +110,11 @@ namespace com.YW.Models
             try
             {
                 StringBuilder strSql1 = new StringBuilder();
-                strSql1.Append("select * from yw_005");
+                strSql1.Append("select count(*) from Day_Dict_Data");
                 DataTable dt1 = com.PelraVo.Common.TDBManager.GetDataTable(strSql1.ToString());
                 if (int.Parse(dt1.Rows[0][0].ToString()) <= 0)
                 {
-                    com.PelraVo.Common.TDBManager.ExeSQL("alter table  yw_005  alter column  id counter(1,1)");
+                    com.PelraVo.Common.TDBManager.ExeSQL("delete from sqlite_sequence where name='Day_Dict_Data'");
                 }
             }
             catch (System.Exception exp)
