@@ -31,7 +31,6 @@ CREATE TABLE TCustomer (sNO TEXT NOT NULL UNIQUE, sSupplyName TEXT NOT NULL, sCo
   sGuid INTEGER PRIMARY KEY AUTOINCREMENT);
 
 -- ===== 记账分类字典 =====
--- 记账分类字典
 -- Type table: the 10-character name in string 9310/9448/9580/9742/9810/10020/10136/10252.
 -- Column order follows the insert of TDictionaryType.Add (string 9360:
 -- no,content,seq,parentno,isallowdelete,memo) after the identity column that
