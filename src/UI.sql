@@ -21,13 +21,22 @@ CREATE TABLE rptFormat (name TEXT PRIMARY KEY, decription TEXT, content TEXT, dG
 CREATE VIEW sampleflow AS SELECT * FROM daily_data;
 
 -- ===== 往来单位、项目科目、人员、部门、款项方式 =====
-CREATE TABLE TAccount (dNO TEXT PRIMARY KEY, dName TEXT NOT NULL, dAccount DECIMAL(18,2) NOT NULL DEFAULT 0,
+CREATE TABLE TAccount (dNO TEXT NOT NULL UNIQUE, dName TEXT NOT NULL, dAccount DECIMAL(18,2) NOT NULL DEFAULT 0,
   dAccountNumber TEXT, dMemo TEXT, ProjectCode TEXT NOT NULL, CreateUser TEXT, CreateDate TEXT,
-  dUpdateUser TEXT, dUpdateDate TEXT, dGuid INTEGER);
+  dUpdateUser TEXT, dUpdateDate TEXT, dGuid INTEGER PRIMARY KEY AUTOINCREMENT);
 CREATE TABLE TCustomer (sNO TEXT NOT NULL UNIQUE, sSupplyName TEXT NOT NULL, sContactName TEXT,
   sShangQiJieYu DECIMAL(18,2) NOT NULL DEFAULT 0, sPhone TEXT, sAddress TEXT, sShortSupplyName TEXT, sMemo TEXT,
   ProjectCode TEXT NOT NULL, sUpdateUser TEXT, sUpdateDate TEXT, CreateUser TEXT, CreateDate TEXT,
   sFpShangQi DECIMAL(18,2) NOT NULL DEFAULT 0, sFenLeiNo TEXT, AreaNo TEXT, innerNo TEXT,
   sGuid INTEGER PRIMARY KEY AUTOINCREMENT);
+CREATE TABLE TMember (mNo TEXT NOT NULL UNIQUE, mName TEXT NOT NULL, mBumenNo TEXT, mPhone TEXT, mAddress TEXT,
+  mMemo TEXT, ProjectCode TEXT NOT NULL, mUpdateUser TEXT, mUpdateDate TEXT, CreateUser TEXT, CreateDate TEXT,
+  mGuid TEXT, ID INTEGER PRIMARY KEY AUTOINCREMENT);
+CREATE TABLE TBumen (dNO TEXT NOT NULL UNIQUE, dName TEXT NOT NULL, dContactName TEXT, dPhone TEXT, dMemo TEXT,
+  ProjectCode TEXT NOT NULL, dUpdateUser TEXT, dUpdateDate TEXT, CreateUser TEXT, CreateDate TEXT,
+  dGuid INTEGER PRIMARY KEY AUTOINCREMENT);
+CREATE TABLE tbl_kuan_type (No INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT NOT NULL);
+CREATE TABLE tbl_kuan_project (No INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT NOT NULL);
+CREATE TABLE TKuanWangLai (No INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT NOT NULL, ProjectCode TEXT NOT NULL);
 
 -- ===== 记账分类字典 =====

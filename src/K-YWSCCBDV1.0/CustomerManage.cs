@@ -16,7 +16,7 @@ namespace com.YW.Models
             try
             {
                 StringBuilder strSql = new StringBuilder();
-                strSql.Append("select max(Code) from yw_006");
+                strSql.Append("select max(sNO) from TCustomer");
                 DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable(strSql.ToString());
 
                 int i1 = dt.Rows.Count;
@@ -57,7 +57,7 @@ namespace com.YW.Models
             try
             {
                 StringBuilder strSql = new StringBuilder();
-                strSql.Append("select * from yw_006 where Lcase(ltrim(rtrim(Name)))='" + SqlText(CustomerName.ToLower()) + "' and ProjectCode='" + SqlText(ProjectCode) + "'");
+                strSql.Append("select * from TCustomer where lower(ltrim(rtrim(sSupplyName)))='" + SqlText(CustomerName.ToLower()) + "' and ProjectCode='" + SqlText(ProjectCode) + "'");
                 DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable(strSql.ToString());
                 if (dt.Rows.Count > 0)
                 {
@@ -78,7 +78,7 @@ namespace com.YW.Models
             try
             {
                 StringBuilder strSql = new StringBuilder();
-                strSql.Append("select Id,Code 序号,Name 客户名称,[ShortName] 客户简称,AreaName 地区,FenLeiName 分类,ManDept 负责部门,LianXiWay 联系方式,BeiZhu 备注 from yw_006 as a left join (select dictypectentc as AreaName,dictypeno as AreaNo from yw_005 where dictypeno='AreaNoType') as b on a.AreaNo=b.AreaNo left join (select dictypectentc as FenLeiName,dictypeno as FenLeiNo from yw_005 where dictypeno='FenLeiType') as c on a.FenLeiNo=c.FenLeiNo where a.ProjectCode='" + SqlText(ProjectCode) + "'");
+                strSql.Append("select sNO 客户编码,sSupplyName 客户名称,sContactName 联系人,sShangQiJieYu 上期结余,sPhone 电话,sAddress 地址,sShortSupplyName 简称,sMemo 备注 from TCustomer where ProjectCode='" + SqlText(ProjectCode) + "'");
                 return com.PelraVo.Common.TDBManager.GetDataTable(strSql.ToString());
             }
             catch (System.Exception exp)
@@ -93,7 +93,7 @@ namespace com.YW.Models
             try
             {
                 StringBuilder strSql = new StringBuilder();
-                strSql.Append("select * from yw_006 where Code='" + SqlText(CustomerNo) + "'");
+                strSql.Append("select * from TCustomer where sNO='" + SqlText(CustomerNo) + "'");
                 return com.PelraVo.Common.TDBManager.GetDataTable(strSql.ToString());
             }
             catch (System.Exception exp)
@@ -140,7 +140,7 @@ namespace com.YW.Models
                 int iStart = (Page - 1) * PageSize;
 
                 string strUsedinselect = " limit " + PageSize.ToString() + " offset " + iStart.ToString();
-                return com.PelraVo.Common.TDBManager.GetDataTable("select Id,Code 序号,Name 客户名称,[ShortName] 客户简称,AreaName 地区,FenLeiName 分类,ManDept 负责部门,LianXiWay 联系方式,BeiZhu 备注 from yw_006 as a left join (select dictypectentc as AreaName,dictypeno as AreaNo from yw_005 where dictypeno='AreaNoType') as b on a.AreaNo=b.AreaNo left join (select dictypectentc as FenLeiName,dictypeno as FenLeiNo from yw_005 where dictypeno='FenLeiType') as c on a.FenLeiNo=c.FenLeiNo where a.ProjectCode='" + SqlText(ProjectCode) + "' order by a.Id asc" + strUsedinselect);
+                return com.PelraVo.Common.TDBManager.GetDataTable("select sNO 客户编码,sSupplyName 客户名称,sContactName 联系人,sShangQiJieYu 上期结余,sPhone 电话,sAddress 地址,sShortSupplyName 简称,sMemo 备注 from TCustomer where ProjectCode='" + SqlText(ProjectCode) + "' order by sGuid asc" + strUsedinselect);
             }
             catch (System.Exception exp)
             {
@@ -152,7 +152,7 @@ namespace com.YW.Models
         {
             try
             {
-                DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable("select count(*) as c from yw_006 where ProjectCode='" + SqlText(ProjectCode) + "'");
+                DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable("select count(*) as c from TCustomer where ProjectCode='" + SqlText(ProjectCode) + "'");
                 return int.Parse(dt.Rows[0][0].ToString());
             }
             catch (System.Exception exp)
@@ -168,7 +168,7 @@ namespace com.YW.Models
 
                 string strUsedinselect = " limit " + PageSize.ToString() + " offset " + iStart.ToString();
 
-                DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable("select Id,Code 序号,Name 客户名称,[ShortName] 客户简称,AreaName 地区,FenLeiName 分类,ManDept 负责部门,LianXiWay 联系方式,BeiZhu 备注 from yw_006 as a left join (select dictypectentc as AreaName,dictypeno as AreaNo from yw_005 where dictypeno='AreaNoType') as b on a.AreaNo=b.AreaNo left join (select dictypectentc as FenLeiName,dictypeno as FenLeiNo from yw_005 where dictypeno='FenLeiType') as c on a.FenLeiNo=c.FenLeiNo where a.Name like '%" + SqlText(CustomerName) + "%' and a.ProjectCode='" + SqlText(ProjectCode) + "' order by a.Id asc" + strUsedinselect);
+                DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable("select sNO 客户编码,sSupplyName 客户名称,sContactName 联系人,sShangQiJieYu 上期结余,sPhone 电话,sAddress 地址,sShortSupplyName 简称,sMemo 备注 from TCustomer where sSupplyName like '%" + SqlText(CustomerName) + "%' and ProjectCode='" + SqlText(ProjectCode) + "' order by sGuid asc" + strUsedinselect);
                 return dt;
             }
             catch (System.Exception exp)
@@ -181,7 +181,7 @@ namespace com.YW.Models
         {
             try
             {
-                DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable("select count(*) as c from yw_006 where Name like '%" + SqlText(CustomerName) + "%' and ProjectCode='" + SqlText(ProjectCode) + "'");
+                DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable("select count(*) as c from TCustomer where sSupplyName like '%" + SqlText(CustomerName) + "%' and ProjectCode='" + SqlText(ProjectCode) + "'");
                 return int.Parse(dt.Rows[0][0].ToString());
             }
             catch (System.Exception exp)
@@ -195,7 +195,7 @@ namespace com.YW.Models
         {
             try
             {
-                return com.PelraVo.Common.TDBManager.GetDataTable("select Id,Code 客户编号,Name 客户名称,[ShortName] 客户简称,C.FenLeiName 分类,D.AreaName 地区 from yw_006 A left join yw_005  C on a.FenLeiNo=C.FenLeiNo left join yw_005 D on a.AreaNo=D.AreaNo where A.ProjectCode='" + SqlText(ProjectCode) + "'");
+                return com.PelraVo.Common.TDBManager.GetDataTable("select sNO 客户编号,sSupplyName CustomerName,sGuid,sShortSupplyName CustomerShortName,sContactName 联系人,sPhone 电话 from TCustomer where ProjectCode='" + SqlText(ProjectCode) + "'");
             }
             catch (System.Exception exp)
             {
@@ -208,7 +208,7 @@ namespace com.YW.Models
         {
             try
             {
-                return com.PelraVo.Common.TDBManager.GetDataTable("select Id,Code 客户编号,Name 客户名称,[ShortName] 客户简称,C.FenLeiName 分类,D.AreaName 地区 from yw_006 A left join yw_005  C on a.FenLeiNo=C.FenLeiNo left join yw_005 D on a.AreaNo=D.AreaNo where Name like '%" + SqlText(CustomerName) + "%' and ProjectCode='" + SqlText(ProjectCode) + "'");
+                return com.PelraVo.Common.TDBManager.GetDataTable("select sNO 客户编号,sSupplyName CustomerName,sGuid,sShortSupplyName CustomerShortName,sContactName 联系人,sPhone 电话 from TCustomer where sSupplyName like '%" + SqlText(CustomerName) + "%' and ProjectCode='" + SqlText(ProjectCode) + "'");
             }
             catch (System.Exception exp)
             {
@@ -221,7 +221,7 @@ namespace com.YW.Models
         {
             try
             {
-                return com.PelraVo.Common.TDBManager.GetDataTable("select Id,Code 客户编号,Name 客户名称,[ShortName] 客户简称,C.FenLeiName 分类,D.AreaName 地区 from yw_006 A left join yw_005  C on a.FenLeiNo=C.FenLeiNo left join yw_005 D on a.AreaNo=D.AreaNo where [ShortName] like '%" + SqlText(ShortName) + "%' and ProjectCode='" + SqlText(ProjectCode) + "'");
+                return com.PelraVo.Common.TDBManager.GetDataTable("select sNO 客户编号,sSupplyName CustomerName,sGuid,sShortSupplyName CustomerShortName,sContactName 联系人,sPhone 电话 from TCustomer where sShortSupplyName like '%" + SqlText(ShortName) + "%' and ProjectCode='" + SqlText(ProjectCode) + "'");
             }
             catch (System.Exception exp)
             {
@@ -234,7 +234,7 @@ namespace com.YW.Models
         {
             try
             {
-                return com.PelraVo.Common.TDBManager.GetDataTable("select Id,Code 客户编号,Name 客户名称,[ShortName] 客户简称,C.FenLeiName 分类,D.AreaName 地区 from yw_006 A left join yw_005  C on a.FenLeiNo=C.FenLeiNo left join yw_005 D on a.AreaNo=D.AreaNo where A.FenLeiNo='" + SqlText(FenLeiNo) + "' and ProjectCode='" + SqlText(ProjectCode) + "'");
+                return com.PelraVo.Common.TDBManager.GetDataTable("select sNO 客户编号,sSupplyName CustomerName,sGuid,sShortSupplyName CustomerShortName,sContactName 联系人,sPhone 电话 from TCustomer where sFenLeiNo='" + SqlText(FenLeiNo) + "' and ProjectCode='" + SqlText(ProjectCode) + "'");
             }
             catch (System.Exception exp)
             {
@@ -247,7 +247,7 @@ namespace com.YW.Models
         {
             try
             {
-                return com.PelraVo.Common.TDBManager.GetDataTable("select Id,Code 客户编号,Name 客户名称,[ShortName] 客户简称,C.FenLeiName 分类,D.AreaName 地区 from yw_006 A left join yw_005  C on a.FenLeiNo=C.FenLeiNo left join yw_005 D on a.AreaNo=D.AreaNo where A.AreaNo='" + SqlText(AreaNo) + "' and ProjectCode='" + SqlText(ProjectCode) + "'");
+                return com.PelraVo.Common.TDBManager.GetDataTable("select sNO 客户编号,sSupplyName CustomerName,sGuid,sShortSupplyName CustomerShortName,sContactName 联系人,sPhone 电话 from TCustomer where AreaNo='" + SqlText(AreaNo) + "' and ProjectCode='" + SqlText(ProjectCode) + "'");
             }
             catch (System.Exception exp)
             {

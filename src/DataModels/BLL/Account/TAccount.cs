@@ -177,7 +177,7 @@ namespace com.YW.Models
         public int Add()
         {
             StringBuilder sbSql = new StringBuilder();
-            sbSql.Append("INSERT INTO dbo.TAccount ( ");
+            sbSql.Append("INSERT INTO TAccount ( ");
             sbSql.Append("dNO,");
             sbSql.Append("dName,");
             sbSql.Append("dAccount,");
@@ -216,14 +216,14 @@ namespace com.YW.Models
         public int Update()
         {
             StringBuilder sbSql = new StringBuilder();
-            sbSql.Append("UPDATE dbo.TAccount SET ");
-            sbSql.Append("dName = N'" + SqlText(this.dName) + "',");
+            sbSql.Append("UPDATE TAccount SET ");
+            sbSql.Append("dName = '" + SqlText(this.dName) + "',");
             sbSql.Append("dAccount = " + this.dAccount.ToString() + ",");
-            sbSql.Append("dAccountNumber = N'" + SqlText(this.dAccountNumber) + "',");
-            sbSql.Append("dMemo = N'" + SqlText(this.dMemo) + "',");
-            sbSql.Append("dUpdateUser = N'" + SqlText(this.dUpdateUser) + "',");
-            sbSql.Append("dUpdateDate = N'" + SqlText(this.dUpdateDate) + "'");
-            sbSql.Append(" WHERE CAST( CAST( dNO as BINARY ) as VARCHAR ) = N'" + SqlText(this.dNO) + "'");
+            sbSql.Append("dAccountNumber = '" + SqlText(this.dAccountNumber) + "',");
+            sbSql.Append("dMemo = '" + SqlText(this.dMemo) + "',");
+            sbSql.Append("dUpdateUser = '" + SqlText(this.dUpdateUser) + "',");
+            sbSql.Append("dUpdateDate = '" + SqlText(this.dUpdateDate) + "'");
+            sbSql.Append(" WHERE dNO = '" + SqlText(this.dNO) + "'");
             try
             {
                 return com.PelraVo.Common.TDBManager.ExeSQL(sbSql.ToString());
@@ -240,7 +240,7 @@ namespace com.YW.Models
         public static int ResetAndInitAccountJieYu()
         {
             StringBuilder sbSql = new StringBuilder();
-            sbSql.Append("UPDATE dbo.TAccount SET ");
+            sbSql.Append("UPDATE TAccount SET ");
             sbSql.Append("dAccount = 0");
             try
             {
@@ -258,8 +258,8 @@ namespace com.YW.Models
         public static int InitOneProjectData(string ProjectCode)
         {
             StringBuilder sbSql = new StringBuilder();
-            sbSql.Append("UPDATE dbo.TAccount SET ");
-            sbSql.Append("dAccount = 0 WHERE ProjectCode = N'" + SqlText(ProjectCode) + "'");
+            sbSql.Append("UPDATE TAccount SET ");
+            sbSql.Append("dAccount = 0 WHERE ProjectCode = '" + SqlText(ProjectCode) + "'");
             try
             {
                 return com.PelraVo.Common.TDBManager.ExeSQL(sbSql.ToString());
@@ -276,8 +276,8 @@ namespace com.YW.Models
         public int Delete()
         {
             StringBuilder sbSql = new StringBuilder();
-            sbSql.Append("DELETE FROM dbo.TAccount ");
-            sbSql.Append(" WHERE CAST( CAST( dNO as BINARY ) as VARCHAR ) = N'" + SqlText(this.dNO) + "'");
+            sbSql.Append("DELETE FROM TAccount ");
+            sbSql.Append(" WHERE dNO = '" + SqlText(this.dNO) + "'");
             try
             {
                 return com.PelraVo.Common.TDBManager.ExeSQL(sbSql.ToString());
@@ -294,8 +294,8 @@ namespace com.YW.Models
         public static int DeleteOneProjectData(string ProjectCode)
         {
             StringBuilder sbSql = new StringBuilder();
-            sbSql.Append("DELETE FROM dbo.TAccount ");
-            sbSql.Append(" WHERE ProjectCode = N'" + SqlText(ProjectCode) + "'");
+            sbSql.Append("DELETE FROM TAccount ");
+            sbSql.Append(" WHERE ProjectCode = '" + SqlText(ProjectCode) + "'");
             try
             {
                 return com.PelraVo.Common.TDBManager.ExeSQL(sbSql.ToString());
@@ -313,12 +313,12 @@ namespace com.YW.Models
         public static int DeleteAllAndRebuildID()
         {
             StringBuilder sbSql = new StringBuilder();
-            sbSql.Append("DELETE FROM dbo.TAccount ");
+            sbSql.Append("DELETE FROM TAccount ");
             try
             {
                 com.PelraVo.Common.TDBManager.ExeSQL(sbSql.ToString());
 
-                string reSql = "DBCC CHECKIDENT(TAccount, RESEED, 1)";
+                string reSql = "delete from sqlite_sequence where name='TAccount'";
                 return com.PelraVo.Common.TDBManager.ExeSQL(reSql);
             }
             catch (Exception ex)
@@ -332,11 +332,11 @@ namespace com.YW.Models
             try
             {
                 StringBuilder sb = new StringBuilder();
-                sb.Append("SELECT COUNT(1) FROM dbo.TAccount ");
+                sb.Append("SELECT COUNT(1) FROM TAccount ");
                 int dataRecCount = int.Parse(com.PelraVo.Common.TDBManager.GetDataTable(sb.ToString()).Rows[0][0].ToString());
                 if (dataRecCount <= 0)    //此时数据记录为空，因此重置自然编号
                 {
-                    string reSql = "DBCC CHECKIDENT(TAccount, RESEED, 1)";
+                    string reSql = "delete from sqlite_sequence where name='TAccount'";
                     com.PelraVo.Common.TDBManager.ExeSQL(reSql);
                 }
             }

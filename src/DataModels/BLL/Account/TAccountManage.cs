@@ -6,9 +6,9 @@ namespace com.YW.Models
 {
     public class TAccountManage
     {
-        public string strBianMaqian = "";
+        public string strBianMaqian = "ZH";
 
-        public string strBianMaStart = "";
+        public string strBianMaStart = "1001";
         /// <summary>
         /// 根据数据库生成编号
         /// </summary>
@@ -19,7 +19,7 @@ namespace com.YW.Models
                 string sqlT = "";
                 if (!TConst.isSqlServerSQL)   //ACCESS数据库
                 {
-                    sqlT = "SELECT TOP 1 dNO FROM TAccount WHERE dNO like '" + SqlText(strBianMaqian) + "%' ORDER BY dNO Desc ";
+                    sqlT = "SELECT dNO FROM TAccount WHERE dNO like '" + SqlText(strBianMaqian) + "%' ORDER BY dNO Desc LIMIT 1";
                 }
                 else
                 {
@@ -58,7 +58,7 @@ namespace com.YW.Models
         {
             try
             {
-                DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable("SELECT * FROM dbo.TAccount WHERE dNo = N'" + SqlText(AccountNo) + "'");
+                DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable("SELECT * FROM TAccount WHERE dNo = '" + SqlText(AccountNo) + "'");
                 if (dt.Rows.Count > 0)
                 {
                     return true;
@@ -82,7 +82,7 @@ namespace com.YW.Models
         {
             try
             {
-                DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable("SELECT * FROM dbo.TInvest WHERE dOutAccount = N'" + SqlText(AccountNo) + "'");
+                DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable("SELECT * FROM daily_data WHERE AccountNo = '" + SqlText(AccountNo) + "'");
                 if (dt.Rows.Count > 0)
                 {
                     return false;
@@ -106,7 +106,7 @@ namespace com.YW.Models
         {
             try
             {
-                return com.PelraVo.Common.TDBManager.GetDataTable("SELECT * FROM dbo.TAccount WHERE ProjectCode = N'" + SqlText(ProjectCode) + "'");
+                return com.PelraVo.Common.TDBManager.GetDataTable("SELECT * FROM TAccount WHERE ProjectCode = '" + SqlText(ProjectCode) + "'");
             }
             catch (Exception ex)
             {
@@ -122,7 +122,7 @@ namespace com.YW.Models
         {
             try
             {
-                return com.PelraVo.Common.TDBManager.GetDataTable("SELECT * FROM dbo.TAccount WHERE ProjectCode = N'" + SqlText(ProjectCode) + "'");
+                return com.PelraVo.Common.TDBManager.GetDataTable("SELECT * FROM TAccount WHERE ProjectCode = '" + SqlText(ProjectCode) + "'");
             }
             catch (Exception ex)
             {
@@ -138,7 +138,7 @@ namespace com.YW.Models
         {
             try
             {
-                DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable("SELECT * FROM dbo.TAccount WHERE dName = N'" + SqlText(AccountName.ToLower()) + "' AND ProjectCode = N'" + SqlText(ProjectCode) + "'");
+                DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable("SELECT * FROM TAccount WHERE lower(dName) = '" + SqlText(AccountName.ToLower()) + "' AND ProjectCode = '" + SqlText(ProjectCode) + "'");
                 if (dt.Rows.Count > 0)
                 {
                     return true;
@@ -162,7 +162,7 @@ namespace com.YW.Models
         {
             try
             {
-                DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable("SELECT * FROM dbo.TAccount WHERE dNo = N'" + SqlText(AccountNo) + "'");
+                DataTable dt = com.PelraVo.Common.TDBManager.GetDataTable("SELECT * FROM TAccount WHERE dNo = '" + SqlText(AccountNo) + "'");
                 if (dt.Rows.Count > 0)
                 {
                     return dt.Rows[0][1].ToString();
@@ -186,26 +186,10 @@ namespace com.YW.Models
         {
             try
             {
-                string strSQL = "SELECT CAST(6 AS INT) AS SortID , '0000-00-00' AS dAccountDate ,  N'期初余额' AS dbzname , '' AS dAccount , '' AS dIn , '' AS dAccountNumber ,  '' AS dMemo , "
-                    + "(SELECT dAccount FROM dbo.TAccount WHERE dNo = '" + SqlText(AccountNo) + "') AS dBalance ";
-
-                strSQL += "UNION ALL SELECT * FROM ( "
-                    + "SELECT CAST(1 AS INT) AS SortID ,dInDate AS dAccountDate , dInCategoryNo AS dbzname  , dInAccount AS dAccount , dInName AS dIn , '' AS dAccountNumber , "
-                    + "dMemo AS dMemo , 0 AS dBalance FROM dbo.TPlus3 WHERE dInAccount = '" + SqlText(AccountNo) + "' "
-                    + "UNION SELECT CAST(1 AS INT) AS SortID ,P.dOutDate AS dAccountDate , dOutCategoryNo AS dbzname  , dOutAccount AS dAccount , dOutName AS dIn , '' AS dAccountNumber ,  "
-                    + "dMemo AS dMemo , 0 AS dBalance FROM dbo.TPlus3 P WHERE P.dOutAccount = '" + SqlText(AccountNo) + "'   "
-                    + "UNION SELECT CAST(2 AS INT) AS SortID ,dOutDate AS dAccountDate , dOutCategoryNo AS dbzname  , dOutAccount AS dAccount , dOutName AS dIn , '' AS dAccountNumber , "
-                    + "dMemo AS dMemo , 0 AS dBalance  FROM dbo.TMinus3 WHERE dOutAccount = '" + SqlText(AccountNo) + "' "
-                    + "UNION SELECT CAST(3 AS INT) AS SortID , dAccountDate AS dAccountDate , dAccountCategoryNo AS dbzname  , dAccountNo AS dAccount , dAccountSide AS dIn , '' AS dAccountNumber , "
-                    + "dMemo AS dMemo , 0 AS dBalance  FROM dbo.TTransfer3 WHERE dAccountNo = '" + SqlText(AccountNo) + "' ";
-
-                strSQL += "UNION SELECT CAST(4 AS INT) AS SortID , dOutDate AS dAccountDate , N'投资型' AS dbzname  , dOutAccount AS dAccount , '投资' AS dIn , '' AS dAccountNumber , "
-                    + "dMemo AS dMemo , 0 AS dBalance  FROM dbo.TInvest WHERE dOutAccount = '" + SqlText(AccountNo) + "' ";
-                strSQL += "UNION SELECT CAST(5 AS INT) AS SortID , dBackDate AS dAccountDate ,  N'投资' + dOutTypeName AS dbzname  , dPayAccount AS dAccount , '回收' AS dIn , dInAccount AS dAccountNumber , "
-                    + " dMemo AS dMemo , 0 AS dBalance FROM dbo.TInvestBack  WHERE dPayAccount = '" + SqlText(AccountNo) + "'  "
-                    + ")";
-                strSQL = strSQL + " WHERE dAccountDate >= '" + SqlText(DateFrom) + "' AND dAccountDate <= '" + SqlText(DateTo) + "'    "
-                    + " ORDER BY dAccount ASC , dAccountDate ASC , SortID ASC ";
+                string strSQL = "SELECT yDate AS 日期 , yName AS 往来单位 , yShuoMing AS 摘要 , yZong AS 金额 , yType AS 款项方式 , yMemo AS 备注 "
+                    + "FROM daily_data WHERE AccountNo = '" + SqlText(AccountNo) + "' ";
+                strSQL = strSQL + " AND yDate >= '" + SqlText(DateFrom) + "' AND yDate <= '" + SqlText(DateTo) + "'    "
+                    + " ORDER BY yDate ASC , CreateDate ASC ";
                 return com.PelraVo.Common.TDBManager.GetDataTable(strSQL);
             }
             catch (Exception ex)

@@ -196,7 +196,7 @@ namespace com.YW.Models
 		public int Delete()
 		{
 			StringBuilder strSQL=new StringBuilder();
-			strSQL.Append("delete [TBumen] ");
+			strSQL.Append("delete from [TBumen] ");
 			strSQL.Append(" where [dNO]='"+SqlValue(dNO)+"'");
 			try
 			{ 
@@ -211,7 +211,7 @@ namespace com.YW.Models
         public static int DeleteOneProjectData(string ProjectCode)
         {
             StringBuilder strSQL = new StringBuilder();
-            strSQL.Append("delete [TBumen] ");
+            strSQL.Append("delete from [TBumen] ");
             strSQL.Append(" where [ProjectCode]='" + SqlValue(ProjectCode) + "'");
             try
             {
@@ -226,7 +226,7 @@ namespace com.YW.Models
         public static int DeleteAllAndRebuildID()
         {
             StringBuilder strSQL = new StringBuilder();
-            strSQL.Append("delete [TBumen] ");
+            strSQL.Append("delete from [TBumen] ");
             try
             {
                 TDBManager.ExeSQL(strSQL.ToString());

@@ -32,7 +32,7 @@ namespace com.YW.Models
             try
             {
                 StringBuilder strSQL = new StringBuilder();
-                strSQL.Append("SELECT TOP 1  dNo from TBumen order by dGuid desc ");
+                strSQL.Append("SELECT dNo from TBumen order by dGuid desc LIMIT 1");
 
                 DataTable dt = TDBManager.GetDataTable(strSQL.ToString());
                 int i = dt.Rows.Count;
@@ -69,7 +69,7 @@ namespace com.YW.Models
             try
             {
                 StringBuilder strSQL = new StringBuilder();
-                strSQL.Append("SELECT TOP 1 dNO from [TBumen] ");
+                strSQL.Append("SELECT dNO from [TBumen] ");
                 strSQL.Append(" where dNO='" + SqlValue(BumenNo) + "'");
 
                 DataTable dt = TDBManager.GetDataTable(strSQL.ToString());
@@ -91,8 +91,8 @@ namespace com.YW.Models
             try
             {
                 StringBuilder strSQL = new StringBuilder();
-                strSQL.Append("SELECT TOP 1 dNO from [TdRepairBook] ");
-                strSQL.Append(" where dFeiYongBumenNo='" + SqlValue(BumenNo) + "'");
+                strSQL.Append("SELECT mNo from [TMember] ");
+                strSQL.Append(" where mBumenNo='" + SqlValue(BumenNo) + "'");
 
                 DataTable dt = TDBManager.GetDataTable(strSQL.ToString());
                 if (dt.Rows.Count > 0)
@@ -120,7 +120,7 @@ namespace com.YW.Models
             try
             {
                 StringBuilder strSQL = new StringBuilder();
-                strSQL.Append("SELECT TOP 1 dName from [TBumen] ");
+                strSQL.Append("SELECT dName from [TBumen] ");
                 strSQL.Append(" where lower(dName)='" + SqlValue(BumenName.ToLower()) + "' and ProjectCode='" + SqlValue(ProjectCode) + "'");
 
                 DataTable dt = TDBManager.GetDataTable(strSQL.ToString());
@@ -140,7 +140,7 @@ namespace com.YW.Models
             try
             {
                 StringBuilder strSQL = new StringBuilder();
-                strSQL.Append("SELECT TOP 1 dNO from [TBumen] ");
+                strSQL.Append("SELECT dNO from [TBumen] ");
                 strSQL.Append(" where lower(dNO)='" + SqlValue(BumenNo.ToLower()) + "' and ProjectCode='" + SqlValue(ProjectCode) + "'");
 
                 DataTable dt = TDBManager.GetDataTable(strSQL.ToString());
@@ -160,7 +160,7 @@ namespace com.YW.Models
             try
             {
                 StringBuilder strSQL = new StringBuilder();
-                strSQL.Append("SELECT TOP 1 * from [TBumen] ");
+                strSQL.Append("SELECT * from [TBumen] ");
                 strSQL.Append(" where dNO='" + SqlValue(BumenNo) + "'");
 
                 DataTable dt = TDBManager.GetDataTable(strSQL.ToString());

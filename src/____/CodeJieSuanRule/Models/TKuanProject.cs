@@ -54,7 +54,7 @@ namespace com.YW.Models
             strSql.Append(")");
             strSql.Append(" values (");
 
-            strSql.Append("N'" + SqlText(this.Name) + "'");
+            strSql.Append("'" + SqlText(this.Name) + "'");
             strSql.Append(")");
             try
             {
@@ -71,8 +71,8 @@ namespace com.YW.Models
             StringBuilder strSql = new StringBuilder();
             strSql.Append("UPDATE [tbl_kuan_project] set ");
 
-            strSql.Append("Name = " + "N'" + SqlText(this.Name) + "'");
-            strSql.Append(" WHERE No=N'" + SqlText(No) + "' ");
+            strSql.Append("Name = " + "'" + SqlText(this.Name) + "'");
+            strSql.Append(" WHERE No='" + SqlText(No) + "' ");
             try
             {
                 return TDBManager.ExeSQL(strSql.ToString());
@@ -87,7 +87,7 @@ namespace com.YW.Models
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from [tbl_kuan_project] ");
-            strSql.Append(" WHERE No=N'" + SqlText(No) + "' ");
+            strSql.Append(" WHERE No='" + SqlText(No) + "' ");
             try
             {
                 return TDBManager.ExeSQL(strSql.ToString());
@@ -102,7 +102,7 @@ namespace com.YW.Models
         {
             try
             {
-                String sql = "select top 1 * from [tbl_kuan_project] where 1=1 and lower(Name)=N'" + SqlText(Name.ToLower()) + "' ";
+                String sql = "select * from [tbl_kuan_project] where 1=1 and lower(Name)='" + SqlText(Name.ToLower()) + "' ";
                 if (TDBManager.GetDataTable(sql).Rows.Count > 0)
                 {
                     return true;

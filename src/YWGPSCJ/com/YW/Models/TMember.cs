@@ -132,7 +132,7 @@ namespace com.YW.Models
         public int Add()
         {
             StringBuilder strSQL = new StringBuilder();
-            strSQL.Append("insert TMember(");
+            strSQL.Append("insert into TMember(");
             strSQL.Append("mNo,mName,mBumenNo,mPhone,mAddress,mMemo,ProjectCode,mUpdateUser,mUpdateDate,CreateUser,CreateDate)");
             strSQL.Append(" values (");
             strSQL.Append("'" + SqlText(mNo) + "',");

@@ -20,7 +20,7 @@ namespace com.YW.Models
         public TMemberManage()
         {
             strBianMaqian = "PD";//设备的编码前缀
-            strBianMaStart = "000000000000";//编码开始于此
+            strBianMaStart = "1000000001";//编码开始于此
         }
         /// <summary>
         /// 将单引号转义，用于拼接SQL文本
@@ -68,7 +68,7 @@ namespace com.YW.Models
         {
             try
             {
-                string sql = "select * from TMember where mNo='" + SqlText(MemberID) + "'";
+                string sql = "select * from daily_data a, TMember b where b.mNo='" + SqlText(MemberID) + "' and a.yJingBanUser=b.mName and a.ProjectCode=b.ProjectCode";
                 //根据项目号去得到一条数据
                 DataTable myTable = TDBManager.GetDataTable(sql);
                 int icount = myTable.Rows.Count;
@@ -189,9 +189,9 @@ namespace com.YW.Models
         {
             try
             {
-                string strSQL = "select a.mGuid,a.mNo,a.mName,a.mPhone,a.mBumenNo,a.mAddress,a.mMemo,a.mUpdateUser,a.mUpdateDate,a.ProjectCode,b.ProjectName ,a.CreateUser,a.CreateDate " +
+                string strSQL = "select a.mNo,a.mName,a.mBumenNo,a.mPhone,a.mAddress,a.mMemo,a.mUpdateUser,a.mUpdateDate,a.ProjectCode,b.ProjectName ,a.CreateUser,a.CreateDate,a.mGuid " +
                     "from TMember a left join TProject b on a.ProjectCode=b.ProjectCode where a.ProjectCode='" + SqlText(ProjectCode) + "' " +
-                    "lIMIT (SELECT (SELECT COUNT(*) FROM TMember where ProjectCode='" + SqlText(ProjectCode) + "')-100,100) ";//表示从尾部开始返回100条
+                    "lIMIT (SELECT COUNT(*) FROM TMember where ProjectCode='" + SqlText(ProjectCode) + "')-100,100 ";//表示从尾部开始返回100条
                 return TDBManager.GetDataTable(strSQL);
             }
             catch (Exception ex)
@@ -209,11 +209,11 @@ namespace com.YW.Models
         {
             try
             {
-                string strSQL = "select a.mGuid,a.mNo,a.mName,a.mPhone,a.mBumenNo,a.mAddress,a.mMemo,a.mUpdateUser,a.mUpdateDate,a.ProjectCode,b.ProjectName ,a.CreateUser,a.CreateDate " +
+                string strSQL = "select a.mNo,a.mName,a.mBumenNo,a.mPhone,a.mAddress,a.mMemo,a.mUpdateUser,a.mUpdateDate,a.ProjectCode,b.ProjectName ,a.CreateUser,a.CreateDate,a.mGuid " +
                     "from TMember a left join TProject b on a.ProjectCode=b.ProjectCode where " +
                     "( a.mName LIKE '%" + SqlText(MemberName) + "%' )" +
                     " and a.ProjectCode='" + SqlText(ProjectCode) + "' " +
-                    "lIMIT (SELECT (SELECT COUNT(*) FROM TMember where ProjectCode='" + SqlText(ProjectCode) + "')-100,100) ";//表格滚动时加载数据，表示从尾部开始返回100条
+                    "lIMIT (SELECT COUNT(*) FROM TMember where mName LIKE '%" + SqlText(MemberName) + "%' and ProjectCode='" + SqlText(ProjectCode) + "')-100,100 ";//表格滚动时加载数据，表示从尾部开始返回100条
                 return TDBManager.GetDataTable(strSQL);
             }
             catch (Exception ex)
@@ -231,11 +231,11 @@ namespace com.YW.Models
         {
             try
             {
-                string strSQL = "select a.mGuid,a.mNo,a.mName,a.mPhone,a.mBumenNo,a.mAddress,a.mMemo,a.mUpdateUser,a.mUpdateDate,a.ProjectCode,b.ProjectName ,a.CreateUser,a.CreateDate " +
+                string strSQL = "select a.mNo,a.mName,a.mBumenNo,a.mPhone,a.mAddress,a.mMemo,a.mUpdateUser,a.mUpdateDate,a.ProjectCode,b.ProjectName ,a.CreateUser,a.CreateDate,a.mGuid " +
                     "from TMember a left join TProject b on a.ProjectCode=b.ProjectCode where " +
-                    "( a.mPhone LIKE '%" + SqlText(FenLeiNo) + "%')" +
+                    "( a.mBumenNo LIKE '%" + SqlText(FenLeiNo) + "%')" +
                     " and a.ProjectCode='" + SqlText(ProjectCode) + "' " +
-                    "lIMIT (SELECT (SELECT COUNT(*) FROM TMember where ProjectCode='" + SqlText(ProjectCode) + "')-100,100) ";//表格滚动时加载数据，表示从尾部开始返回100条
+                    "lIMIT (SELECT COUNT(*) FROM TMember where mBumenNo LIKE '%" + SqlText(FenLeiNo) + "%' and ProjectCode='" + SqlText(ProjectCode) + "')-100,100 ";//表格滚动时加载数据，表示从尾部开始返回100条
                 return TDBManager.GetDataTable(strSQL);
             }
             catch (Exception ex)
