@@ -10,8 +10,8 @@ namespace com.YW.Models
 {
     public class TProjectManage
     {
-        public string strBianMaqian;
-        public string strBianMaStart;
+        public string strBianMaqian = "XM";
+        public string strBianMaStart = "0001";
 
         private static string SqlText(string value)
         {
@@ -25,19 +25,18 @@ namespace com.YW.Models
         {
             try
             {
-                string sq1 = "SELECT Top 1 ISNULL( replace( ProjectCode,'" + strBianMaqian + "','' ),'0') FROM " + "tProject" + " order by ProjectCode desc";
+                string sq1 = "SELECT IFNULL( replace( ProjectCode,'" + strBianMaqian + "','' ),'0') FROM " + "tProject" + " order by ProjectCode desc limit 1";
                 DataTable dt = TDBManager.GetDataTable(sq1);
                 int count = dt.Rows.Count;
                 string strBianMa = "";
                 if (count > 0)
                 {
                     strBianMa = dt.Rows[0][0].ToString();
-                    strBianMa = strBianMa.Substring(2, 4);
                     long iBianMa = 0;
                     if (!long.TryParse(strBianMa, out iBianMa))
                         iBianMa = 0;
                     iBianMa = iBianMa + 1;
-                    strBianMa = strBianMaqian + iBianMa.ToString();
+                    strBianMa = strBianMaqian + iBianMa.ToString("0000");
                 }
                 else
                 {
@@ -177,7 +176,7 @@ namespace com.YW.Models
             try
             {
                 //取基础信息
-                string sqlTT = "select * from tProject where ProjectCode='" + SqlText(ProjectCode.ToLower()) + "'";
+                string sqlTT = "select * from tProject where ProjectCode='" + SqlText(ProjectCode) + "'";
                 DataTable dt = TDBManager.GetDataTable(sqlTT);
                 if (dt.Rows.Count > 0)
                 {

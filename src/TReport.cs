@@ -117,11 +117,11 @@ namespace com.YW.Models
             str.Append( ") values (" );
             str.Append( "'" + SqlText(name.ToLower()) + "'," );
             str.Append( "'" + SqlText(decription) + "'," );
-            str.Append( "?" );
+            str.Append( "@content" );
             str.Append( ")" );
             try
             {
-                return TDBManager.ExeSQL(str.ToString(), new string[] {"?"}, new object[] { content }
+                return TDBManager.ExeSQL(str.ToString(), new string[] {"@content"}, new object[] { content }
                                            ,new System.Data.DbType[] { System.Data.DbType.String } );
             }
             catch (Exception ex)
@@ -141,11 +141,11 @@ namespace com.YW.Models
             System.Text.StringBuilder str = new System.Text.StringBuilder();
             str.Append( "Update rptFormat set " );
             str.Append(" decription='" + SqlText(decription) + "'," );
-            str.Append(" content=?" );
+            str.Append(" content=@content" );
             str.Append(" where name='" + SqlText(name.ToLower()) + "'" );
             try
             {
-                return TDBManager.ExeSQL(str.ToString(), new string[] { "?" }, new object[] { content }
+                return TDBManager.ExeSQL(str.ToString(), new string[] { "@content" }, new object[] { content }
                                            , new System.Data.DbType[] { System.Data.DbType.String }); ;
             }
             catch (Exception ex)

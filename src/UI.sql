@@ -5,7 +5,7 @@
 CREATE TABLE daily_data (ycode TEXT NOT NULL UNIQUE, yDate TEXT NOT NULL, yName TEXT,
   yZong DECIMAL(18,2) NOT NULL DEFAULT 0, yShenHeUser TEXT, yJingBanUser TEXT, yUpdateUser TEXT,
   yUpdateDate TEXT, CreateUser TEXT, CreateDate TEXT, yType TEXT, ProjectCode TEXT NOT NULL, AccountNo TEXT,
-  AccountName TEXT, yleibie TEXT, yShuoMing TEXT, yMemo TEXT, id INTEGER PRIMARY KEY AUTOINCREMENT);
+  yleibie TEXT, yShuoMing TEXT, yMemo TEXT, id INTEGER PRIMARY KEY AUTOINCREMENT);
 CREATE INDEX ix_daily_proj_date ON daily_data(ProjectCode, yDate);
 CREATE TABLE users (usercode TEXT PRIMARY KEY, username TEXT NOT NULL, usertype TEXT, projectcode TEXT,
   userRealNameID TEXT, userRealName TEXT, userpswsalt TEXT, userpsw TEXT, userphone TEXT, useremail TEXT,
@@ -19,6 +19,16 @@ CREATE TABLE m_jieyu (month INTEGER NOT NULL, shangqijieyu DECIMAL(18,2) NOT NUL
   id INTEGER PRIMARY KEY AUTOINCREMENT, UNIQUE(projectcode, month));
 CREATE TABLE rptFormat (name TEXT PRIMARY KEY, decription TEXT, content TEXT, dGuid INTEGER);
 CREATE VIEW sampleflow AS SELECT * FROM daily_data;
+-- 只读的名称列表（TDailyManage 的单参数 GetTags/GetFenLeis/GetJingBanRens/GetWangLaiFangs/GetAccountNos）
+CREATE VIEW TAG AS SELECT DISTINCT yName AS TAGNAME, ProjectCode FROM daily_data;
+CREATE VIEW FENLEI AS SELECT DISTINCT yleibie AS FENLEINAME, ProjectCode FROM daily_data;
+CREATE VIEW JINGBANREN AS SELECT DISTINCT yJingBanUser AS JINGBANREN, ProjectCode FROM daily_data;
+CREATE VIEW WLFANG AS SELECT DISTINCT yType AS WANGLAIFTO, ProjectCode FROM daily_data;
+CREATE VIEW account AS SELECT dNO AS ACCOUNTNo, ProjectCode FROM TAccount;
+-- 项目（单项目，启用日期首次使用时设定）与管理员 admin / admin123
+INSERT INTO tProject (ProjectCode, ProjectName, ProjectMemo, CreateUser) VALUES ('XM0001', '默认项目', '', 'admin');
+INSERT INTO users (usercode, username, usertype, projectcode, userRealNameID, userRealName, userpswsalt, userpsw,
+  CreateUser) VALUES ('US0001', 'admin', 'Admin', 'XM0001', '', '', 'Hy7k2Q', 'B454BF465D85DF98A1D65B220AE1714E', 'admin');
 
 -- ===== 往来单位、项目科目、人员、部门、款项方式 =====
 CREATE TABLE TAccount (dNO TEXT PRIMARY KEY, dName TEXT NOT NULL, dAccount DECIMAL(18,2) NOT NULL DEFAULT 0,

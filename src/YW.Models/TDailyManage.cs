@@ -41,7 +41,7 @@ namespace com.YW.Models
         {
             try
             {
-                string strSql = "select ydate, yname, yzong, yjingban, ytype, ymemo,ycode,yshuoming,AccountNo,ProjectCode,AccountName,yleibie,CreateDate,yShenHeUser From daily_data Where ycode='" + SqlText(Code) + "'";
+                string strSql = "select ydate, yname, yzong, yJingBanUser, ytype, ymemo,ycode,yshuoming,AccountNo,ProjectCode,(select dName from TAccount where dNO=daily_data.AccountNo) AccountName,yleibie,CreateDate,yShenHeUser From daily_data Where ycode='" + SqlText(Code) + "'";
                 System.Data.DataTable dTable = TDBManager.GetDataTable(strSql);
                 if (dTable.Rows.Count > 0)
                 {
@@ -89,7 +89,7 @@ namespace com.YW.Models
         {
             try
             {
-                string strSQL = "select count(*) from daily_data where ycode='" + SqlText(yCode) + "'";
+                string strSQL = "select ycode from daily_data where ycode='" + SqlText(yCode) + "'";
                 if (TDBManager.GetDataTable(strSQL).Rows.Count > 0)
                     return true;
                 else
@@ -528,7 +528,7 @@ namespace com.YW.Models
                 string SqlStr = "select yZong";
                 if (isAll)
                 {
-                    SqlStr += ",yleibie";
+                    SqlStr += ",yDate,yType,yleibie,yName,yJingBanUser";
                 }
                 SqlStr += " from daily_data where ydate>='" + SqlText(DateFrom) + "' and ydate<='" + SqlText(DateTo) + "' and ProjectCode='" + SqlText(ProjectCode) + "'";
                 return TDBManager.GetDataTable(SqlStr);
@@ -554,7 +554,7 @@ namespace com.YW.Models
             try
             {
                 string SqlStr = "select yZong";
-                SqlStr += ",yleibie";
+                SqlStr += ",yDate";
                 SqlStr += " from daily_data where ydate>='" + SqlText(DateFrom) + "' and ydate<='" + SqlText(DateTo) + "' and ProjectCode='" + SqlText(ProjectCode) + "' and yType='" + SqlText(WangLaiName) + "'";
                 return TDBManager.GetDataTable(SqlStr);
             }
@@ -579,7 +579,7 @@ namespace com.YW.Models
             try
             {
                 string SqlStr = "select yZong";
-                SqlStr += ",yleibie";
+                SqlStr += ",yDate";
                 SqlStr += " from daily_data where ydate>='" + SqlText(DateFrom) + "' and ydate<='" + SqlText(DateTo) + "' and ProjectCode='" + SqlText(ProjectCode) + "' and yleibie='"+SqlText(FenLeiName)+"'";
                 return TDBManager.GetDataTable(SqlStr);
             }
@@ -605,7 +605,7 @@ namespace com.YW.Models
             try
             {
                 string SqlStr = "select yZong";
-                SqlStr += ",yleibie";
+                SqlStr += ",yDate";
                 SqlStr += " from daily_data where ydate>='" + SqlText(DateFrom) + "' and ydate<='" + SqlText(DateTo) + "' and ProjectCode='" + SqlText(ProjectCode) + "' and yName='"+SqlText(TagName)+"'";
                 return TDBManager.GetDataTable(SqlStr);
             }
@@ -631,7 +631,7 @@ namespace com.YW.Models
             try
             {
                 string SqlStr = "select yZong";
-                SqlStr += ",yleibie";
+                SqlStr += ",yDate";
                 SqlStr += " from daily_data where ydate>='" + SqlText(DateFrom) + "' and ydate<='" + SqlText(DateTo) + "' and ProjectCode='" + SqlText(ProjectCode) + "' and yJingBanUser='" + SqlText(JingBanRenName) + "'";
                 return TDBManager.GetDataTable(SqlStr);
             }
@@ -701,7 +701,7 @@ namespace com.YW.Models
             {
                 int yy = (Page - 1) * PageSize;
                 string strPage = " limit " + PageSize.ToString() + " offset " + yy.ToString();
-                string sqlstr = "select yDate,yName,yZong from daily_data where  ProjectCode='" + SqlText(ProjectCode) + "'"+strPage;
+                string sqlstr = "select ycode,yDate,yName,yZong,yShuoMing,AccountNo,yJingBanUser,yType,yMemo from daily_data where  ProjectCode='" + SqlText(ProjectCode) + "'"+strPage;
 
                 return TDBManager.GetDataTable(sqlstr);
             }
@@ -751,11 +751,11 @@ namespace com.YW.Models
                 {
                     DateFrom = DateFrom + " 00:00:01";
                     DateTo = DateTo + " 23:59:59";
-                    strSql = "select yDate,yName,yZong from daily_data where CreateDate>='" + SqlText(DateFrom) + "' and CreateDate<='" + SqlText(DateTo) + "' and ProjectCode='" + SqlText(ProjectCode) + "'" + strPage;
+                    strSql = "select ycode,yDate,yName,yZong,yShuoMing,AccountNo,yJingBanUser,yType,yMemo from daily_data where CreateDate>='" + SqlText(DateFrom) + "' and CreateDate<='" + SqlText(DateTo) + "' and ProjectCode='" + SqlText(ProjectCode) + "'" + strPage;
                 }
                 else
                 {
-                    strSql = "select yDate,yName,yZong from daily_data where yDate>='" + SqlText(DateFrom) + "' and yDate<='" + SqlText(DateTo) + "' and ProjectCode='" + SqlText(ProjectCode) + "'" + strPage;
+                    strSql = "select ycode,yDate,yName,yZong,yShuoMing,AccountNo,yJingBanUser,yType,yMemo from daily_data where yDate>='" + SqlText(DateFrom) + "' and yDate<='" + SqlText(DateTo) + "' and ProjectCode='" + SqlText(ProjectCode) + "'" + strPage;
                 }
                 
                 return TDBManager.GetDataTable(strSql);
@@ -813,11 +813,11 @@ namespace com.YW.Models
                 {
                     DateFrom = DateFrom + " 00:00:01";
                     DateTo = DateTo + " 23:59:59";
-                    strSql = "select yDate,yName,yZong from daily_data where CreateDate>='" + SqlText(DateFrom) + "' and CreateDate<='" + SqlText(DateTo) + "' and (yName like '%" + SqlText(Name) + "%') and ProjectCode='" + SqlText(ProjectCode) + "'" + strPage;
+                    strSql = "select ycode,yDate,yName,yZong,yShuoMing,AccountNo,yJingBanUser,yType,yMemo from daily_data where CreateDate>='" + SqlText(DateFrom) + "' and CreateDate<='" + SqlText(DateTo) + "' and (yName like '%" + SqlText(Name) + "%') and ProjectCode='" + SqlText(ProjectCode) + "'" + strPage;
                 }
                 else
                 {
-                    strSql = "select yDate,yName,yZong from daily_data where yDate>='" + SqlText(DateFrom) + "' and yDate<='" + SqlText(DateTo) + "' and (yName like '%" + SqlText(Name) + "%') and ProjectCode='" + SqlText(ProjectCode) + "'" + strPage;
+                    strSql = "select ycode,yDate,yName,yZong,yShuoMing,AccountNo,yJingBanUser,yType,yMemo from daily_data where yDate>='" + SqlText(DateFrom) + "' and yDate<='" + SqlText(DateTo) + "' and (yName like '%" + SqlText(Name) + "%') and ProjectCode='" + SqlText(ProjectCode) + "'" + strPage;
                 }
                 
                 return TDBManager.GetDataTable(strSql);

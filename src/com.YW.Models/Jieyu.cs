@@ -154,6 +154,7 @@ namespace com.YW.Models
                 {
                     cs = new Jieyu
                     {
+                        id = int.Parse(dt.Rows[0]["id"].ToString()),
                         month = int.Parse(dt.Rows[0][0].ToString()),
                         projectcode = ProjectCode,
                         shangqijieyu = Decimal.Parse(dt.Rows[0][1].ToString()),
@@ -200,7 +201,7 @@ namespace com.YW.Models
             try
             {
                 StringBuilder sql = new StringBuilder();
-                sql.Append("select month 月份,cast(shangqijieyu as decimal(10,2)) 上期结余,cast(benqizong as decimal(10,2)) 本期总计,cast(benqijieyu as decimal(10,2)) 本期结余 from m_jieyu where projectcode='" + SqlText(ProjectCode) +
+                sql.Append("select month 月份,cast(shangqijieyu as decimal(10,2)) 上期结余,cast(benqizong as decimal(10,2)) 本期总计,cast(benqijieyu as decimal(10,2)) 本期结余,id from m_jieyu where projectcode='" + SqlText(ProjectCode) +
                     "' order by month ASC");
                 return TDBManager.GetDataTable(sql.ToString());
             }
@@ -208,7 +209,7 @@ namespace com.YW.Models
         }
         public static int Delete(int id)
         {
-            return 0;
+            return TDBManager.ExeSQL("delete from m_jieyu where id=" + id.ToString());
         }
     }
 

@@ -260,7 +260,7 @@ namespace com.YW.Models
         public int Add()
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append("insert into tuser (");
+            sb.Append("insert into users (");
             sb.Append("[usercode],");
             sb.Append("[username],");
             sb.Append("[userpsw],");
@@ -290,7 +290,7 @@ namespace com.YW.Models
             sb.Append("'" + Esc(userpswsalt) + "',");
             sb.Append("'" + Esc(userphone) + "',");
             sb.Append("'" + Esc(useremail) + "',");
-            sb.Append("'" + Esc(userRealNameID) + "'");
+            sb.Append("'" + Esc(userRealName) + "'");
             sb.Append(")");
 
             try
@@ -310,7 +310,7 @@ namespace com.YW.Models
         public int Update()
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append("update tuser set ");
+            sb.Append("update users set ");
             sb.Append("username='" + Esc(username) + "',");
             sb.Append("userpsw='" + Esc(userpsw) + "',");
             sb.Append("usertype='" + Esc(usertype) + "',");
@@ -318,9 +318,9 @@ namespace com.YW.Models
             sb.Append("usermemo='" + Esc(usermemo) + "',");
             sb.Append("userUpdateUser='" + Esc(userUpdateUser) + "',");
             sb.Append("ProjectCode='" + Esc(ProjectCode) + "',");
-            sb.Append("userRealName='" + Esc(userRealNameID) + "',");
+            sb.Append("userRealName='" + Esc(userRealName) + "',");
             sb.Append("userUpdateDate='" + Esc(userUpdateDate) + "'");
-            sb.Append(" where  usercode=" + Esc(usercode) + "");
+            sb.Append(" where  usercode='" + Esc(usercode) + "'");
             try
             {
                 return TDBManager.ExeSQL(sb.ToString());
@@ -338,15 +338,15 @@ namespace com.YW.Models
         public int UpdateExceptPSW()
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append("update tuser set ");
+            sb.Append("update users set ");
             sb.Append("username='" + Esc(username) + "',");
             sb.Append("usertype='" + Esc(usertype) + "',");
             sb.Append("usermemo='" + Esc(usermemo) + "',");
             sb.Append("userUpdateUser='" + Esc(userUpdateUser) + "',");
             sb.Append("ProjectCode='" + Esc(ProjectCode) + "',");
-            sb.Append("userRealName='" + Esc(userRealNameID) + "',");
+            sb.Append("userRealName='" + Esc(userRealName) + "',");
             sb.Append("userUpdateDate='" + Esc(userUpdateDate) + "'");
-            sb.Append(" where  usercode=" + Esc(usercode) + "");
+            sb.Append(" where  usercode='" + Esc(usercode) + "'");
             try
             {
                 return TDBManager.ExeSQL(sb.ToString());
@@ -364,11 +364,11 @@ namespace com.YW.Models
         public int UpdateUserType()
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append("update tuser set ");
+            sb.Append("update users set ");
             sb.Append("usertype='" + Esc(usertype) + "',");
             sb.Append("userUpdateUser='" + Esc(userUpdateUser) + "',");
             sb.Append("userUpdateDate='" + Esc(userUpdateDate) + "'");
-            sb.Append(" where  usercode=" + Esc(usercode) + "");
+            sb.Append(" where  usercode='" + Esc(usercode) + "'");
             try
             {
                 return TDBManager.ExeSQL(sb.ToString());
@@ -386,14 +386,14 @@ namespace com.YW.Models
         public int UpdateUserInfo()
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append("update tuser set ");
+            sb.Append("update users set ");
             sb.Append("userpsw='" + Esc(userpsw) + "',");
             sb.Append("userpswsalt='" + Esc(userpswsalt) + "',");
             sb.Append("userphone='" + Esc(userphone) + "',");
             sb.Append("useremail='" + Esc(useremail) + "',");
             sb.Append("userUpdateUser='" + Esc(userUpdateUser) + "',");
             sb.Append("userUpdateDate='" + Esc(userUpdateDate) + "'");
-            sb.Append(" where  usercode=" + Esc(usercode) + "");
+            sb.Append(" where  usercode='" + Esc(usercode) + "'");
             try
             {
                 return TDBManager.ExeSQL(sb.ToString());
@@ -411,8 +411,8 @@ namespace com.YW.Models
         public int Delete()
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append("delete from tuser ");
-            sb.Append(" where usercode=" + Esc(usercode) + "");
+            sb.Append("delete from users ");
+            sb.Append(" where usercode='" + Esc(usercode) + "'");
             try
             {
                 return TDBManager.ExeSQL(sb.ToString());

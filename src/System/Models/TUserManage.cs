@@ -42,7 +42,7 @@ namespace com.YW.Models
                 string sql = "";
                 if (!TConst.isSqlServerSQL)
                 {
-                    sql = "select max(usercode) from users";
+                    sql = "select usercode from users order by usercode desc limit 1";
                 }
                 else
                 {
@@ -64,7 +64,7 @@ namespace com.YW.Models
                     }
 
                     i = i + 1;//当前编号
-                    strBianMa = strBianMaqian + i.ToString();
+                    strBianMa = strBianMaqian + i.ToString("0000");
 
                 }
                 else//如果数据用为空

@@ -34,7 +34,7 @@ namespace com.YW.Models
         {
             StringBuilder builder = new StringBuilder();
             builder.Append("insert into TProject(");
-            builder.Append("ProjectCode,ProjectName,ProjectMemo,CreateUser,CreateDate,UpdateUser,UpdateDate,ProjectStartDate,isNeedJieCun,shangqijieyu,isStartLog");
+            builder.Append("ProjectCode,ProjectName,ProjectMemo,CreateUser,CreateDate,UpdateUser,UpdateDate,ProjectStartDate,shangqijieyu,isNeedJieCun,isStartLog");
             builder.Append(") values (");
             builder.Append("'" + SqlText(this.ProjectCode) + "',");
             builder.Append("'" + SqlText(this.ProjectName) + "',");
@@ -43,6 +43,7 @@ namespace com.YW.Models
             builder.Append("'" + SqlText(this.CreateDate) + "',");
             builder.Append("'" + SqlText(this.UpdateUser) + "',");
             builder.Append("'" + SqlText(this.UpdateDate) + "',");
+            builder.Append("'" + SqlText(this.ProjectStartDate) + "',");
             builder.Append(this.shangqijieyu+ ",");
             builder.Append("0,'");
             builder.Append("0'");

@@ -13,7 +13,7 @@ namespace com.YW.Models
         public int Add()
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append("insert into t_daily(");
+            sb.Append("insert into daily_data(");
             sb.Append("ycode,yDate,yName,yZong,yShenHeUser,yJingBanUser,yUpdateUser,yUpdateDate,CreateUser,CreateDate,yType,ProjectCode,AccountNo,yleibie,yShuoMing,yMemo");
             sb.Append(")");
             sb.Append(" values (");
@@ -47,7 +47,7 @@ namespace com.YW.Models
         public int Delete()
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append("delete from t_daily");
+            sb.Append("delete from daily_data");
             sb.Append(" where ycode='" + Esc(this.yCode) + "' ");
             try
             {
@@ -62,11 +62,11 @@ namespace com.YW.Models
         public static int DeleteAllAndRebuildID()
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append("delete from t_daily");
+            sb.Append("delete from daily_data");
             try
             {
                 com.PelraVo.Common.TDBManager.ExeSQL(sb.ToString());
-                return com.PelraVo.Common.TDBManager.ExeSQL("DBCC CHECKIDENT ('t_daily',RESEED,0)");
+                return com.PelraVo.Common.TDBManager.ExeSQL("delete from sqlite_sequence where name='daily_data'");
             }
             catch (Exception exception)
             {
@@ -77,7 +77,7 @@ namespace com.YW.Models
         public int DeleteDataBeforeTheDate()
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append("delete from t_daily");
+            sb.Append("delete from daily_data");
             sb.Append(" where YDate = '" + Esc(this.yDate) + "' and ProjectCode='" + Esc(this.ProjectCode) + "'");
             try
             {
@@ -92,7 +92,7 @@ namespace com.YW.Models
         public static int DeleteOneProjectData(string ProjectCode)
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append("delete from t_daily");
+            sb.Append("delete from daily_data");
             sb.Append(" where ProjectCode='" + Esc(ProjectCode) + "'");
             try
             {
@@ -109,10 +109,10 @@ namespace com.YW.Models
             try
             {
                 StringBuilder sb = new StringBuilder();
-                sb.Append("select count(*) from  t_daily");
+                sb.Append("select count(*) from  daily_data");
                 if (int.Parse(com.PelraVo.Common.TDBManager.GetDataTable(sb.ToString()).Rows[0][0].ToString()) <= 0)
                 {
-                    com.PelraVo.Common.TDBManager.ExeSQL("DBCC CHECKIDENT ('t_daily',RESEED,0)");
+                    com.PelraVo.Common.TDBManager.ExeSQL("delete from sqlite_sequence where name='daily_data'");
                 }
             }
             catch (Exception exception)
@@ -124,7 +124,7 @@ namespace com.YW.Models
         public int Update()
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append("update t_daily set ");
+            sb.Append("update daily_data set ");
             sb.Append("yDate='" + Esc(this.yDate) + "',");
             sb.Append("yZong=" + this.yZong.ToString() + ",");
             sb.Append("yName='" + Esc(this.yName) + "',");
