@@ -465,12 +465,14 @@ namespace com.PelraVo.Common
     {
         private static frmSplash splashForm;
         private static readonly object syncLock = new object();
+        private static readonly ManualResetEvent splashShown = new ManualResetEvent(true);    //等待窗口已显示（或没有要显示的）
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ShowLoadingScreen()
         {
-            if (TLoadingHelper.splashForm != null)
+            if (TLoadingHelper.splashForm != null || !TLoadingHelper.splashShown.WaitOne(0))
                 return;
+            TLoadingHelper.splashShown.Reset();
             Thread thread = new Thread(new ThreadStart(TLoadingHelper.ShowSplash)) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
@@ -486,12 +488,14 @@ namespace com.PelraVo.Common
             }
             TLoadingHelper.splashForm = new frmSplash();
             TLoadingHelper.splashForm.TopMost = true;
+            TLoadingHelper.splashForm.Shown += delegate { TLoadingHelper.splashShown.Set(); };
             TLoadingHelper.splashForm.ShowDialog();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DialogResult CloseForm()
         {
+            TLoadingHelper.splashShown.WaitOne();    //等待窗口线程还没把窗口显示出来时，等它显示后再关
             Thread.Sleep(50);
             if (TLoadingHelper.splashForm != null)
             {
