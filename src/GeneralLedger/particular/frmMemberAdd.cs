@@ -134,7 +134,8 @@ namespace com.YW.Forms
                     }
                     else
                     {
-                        this.cbDep.Text = info.mBumenNo;
+                        this.arrBumen.Add(info.mBumenNo);
+                        this.cbDep.SelectedIndex = this.cbDep.Items.Add(info.mBumenNo);
                     }
 
                     this.bAdd = false;

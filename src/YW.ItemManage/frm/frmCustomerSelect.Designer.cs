@@ -80,7 +80,7 @@ namespace com.YW.Forms
             this.tsMain.Text = "toolStrip1";
             this.toolStripLabel1.Name = "toolStripLabel1";
             this.toolStripLabel1.Size = new Size(0x2c, 0x1d);
-            this.toolStripLabel1.Text = "客户:";
+            this.toolStripLabel1.Text = "简称:";
             this.txtShortName.Font = new Font("微软雅黑", 9f);
             this.txtShortName.MaxLength = 0x20;
             this.txtShortName.Name = "txtShortName";
@@ -91,7 +91,7 @@ namespace com.YW.Forms
             this.toolStripSeparator1.Size = new Size(6, 0x20);
             this.toolStripLabel2.Name = "toolStripLabel2";
             this.toolStripLabel2.Size = new Size(0x2c, 0x1d);
-            this.toolStripLabel2.Text = "简称:";
+            this.toolStripLabel2.Text = "客户:";
             this.txtCustomer.Font = new Font("微软雅黑", 9f);
             this.txtCustomer.MaxLength = 0x20;
             this.txtCustomer.Name = "txtCustomer";

@@ -170,6 +170,7 @@ namespace com.YW.Forms
                 {
                     TCustomerManage manage = new TCustomerManage();
                     DataTable table2 = manage.GetCustomerDataByShortNameForSelectForDGV(TUtil.ReplaceSQLSpecialChar(this.txtShortName.Text.Trim()), this.tProject.ProjectCode);
+                    table2.Columns.RemoveAt(2);
                     this.dgvProjectList.DataSource = table2;
                 }
             }
@@ -218,6 +219,7 @@ namespace com.YW.Forms
                 {
                     TCustomerManage manage = new TCustomerManage();
                     DataTable table2 = manage.GetCustomerDataForSelectForDGV(TUtil.ReplaceSQLSpecialChar(this.txtCustomer.Text.Trim()), this.tProject.ProjectCode);
+                    table2.Columns.RemoveAt(2);
                     this.dgvProjectList.DataSource = table2;
                 }
             }

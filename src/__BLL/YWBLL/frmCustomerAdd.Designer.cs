@@ -68,7 +68,7 @@ namespace com.YW.Forms
             this.infoGroupBox.Size = new System.Drawing.Size(535, 202);
             this.infoGroupBox.TabIndex = 0;
             this.infoGroupBox.TabStop = false;
-            this.infoGroupBox.Text = "";
+            this.infoGroupBox.Text = "客户信息";
             // 
             // requiredLabel
             // 
@@ -78,7 +78,7 @@ namespace com.YW.Forms
             this.requiredLabel.Name = "requiredLabel";
             this.requiredLabel.Size = new System.Drawing.Size(11, 12);
             this.requiredLabel.TabIndex = 10;
-            this.requiredLabel.Text = "";
+            this.requiredLabel.Text = "*";
             // 
             // nudShangQiJieYu
             // 
@@ -98,7 +98,7 @@ namespace com.YW.Forms
             this.shangQiJieYuLabel.Name = "shangQiJieYuLabel";
             this.shangQiJieYuLabel.Size = new System.Drawing.Size(65, 12);
             this.shangQiJieYuLabel.TabIndex = 51;
-            this.shangQiJieYuLabel.Text = "";
+            this.shangQiJieYuLabel.Text = "上期结余：";
             // 
             // memoText
             // 
@@ -116,7 +116,7 @@ namespace com.YW.Forms
             this.memoLabel.Name = "memoLabel";
             this.memoLabel.Size = new System.Drawing.Size(53, 12);
             this.memoLabel.TabIndex = 49;
-            this.memoLabel.Text = "";
+            this.memoLabel.Text = "备  注：";
             // 
             // noText
             // 
@@ -136,7 +136,7 @@ namespace com.YW.Forms
             this.noLabel.Name = "noLabel";
             this.noLabel.Size = new System.Drawing.Size(65, 12);
             this.noLabel.TabIndex = 47;
-            this.noLabel.Text = "";
+            this.noLabel.Text = "客户编码：";
             // 
             // addressText
             // 
@@ -154,7 +154,7 @@ namespace com.YW.Forms
             this.addressLabel.Name = "addressLabel";
             this.addressLabel.Size = new System.Drawing.Size(65, 12);
             this.addressLabel.TabIndex = 43;
-            this.addressLabel.Text = "";
+            this.addressLabel.Text = "联系地址：";
             // 
             // phoneText
             // 
@@ -172,7 +172,7 @@ namespace com.YW.Forms
             this.phoneLabel.Name = "phoneLabel";
             this.phoneLabel.Size = new System.Drawing.Size(65, 12);
             this.phoneLabel.TabIndex = 41;
-            this.phoneLabel.Text = "";
+            this.phoneLabel.Text = "联系电话：";
             // 
             // nameText
             // 
@@ -190,7 +190,7 @@ namespace com.YW.Forms
             this.nameLabel.Name = "nameLabel";
             this.nameLabel.Size = new System.Drawing.Size(65, 12);
             this.nameLabel.TabIndex = 39;
-            this.nameLabel.Text = "";
+            this.nameLabel.Text = "客户名称：";
             // 
             // finName
             // 
@@ -208,7 +208,7 @@ namespace com.YW.Forms
             this.finNameLabel.Name = "finNameLabel";
             this.finNameLabel.Size = new System.Drawing.Size(53, 12);
             this.finNameLabel.TabIndex = 37;
-            this.finNameLabel.Text = "";
+            this.finNameLabel.Text = "简  称：";
             // 
             // contactNameText
             // 
@@ -226,7 +226,7 @@ namespace com.YW.Forms
             this.contactNameLabel.Name = "contactNameLabel";
             this.contactNameLabel.Size = new System.Drawing.Size(65, 12);
             this.contactNameLabel.TabIndex = 35;
-            this.contactNameLabel.Text = "";
+            this.contactNameLabel.Text = "联 系 人：";
             // 
             // buttonGroupBox
             // 
@@ -250,7 +250,7 @@ namespace com.YW.Forms
             this.closeButton.Name = "closeButton";
             this.closeButton.Size = new System.Drawing.Size(70, 23);
             this.closeButton.TabIndex = 12;
-            this.closeButton.Text = "";
+            this.closeButton.Text = "关闭";
             this.closeButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.closeButton.UseVisualStyleBackColor = false;
             this.closeButton.Click += new System.EventHandler(this.closeButton_Click);
@@ -267,7 +267,7 @@ namespace com.YW.Forms
             this.saveButton.Name = "saveButton";
             this.saveButton.Size = new System.Drawing.Size(70, 23);
             this.saveButton.TabIndex = 11;
-            this.saveButton.Text = "";
+            this.saveButton.Text = "保存";
             this.saveButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.saveButton.UseVisualStyleBackColor = false;
             this.saveButton.Click += new System.EventHandler(this.saveButton_Click);
