@@ -558,8 +558,7 @@ namespace com.YW.Forms
             this.cardPanel1.Radius = 8;
             this.cardPanel1.Size = new global::System.Drawing.Size(188, 117);
             this.cardPanel1.TabIndex = 1;
-            this.cardPanel1.Paint += new global::System.Windows.Forms.PaintEventHandler(this.cardPanel1_Paint);
-            this.cardPanel1.Click += new global::System.EventHandler(this.cardPanel1_Click);
+            this.cardPanel1.Paint += new global::System.Windows.Forms.PaintEventHandler(this.frmHome_Paint);
             // 
             // labelCard1Value3
             // 
@@ -677,9 +676,9 @@ namespace com.YW.Forms
             this.dataGridViewList.RowTemplate.Height = 23;
             this.dataGridViewList.Size = new global::System.Drawing.Size(1191, 429);
             this.dataGridViewList.TabIndex = 1;
-            this.dataGridViewList.DataBindingComplete += new global::System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dataGridViewList_DataBindingComplete);
-            this.dataGridViewList.RowStateChanged += new global::System.Windows.Forms.DataGridViewRowStateChangedEventHandler(this.dataGridViewList_RowStateChanged);
-            this.dataGridViewList.MouseDoubleClick += new global::System.Windows.Forms.MouseEventHandler(this.dataGridViewList_MouseDoubleClick);
+            this.dataGridViewList.DataBindingComplete += new global::System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dg1_DataBindingComplete);
+            this.dataGridViewList.RowStateChanged += new global::System.Windows.Forms.DataGridViewRowStateChangedEventHandler(this.dg1_RowStateChanged);
+            this.dataGridViewList.MouseDoubleClick += new global::System.Windows.Forms.MouseEventHandler(this.dataGridView1_MouseDoubleClick);
             // 
             // panelListToolbar
             // 
@@ -763,7 +762,7 @@ namespace com.YW.Forms
             this.buttonListQuery.TabIndex = 2;
             this.buttonListQuery.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54830);
             this.buttonListQuery.UseVisualStyleBackColor = false;
-            this.buttonListQuery.Click += new global::System.EventHandler(this.buttonListQuery_Click);
+            this.buttonListQuery.Click += new global::System.EventHandler(this.btnLsQuery_Click);
             // 
             // buttonListPreset1
             // 
@@ -777,7 +776,7 @@ namespace com.YW.Forms
             this.buttonListPreset1.TabIndex = 0;
             this.buttonListPreset1.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54866);
             this.buttonListPreset1.UseVisualStyleBackColor = false;
-            this.buttonListPreset1.Click += new global::System.EventHandler(this.buttonListPreset1_Click);
+            this.buttonListPreset1.Click += new global::System.EventHandler(this.BtnJiLianStatistics_Click);
             // 
             // buttonListPreset2
             // 
@@ -791,7 +790,7 @@ namespace com.YW.Forms
             this.buttonListPreset2.TabIndex = 1;
             this.buttonListPreset2.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54894);
             this.buttonListPreset2.UseVisualStyleBackColor = false;
-            this.buttonListPreset2.Click += new global::System.EventHandler(this.buttonListPreset2_Click);
+            this.buttonListPreset2.Click += new global::System.EventHandler(this.BtnTag_Click);
             // 
             // buttonListPreset3
             // 
@@ -805,7 +804,7 @@ namespace com.YW.Forms
             this.buttonListPreset3.TabIndex = 3;
             this.buttonListPreset3.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54924);
             this.buttonListPreset3.UseVisualStyleBackColor = false;
-            this.buttonListPreset3.Click += new global::System.EventHandler(this.buttonListPreset3_Click);
+            this.buttonListPreset3.Click += new global::System.EventHandler(this.BtnName_Click);
             // 
             // numericUpDownListYear
             // 
@@ -841,7 +840,7 @@ namespace com.YW.Forms
             this.buttonListByYear.TabIndex = 14;
             this.buttonListByYear.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54978);
             this.buttonListByYear.UseVisualStyleBackColor = false;
-            this.buttonListByYear.Click += new global::System.EventHandler(this.buttonListByYear_Click);
+            this.buttonListByYear.Click += new global::System.EventHandler(this.cmdFlowByMonth_Click);
             // 
             // buttonListExtra1
             // 
@@ -855,7 +854,7 @@ namespace com.YW.Forms
             this.buttonListExtra1.TabIndex = 12;
             this.buttonListExtra1.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(55024);
             this.buttonListExtra1.UseVisualStyleBackColor = false;
-            this.buttonListExtra1.Click += new global::System.EventHandler(this.buttonListExtra1_Click);
+            this.buttonListExtra1.Click += new global::System.EventHandler(this.BtnWangLai_Click);
             // 
             // buttonListExtra2
             // 
@@ -869,7 +868,7 @@ namespace com.YW.Forms
             this.buttonListExtra2.TabIndex = 10;
             this.buttonListExtra2.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(55074);
             this.buttonListExtra2.UseVisualStyleBackColor = false;
-            this.buttonListExtra2.Click += new global::System.EventHandler(this.buttonListExtra2_Click);
+            this.buttonListExtra2.Click += new global::System.EventHandler(this.ybtnFlhtj_Click);
             // 
             // buttonListExtra3
             // 
@@ -883,7 +882,7 @@ namespace com.YW.Forms
             this.buttonListExtra3.TabIndex = 11;
             this.buttonListExtra3.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(55116);
             this.buttonListExtra3.UseVisualStyleBackColor = false;
-            this.buttonListExtra3.Click += new global::System.EventHandler(this.buttonListExtra3_Click);
+            this.buttonListExtra3.Click += new global::System.EventHandler(this.btnSearch_Click);
             // 
             // buttonListExtra4
             // 
@@ -897,7 +896,7 @@ namespace com.YW.Forms
             this.buttonListExtra4.TabIndex = 13;
             this.buttonListExtra4.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(55160);
             this.buttonListExtra4.UseVisualStyleBackColor = false;
-            this.buttonListExtra4.Click += new global::System.EventHandler(this.buttonListExtra4_Click);
+            this.buttonListExtra4.Click += new global::System.EventHandler(this.cmdFlowByRen_Click);
             // 
             // tabPageChart
             // 
@@ -1008,7 +1007,7 @@ namespace com.YW.Forms
             this.buttonChartQuery.TabIndex = 2;
             this.buttonChartQuery.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54830);
             this.buttonChartQuery.UseVisualStyleBackColor = false;
-            this.buttonChartQuery.Click += new global::System.EventHandler(this.buttonChartQuery_Click);
+            this.buttonChartQuery.Click += new global::System.EventHandler(this.cmdFlowByDes_Click);
             // 
             // buttonChartPreset1
             // 
@@ -1022,7 +1021,7 @@ namespace com.YW.Forms
             this.buttonChartPreset1.TabIndex = 0;
             this.buttonChartPreset1.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54866);
             this.buttonChartPreset1.UseVisualStyleBackColor = false;
-            this.buttonChartPreset1.Click += new global::System.EventHandler(this.buttonChartPreset1_Click);
+            this.buttonChartPreset1.Click += new global::System.EventHandler(this.ShowFenLeiChart);
             // 
             // buttonChartPreset2
             // 
@@ -1036,7 +1035,7 @@ namespace com.YW.Forms
             this.buttonChartPreset2.TabIndex = 1;
             this.buttonChartPreset2.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54894);
             this.buttonChartPreset2.UseVisualStyleBackColor = false;
-            this.buttonChartPreset2.Click += new global::System.EventHandler(this.buttonChartPreset2_Click);
+            this.buttonChartPreset2.Click += new global::System.EventHandler(this.ShowTagChart);
             // 
             // buttonChartPreset3
             // 
@@ -1050,7 +1049,7 @@ namespace com.YW.Forms
             this.buttonChartPreset3.TabIndex = 3;
             this.buttonChartPreset3.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54924);
             this.buttonChartPreset3.UseVisualStyleBackColor = false;
-            this.buttonChartPreset3.Click += new global::System.EventHandler(this.buttonChartPreset3_Click);
+            this.buttonChartPreset3.Click += new global::System.EventHandler(this.ShowJingBanRenChart);
             // 
             // numericUpDownChartYear
             // 
@@ -1086,7 +1085,7 @@ namespace com.YW.Forms
             this.buttonChartByYear.TabIndex = 15;
             this.buttonChartByYear.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54978);
             this.buttonChartByYear.UseVisualStyleBackColor = false;
-            this.buttonChartByYear.Click += new global::System.EventHandler(this.buttonChartByYear_Click);
+            this.buttonChartByYear.Click += new global::System.EventHandler(this.ShowYearChart);
             // 
             // imageListTabs
             // 

@@ -14,10 +14,10 @@ namespace com.YW.Forms
             try
             {
                 TLoadingHelper.ShowLoadingScreen();
-                string startDate = TWbsWsCkEv.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
-                string endDate = A1rs01DdU5.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
+                string startDate = dateTimePickerChartStart.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
+                string endDate = dateTimePickerChartEnd.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
                 TDailyManage manage = new TDailyManage();
-                ArrayList fenLeis = manage.GetFenLeis(esDfNmld2q.ProjectCode, startDate, endDate);
+                ArrayList fenLeis = manage.GetFenLeis(CurrentProject.ProjectCode, startDate, endDate);
                 if (fenLeis.Count > 0)
                 {
                     TStruct.TDailyData[] datas = new TStruct.TDailyData[fenLeis.Count];
@@ -27,7 +27,7 @@ namespace com.YW.Forms
                         datas[i].shou = decimal.Zero;
                         datas[i].zhi = decimal.Zero;
                     }
-                    DataTable dtReport = manage.GetDailyData(startDate, endDate, esDfNmld2q.ProjectCode, true);
+                    DataTable dtReport = manage.GetDailyData(startDate, endDate, CurrentProject.ProjectCode, true);
                     for (int i = 0, iCount = dtReport.Rows.Count; i < iCount; i++)
                     {
                         for (int j = 0; j < datas.Length; j++)
@@ -46,24 +46,24 @@ namespace com.YW.Forms
 
                     string shou = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43094);
                     string zhi = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43110);
-                    taKsuv1Cex.Series.Clear();
-                    taKsuv1Cex.Series.Add(shou);
-                    taKsuv1Cex.Series.Add(zhi);
-                    taKsuv1Cex.Series[shou].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
-                    taKsuv1Cex.Series[shou].IsValueShownAsLabel = true;
-                    taKsuv1Cex.Series[zhi].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
-                    taKsuv1Cex.Series[zhi].IsValueShownAsLabel = true;
+                    chartMain.Series.Clear();
+                    chartMain.Series.Add(shou);
+                    chartMain.Series.Add(zhi);
+                    chartMain.Series[shou].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
+                    chartMain.Series[shou].IsValueShownAsLabel = true;
+                    chartMain.Series[zhi].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
+                    chartMain.Series[zhi].IsValueShownAsLabel = true;
                     for (int i = 0; i < fenLeis.Count; i++)
                     {
-                        taKsuv1Cex.Series[shou].Points.AddXY(datas[i].name, datas[i].shou);
-                        taKsuv1Cex.Series[zhi].Points.AddXY(datas[i].name, Math.Abs(datas[i].zhi));
+                        chartMain.Series[shou].Points.AddXY(datas[i].name, datas[i].shou);
+                        chartMain.Series[zhi].Points.AddXY(datas[i].name, Math.Abs(datas[i].zhi));
 
                     }
 
-                    taKsuv1Cex.ChartAreas[0].AxisX.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53506);
-                    taKsuv1Cex.ChartAreas[0].AxisY.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43226);
-                    taKsuv1Cex.Series[shou].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43234);
-                    taKsuv1Cex.Series[zhi].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43242);
+                    chartMain.ChartAreas[0].AxisX.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53506);
+                    chartMain.ChartAreas[0].AxisY.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43226);
+                    chartMain.Series[shou].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43234);
+                    chartMain.Series[zhi].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43242);
                 }
             }
             catch (Exception ex)
@@ -79,10 +79,10 @@ namespace com.YW.Forms
             try
             {
                 TLoadingHelper.ShowLoadingScreen();
-                string startDate = TWbsWsCkEv.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
-                string endDate = A1rs01DdU5.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
+                string startDate = dateTimePickerChartStart.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
+                string endDate = dateTimePickerChartEnd.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
                 TDailyManage manage = new TDailyManage();
-                ArrayList tags = manage.GetTags(esDfNmld2q.ProjectCode, startDate, endDate);
+                ArrayList tags = manage.GetTags(CurrentProject.ProjectCode, startDate, endDate);
                 if (tags.Count > 0)
                 {
                     TStruct.TDailyData[] datas = new TStruct.TDailyData[tags.Count];
@@ -92,7 +92,7 @@ namespace com.YW.Forms
                         datas[i].shou = decimal.Zero;
                         datas[i].zhi = decimal.Zero;
                     }
-                    DataTable dtReport = manage.GetDailyData(startDate, endDate, esDfNmld2q.ProjectCode, true);
+                    DataTable dtReport = manage.GetDailyData(startDate, endDate, CurrentProject.ProjectCode, true);
                     for (int i = 0, iCount = dtReport.Rows.Count; i < iCount; i++)
                     {
                         for (int j = 0; j < datas.Length; j++)
@@ -111,24 +111,24 @@ namespace com.YW.Forms
 
                     string shou = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43094);
                     string zhi = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43110);
-                    taKsuv1Cex.Series.Clear();
-                    taKsuv1Cex.Series.Add(shou);
-                    taKsuv1Cex.Series.Add(zhi);
-                    taKsuv1Cex.Series[shou].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
-                    taKsuv1Cex.Series[shou].IsValueShownAsLabel = true;
-                    taKsuv1Cex.Series[zhi].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
-                    taKsuv1Cex.Series[zhi].IsValueShownAsLabel = true;
+                    chartMain.Series.Clear();
+                    chartMain.Series.Add(shou);
+                    chartMain.Series.Add(zhi);
+                    chartMain.Series[shou].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
+                    chartMain.Series[shou].IsValueShownAsLabel = true;
+                    chartMain.Series[zhi].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
+                    chartMain.Series[zhi].IsValueShownAsLabel = true;
                     for (int i = 0; i < tags.Count; i++)
                     {
-                        taKsuv1Cex.Series[shou].Points.AddXY(datas[i].name, datas[i].shou);
-                        taKsuv1Cex.Series[zhi].Points.AddXY(datas[i].name, Math.Abs(datas[i].zhi));
+                        chartMain.Series[shou].Points.AddXY(datas[i].name, datas[i].shou);
+                        chartMain.Series[zhi].Points.AddXY(datas[i].name, Math.Abs(datas[i].zhi));
 
                     }
 
-                    taKsuv1Cex.ChartAreas[0].AxisX.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53518);
-                    taKsuv1Cex.ChartAreas[0].AxisY.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43226);
-                    taKsuv1Cex.Series[shou].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43234);
-                    taKsuv1Cex.Series[zhi].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43242);
+                    chartMain.ChartAreas[0].AxisX.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53518);
+                    chartMain.ChartAreas[0].AxisY.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43226);
+                    chartMain.Series[shou].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43234);
+                    chartMain.Series[zhi].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43242);
                 }
             }
             catch (Exception ex)
@@ -144,10 +144,10 @@ namespace com.YW.Forms
             try
             {
                 TLoadingHelper.ShowLoadingScreen();
-                string startDate = TWbsWsCkEv.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
-                string endDate = A1rs01DdU5.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
+                string startDate = dateTimePickerChartStart.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
+                string endDate = dateTimePickerChartEnd.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
                 TDailyManage manage = new TDailyManage();
-                ArrayList jingBanRens = manage.GetJingBanRens(esDfNmld2q.ProjectCode, startDate, endDate);
+                ArrayList jingBanRens = manage.GetJingBanRens(CurrentProject.ProjectCode, startDate, endDate);
                 if (jingBanRens.Count > 0)
                 {
                     TStruct.TDailyData[] datas = new TStruct.TDailyData[jingBanRens.Count];
@@ -157,7 +157,7 @@ namespace com.YW.Forms
                         datas[i].shou = decimal.Zero;
                         datas[i].zhi = decimal.Zero;
                     }
-                    DataTable dtReport = manage.GetDailyData(startDate, endDate, esDfNmld2q.ProjectCode, true);
+                    DataTable dtReport = manage.GetDailyData(startDate, endDate, CurrentProject.ProjectCode, true);
                     for (int i = 0, iCount = dtReport.Rows.Count; i < iCount; i++)
                     {
                         for (int j = 0; j < datas.Length; j++)
@@ -176,24 +176,24 @@ namespace com.YW.Forms
 
                     string shou = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43094);
                     string zhi = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43110);
-                    taKsuv1Cex.Series.Clear();
-                    taKsuv1Cex.Series.Add(shou);
-                    taKsuv1Cex.Series.Add(zhi);
-                    taKsuv1Cex.Series[shou].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
-                    taKsuv1Cex.Series[shou].IsValueShownAsLabel = true;
-                    taKsuv1Cex.Series[zhi].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
-                    taKsuv1Cex.Series[zhi].IsValueShownAsLabel = true;
+                    chartMain.Series.Clear();
+                    chartMain.Series.Add(shou);
+                    chartMain.Series.Add(zhi);
+                    chartMain.Series[shou].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
+                    chartMain.Series[shou].IsValueShownAsLabel = true;
+                    chartMain.Series[zhi].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
+                    chartMain.Series[zhi].IsValueShownAsLabel = true;
                     for (int i = 0; i < jingBanRens.Count; i++)
                     {
-                        taKsuv1Cex.Series[shou].Points.AddXY(datas[i].name, datas[i].shou);
-                        taKsuv1Cex.Series[zhi].Points.AddXY(datas[i].name, Math.Abs(datas[i].zhi));
+                        chartMain.Series[shou].Points.AddXY(datas[i].name, datas[i].shou);
+                        chartMain.Series[zhi].Points.AddXY(datas[i].name, Math.Abs(datas[i].zhi));
 
                     }
 
-                    taKsuv1Cex.ChartAreas[0].AxisX.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53530);
-                    taKsuv1Cex.ChartAreas[0].AxisY.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43226);
-                    taKsuv1Cex.Series[shou].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43234);
-                    taKsuv1Cex.Series[zhi].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43242);
+                    chartMain.ChartAreas[0].AxisX.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53530);
+                    chartMain.ChartAreas[0].AxisY.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43226);
+                    chartMain.Series[shou].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43234);
+                    chartMain.Series[zhi].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43242);
                 }
             }
             catch (Exception ex)
@@ -209,8 +209,8 @@ namespace com.YW.Forms
             try
             {
                 TLoadingHelper.ShowLoadingScreen();
-                string startDate = HNnscwbKwk.Value.ToString() + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53442);
-                string endDate = HNnscwbKwk.Value.ToString() + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53458);
+                string startDate = numericUpDownChartYear.Value.ToString() + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53442);
+                string endDate = numericUpDownChartYear.Value.ToString() + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53458);
                 TDailyManage manage = new TDailyManage();
                 TStruct.TDailyData[] datas = new TStruct.TDailyData[12];
                 for (int i = 0; i < 12; i++)
@@ -219,7 +219,7 @@ namespace com.YW.Forms
                     datas[i].shou = decimal.Zero;
                     datas[i].zhi = decimal.Zero;
                 }
-                DataTable dtReport = manage.GetDailyData(startDate, endDate, esDfNmld2q.ProjectCode, true);
+                DataTable dtReport = manage.GetDailyData(startDate, endDate, CurrentProject.ProjectCode, true);
                 int iCount = dtReport.Rows.Count;
                 decimal totalShou = decimal.Zero;
                 decimal totalZhi = decimal.Zero;
@@ -241,43 +241,43 @@ namespace com.YW.Forms
 
                 string shou = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43094);
                 string zhi = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43110);
-                taKsuv1Cex.Series.Clear();
-                taKsuv1Cex.Series.Add(shou);
-                taKsuv1Cex.Series.Add(zhi);
-                taKsuv1Cex.Series[shou].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
-                taKsuv1Cex.Series[shou].IsValueShownAsLabel = true;
-                taKsuv1Cex.Series[zhi].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
-                taKsuv1Cex.Series[zhi].IsValueShownAsLabel = true;
+                chartMain.Series.Clear();
+                chartMain.Series.Add(shou);
+                chartMain.Series.Add(zhi);
+                chartMain.Series[shou].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
+                chartMain.Series[shou].IsValueShownAsLabel = true;
+                chartMain.Series[zhi].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
+                chartMain.Series[zhi].IsValueShownAsLabel = true;
 
-                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43126), datas[0].shou);
-                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43126), Math.Abs(datas[0].zhi));
-                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43134), datas[1].shou);
-                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43134), Math.Abs(datas[1].zhi));
-                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43142), datas[2].shou);
-                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43142), Math.Abs(datas[2].zhi));
-                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43150), datas[3].shou);
-                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43150), Math.Abs(datas[3].zhi));
-                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43158), datas[4].shou);
-                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43158), Math.Abs(datas[4].zhi));
-                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43166), datas[5].shou);
-                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43166), Math.Abs(datas[5].zhi));
-                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43174), datas[6].shou);
-                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43174), Math.Abs(datas[6].zhi));
-                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43182), datas[7].shou);
-                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43182), Math.Abs(datas[7].zhi));
-                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43190), datas[8].shou);
-                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43190), Math.Abs(datas[8].zhi));
-                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43198), datas[9].shou);
-                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43198), Math.Abs(datas[9].zhi));
-                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43206), datas[10].shou);
-                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43206), Math.Abs(datas[10].zhi));
-                taKsuv1Cex.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43216), datas[11].shou);
-                taKsuv1Cex.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43216), Math.Abs(datas[11].zhi));
+                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43126), datas[0].shou);
+                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43126), Math.Abs(datas[0].zhi));
+                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43134), datas[1].shou);
+                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43134), Math.Abs(datas[1].zhi));
+                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43142), datas[2].shou);
+                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43142), Math.Abs(datas[2].zhi));
+                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43150), datas[3].shou);
+                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43150), Math.Abs(datas[3].zhi));
+                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43158), datas[4].shou);
+                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43158), Math.Abs(datas[4].zhi));
+                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43166), datas[5].shou);
+                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43166), Math.Abs(datas[5].zhi));
+                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43174), datas[6].shou);
+                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43174), Math.Abs(datas[6].zhi));
+                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43182), datas[7].shou);
+                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43182), Math.Abs(datas[7].zhi));
+                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43190), datas[8].shou);
+                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43190), Math.Abs(datas[8].zhi));
+                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43198), datas[9].shou);
+                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43198), Math.Abs(datas[9].zhi));
+                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43206), datas[10].shou);
+                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43206), Math.Abs(datas[10].zhi));
+                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43216), datas[11].shou);
+                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43216), Math.Abs(datas[11].zhi));
 
-                taKsuv1Cex.ChartAreas[0].AxisX.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53576);
-                taKsuv1Cex.ChartAreas[0].AxisY.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43226);
-                taKsuv1Cex.Series[shou].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43234);
-                taKsuv1Cex.Series[zhi].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43242);
+                chartMain.ChartAreas[0].AxisX.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53576);
+                chartMain.ChartAreas[0].AxisY.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43226);
+                chartMain.Series[shou].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43234);
+                chartMain.Series[zhi].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43242);
             }
             catch (Exception ex)
             {

@@ -1,6 +1,6 @@
 using com.PelraVo.Common;
 using com.YW.Models;
-using com.YW.Models.TStruct;
+using static com.YW.Models.TStruct;
 using System;
 using System.Collections;
 using System.Data;
@@ -15,10 +15,10 @@ namespace com.YW.Forms
             try
             {
                 TLoadingHelper.ShowLoadingScreen();
-                string d1 = numericUpDown1.Value.ToString() + "-1-1";
-                string d2 = numericUpDown1.Value.ToString() + "-12-31";
+                string d1 = numericUpDownListYear.Value.ToString() + "-01-01";
+                string d2 = numericUpDownListYear.Value.ToString() + "-12-31";
                 TDailyManage TDailyManage = new TDailyManage();
-                ArrayList fs = TDailyManage.GetWangLaiFangs(project.ProjectCode);
+                ArrayList fs = TDailyManage.GetWangLaiFangs(CurrentProject.ProjectCode);
                 if (fs.Count > 0)
                 {
                     TDailyDataMonth[] tDailyDataMonths = new TDailyDataMonth[fs.Count];
@@ -39,7 +39,7 @@ namespace com.YW.Forms
                         tDailyDataMonths[j].Dec = 0;
                     }
                     decimal[] tdecimals = new decimal[12];
-                    DataTable d = TDailyManage.GetDailyData(d1, d2, project.ProjectCode, true);
+                    DataTable d = TDailyManage.GetDailyData(d1, d2, CurrentProject.ProjectCode, true);
                     for (int i = 0; i < d.Rows.Count; i++)
                     {
                         for (int j = 0; j < tDailyDataMonths.Length; j++)
@@ -136,7 +136,7 @@ namespace com.YW.Forms
                     tdt.Rows.Add(new Object[] { "合计", tdecimals[0].ToString("0.00"), tdecimals[1].ToString("0.00"), tdecimals[2].ToString("0.00"), tdecimals[3].ToString("0.00"), tdecimals[4].ToString("0.00"), tdecimals[5].ToString("0.00"), tdecimals[6].ToString("0.00"), tdecimals[7].ToString("0.00"), tdecimals[8].ToString("0.00"), tdecimals[9].ToString("0.00"), tdecimals[10].ToString("0.00"), tdecimals[11].ToString("0.00"), LeftSumI.ToString("0.00") });
 
 
-                    this.dataGridView1.DataSource = tdt;
+                    this.dataGridViewList.DataSource = tdt;
                 }
                 else
                 {
@@ -160,10 +160,10 @@ namespace com.YW.Forms
             try
             {
                 TLoadingHelper.ShowLoadingScreen();
-                string d1 = numericUpDown1.Value.ToString() + "-1-1";
-                string d2 = numericUpDown1.Value.ToString() + "-12-31";
+                string d1 = numericUpDownListYear.Value.ToString() + "-01-01";
+                string d2 = numericUpDownListYear.Value.ToString() + "-12-31";
                 TDailyManage TDailyManage = new TDailyManage();
-                ArrayList fs = TDailyManage.GetFenLeis(project.ProjectCode);
+                ArrayList fs = TDailyManage.GetFenLeis(CurrentProject.ProjectCode);
                 if (fs.Count > 0)
                 {
                     TDailyDataMonth[] tDailyDataMonths = new TDailyDataMonth[fs.Count];
@@ -186,7 +186,7 @@ namespace com.YW.Forms
 
                     decimal[] tdecimals = new decimal[12];
 
-                    DataTable d = TDailyManage.GetDailyData(d1, d2, project.ProjectCode, true);
+                    DataTable d = TDailyManage.GetDailyData(d1, d2, CurrentProject.ProjectCode, true);
                     for (int i = 0; i < d.Rows.Count; i++)
                     {
                         for (int j = 0; j < tDailyDataMonths.Length; j++)
@@ -283,7 +283,8 @@ namespace com.YW.Forms
                     }
 
                     tdt.Rows.Add(new Object[] { "合计", tdecimals[0].ToString("0.00"), tdecimals[1].ToString("0.00"), tdecimals[2].ToString("0.00"), tdecimals[3].ToString("0.00"), tdecimals[4].ToString("0.00"), tdecimals[5].ToString("0.00"), tdecimals[6].ToString("0.00"), tdecimals[7].ToString("0.00"), tdecimals[8].ToString("0.00"), tdecimals[9].ToString("0.00"), tdecimals[10].ToString("0.00"), tdecimals[11].ToString("0.00"), LeftSumI.ToString("0.00") });
-                    this.dataGridView1.DataSource = tdt;
+                    this.dataGridViewList.DataSource = tdt;
+                    CurrentChart = ChartType.fenlei;
                 }
                 else
                 {

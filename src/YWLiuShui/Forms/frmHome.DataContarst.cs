@@ -1,6 +1,6 @@
 using com.PelraVo.Common;
 using com.YW.Models;
-using com.YW.Models.TStruct;
+using static com.YW.Models.TStruct;
 using System;
 using System.Collections;
 using System.Data;
@@ -18,11 +18,11 @@ namespace com.YW.Forms
             {
                 TLoadingHelper.ShowLoadingScreen();
 
-                string fStart = DTPjiLian.Value.ToString("yyyy-MM-dd");
-                string fStop = DTPjiLian2.Value.ToString("yyyy-MM-dd");
+                string fStart = dateTimePickerListStart.Value.ToString("yyyy-MM-dd");
+                string fStop = dateTimePickerListEnd.Value.ToString("yyyy-MM-dd");
                 TDailyManage dbContext = new TDailyManage();
 
-                ArrayList names = dbContext.GetFenLeis(projectInfo.ProjectCode);
+                ArrayList names = dbContext.GetFenLeis(CurrentProject.ProjectCode);
 
                 if (names.Count > 0)
                 {
@@ -34,7 +34,7 @@ namespace com.YW.Forms
                         infos[i].zhi = 0;
                     }
 
-                    DataTable ds = dbContext.GetDailyData(fStart, fStop, projectInfo.ProjectCode, true);
+                    DataTable ds = dbContext.GetDailyData(fStart, fStop, CurrentProject.ProjectCode, true);
                     int cnt = ds.Rows.Count;
                     for (int i = 0; i < cnt; i++)
                     {
@@ -80,8 +80,8 @@ namespace com.YW.Forms
                     ds2.Rows.Add(new object[] { "合计", shousum.ToString("F2"), zhisum.ToString("F2"), hejisum.ToString("F2") });
 
                     //赋值
-                    dgv.DataSource = ds2;
-                    chartType = ChartType.None;
+                    dataGridViewList.DataSource = ds2;
+                    CurrentChart = ChartType.None;
                 }
                 else
                 {
@@ -108,11 +108,11 @@ namespace com.YW.Forms
             {
                 TLoadingHelper.ShowLoadingScreen();
 
-                string fStart = DTPjiLian.Value.ToString("yyyy-MM-dd");
-                string fStop = DTPjiLian2.Value.ToString("yyyy-MM-dd");
+                string fStart = dateTimePickerListStart.Value.ToString("yyyy-MM-dd");
+                string fStop = dateTimePickerListEnd.Value.ToString("yyyy-MM-dd");
                 TDailyManage dbContext = new TDailyManage();
 
-                ArrayList names = dbContext.GetTags(projectInfo.ProjectCode);
+                ArrayList names = dbContext.GetTags(CurrentProject.ProjectCode);
 
                 if (names.Count > 0)
                 {
@@ -124,7 +124,7 @@ namespace com.YW.Forms
                         infos[i].zhi = 0;
                     }
 
-                    DataTable ds = dbContext.GetDailyData(fStart, fStop, projectInfo.ProjectCode, true);
+                    DataTable ds = dbContext.GetDailyData(fStart, fStop, CurrentProject.ProjectCode, true);
                     int cnt = ds.Rows.Count;
                     for (int i = 0; i < cnt; i++)
                     {
@@ -170,8 +170,8 @@ namespace com.YW.Forms
                     ds2.Rows.Add(new object[] { "合计", shousum.ToString("F2"), zhisum.ToString("F2"), hejisum.ToString("F2") });
 
                     //赋值
-                    dgv.DataSource = ds2;
-                    chartType = ChartType.None;
+                    dataGridViewList.DataSource = ds2;
+                    CurrentChart = ChartType.None;
                 }
                 else
                 {
@@ -198,11 +198,11 @@ namespace com.YW.Forms
             {
                 TLoadingHelper.ShowLoadingScreen();
 
-                string fStart = DTPjiLian.Value.ToString("yyyy-MM-dd");
-                string fStop = DTPjiLian2.Value.ToString("yyyy-MM-dd");
+                string fStart = dateTimePickerListStart.Value.ToString("yyyy-MM-dd");
+                string fStop = dateTimePickerListEnd.Value.ToString("yyyy-MM-dd");
                 TDailyManage dbContext = new TDailyManage();
 
-                ArrayList names = dbContext.GetJingBanRens(projectInfo.ProjectCode);
+                ArrayList names = dbContext.GetJingBanRens(CurrentProject.ProjectCode);
 
                 if (names.Count > 0)
                 {
@@ -214,7 +214,7 @@ namespace com.YW.Forms
                         infos[i].zhi = 0;
                     }
 
-                    DataTable ds = dbContext.GetDailyData(fStart, fStop, projectInfo.ProjectCode, true);
+                    DataTable ds = dbContext.GetDailyData(fStart, fStop, CurrentProject.ProjectCode, true);
                     int cnt = ds.Rows.Count;
                     for (int i = 0; i < cnt; i++)
                     {
@@ -260,8 +260,8 @@ namespace com.YW.Forms
                     ds2.Rows.Add(new object[] { "合计", shousum.ToString("F2"), zhisum.ToString("F2"), hejisum.ToString("F2") });
 
                     //赋值
-                    dgv.DataSource = ds2;
-                    chartType = ChartType.None;
+                    dataGridViewList.DataSource = ds2;
+                    CurrentChart = ChartType.None;
                 }
                 else
                 {
@@ -288,11 +288,11 @@ namespace com.YW.Forms
             {
                 TLoadingHelper.ShowLoadingScreen();
 
-                string fStart = t_yearwl.Value.ToString() + "-01-01";
-                string fStop = t_yearwl.Value.ToString() + "-12-31";
+                string fStart = numericUpDownListYear.Value.ToString() + "-01-01";
+                string fStop = numericUpDownListYear.Value.ToString() + "-12-31";
                 TDailyManage dbContext = new TDailyManage();
 
-                ArrayList names = dbContext.GetWangLaiFangs(projectInfo.ProjectCode);
+                ArrayList names = dbContext.GetWangLaiFangs(CurrentProject.ProjectCode);
 
                 if (names.Count > 0)
                 {
@@ -315,7 +315,7 @@ namespace com.YW.Forms
                     }
 
                     decimal[] monthsum = new decimal[12];
-                    DataTable ds = dbContext.GetDailyData(fStart, fStop, projectInfo.ProjectCode, true);
+                    DataTable ds = dbContext.GetDailyData(fStart, fStop, CurrentProject.ProjectCode, true);
                     int cnt = ds.Rows.Count;
                     for (int i = 0; i < cnt; i++)
                     {
@@ -425,9 +425,9 @@ namespace com.YW.Forms
                     ds2.Rows.Add(new object[] { "合计",monthsum[0].ToString("F2"), monthsum[1].ToString("F2"), monthsum[2].ToString("F2"), monthsum[3].ToString("F2"), monthsum[4].ToString("F2"), monthsum[5].ToString("F2"), monthsum[6].ToString("F2"), monthsum[7].ToString("F2"), monthsum[8].ToString("F2"), monthsum[9].ToString("F2"), monthsum[10].ToString("F2"), monthsum[11].ToString("F2"),allsum.ToString("F2")});
 
                     //赋值
-                    dgv.DataSource = ds2;
+                    dataGridViewList.DataSource = ds2;
 
-                    chartType = ChartType.wanglai;
+                    CurrentChart = ChartType.wanglai;
                 }
                 else
                 {

@@ -26,10 +26,10 @@ namespace com.YW.Forms
 			{
 				TLoadingHelper.ShowLoadingScreen();
 				//日期范围
-				string tmDtmBegin = this.numYear.Value.ToString() + "-1-1";
-				string tmDtmEnd = this.numYear.Value.ToString() + "-12-31";
+				string tmDtmBegin = this.numericUpDownListYear.Value.ToString() + "-01-01";
+				string tmDtmEnd = this.numericUpDownListYear.Value.ToString() + "-12-31";
 				TDailyManage tmDailyModule = new TDailyManage();
-				ArrayList tmRens = tmDailyModule.GetJingBanRens(thisProject.ProjectCode);
+				ArrayList tmRens = tmDailyModule.GetJingBanRens(CurrentProject.ProjectCode);
 				if (tmRens.Count > 0)
 				{
 					TStruct.TDailyDataMonth[] t_DailyArray = new TStruct.TDailyDataMonth[tmRens.Count];
@@ -53,7 +53,7 @@ namespace com.YW.Forms
 						t_DailyArray[Index].Dec = 0;
 					}
 					//取数据
-					DataTable dtbl = tmDailyModule.GetDailyData(tmDtmBegin, tmDtmEnd, thisProject.ProjectCode,true);
+					DataTable dtbl = tmDailyModule.GetDailyData(tmDtmBegin, tmDtmEnd, CurrentProject.ProjectCode,true);
 					System.Int32 rowCount = dtbl.Rows.Count;
 
 					for (System.Int32 Index = 0; Index < rowCount; Index++)
@@ -182,8 +182,8 @@ namespace com.YW.Forms
 						dcmTotalMonths[11].ToString("0.00"),
 						totalHeJi.ToString("0.00")
 												});
-					dgvMonth.DataSource = gvTable;
-					this.chartType = ChartType.jingbanren;
+					dataGridViewList.DataSource = gvTable;
+					this.CurrentChart = ChartType.jingbanren;
 				}
 				else
 				{
@@ -209,8 +209,8 @@ namespace com.YW.Forms
 			{
 				TLoadingHelper.ShowLoadingScreen();
 				//日期范围
-				string tmDtmBegin = this.numYear.Value.ToString() + "-1-1";
-				string tmDtmEnd = this.numYear.Value.ToString() + "-12-31";
+				string tmDtmBegin = this.numericUpDownListYear.Value.ToString() + "-01-01";
+				string tmDtmEnd = this.numericUpDownListYear.Value.ToString() + "-12-31";
 				TDailyManage tmDailyModule = new TDailyManage();
 
 				TStruct.TDailyData[] t_DailyArray = new TStruct.TDailyData[12];
@@ -221,7 +221,7 @@ namespace com.YW.Forms
 					t_DailyArray[Index].shou = 0;
 					t_DailyArray[Index].zhi = 0;
 				}
-				DataTable dtbl = tmDailyModule.GetDailyData(tmDtmBegin, tmDtmEnd, thisProject.ProjectCode,true);
+				DataTable dtbl = tmDailyModule.GetDailyData(tmDtmBegin, tmDtmEnd, CurrentProject.ProjectCode,true);
 				System.Int32 rowCount = dtbl.Rows.Count;
 				decimal totalShou = 0;
 				decimal totalZhi = 0;
@@ -258,7 +258,7 @@ namespace com.YW.Forms
 				gvTable.Columns.Add("十二月", typeof(System.String));
 				gvTable.Columns.Add("合计", typeof(System.String));
 				gvTable.Rows.Add(new object[] {
-						this.numYear.Value.ToString() + "收入",
+						this.numericUpDownListYear.Value.ToString() + "收入",
 						t_DailyArray[0].shou.ToString("0.00"),
 						t_DailyArray[1].shou.ToString("0.00"),
 						t_DailyArray[2].shou.ToString("0.00"),
@@ -275,7 +275,7 @@ namespace com.YW.Forms
 												});
 
 				gvTable.Rows.Add(new object[] {
-						this.numYear.Value.ToString() + "支出",
+						this.numericUpDownListYear.Value.ToString() + "支出",
 						t_DailyArray[0].zhi.ToString("0.00"),
 						t_DailyArray[1].zhi.ToString("0.00"),
 						t_DailyArray[2].zhi.ToString("0.00"),
@@ -291,7 +291,7 @@ namespace com.YW.Forms
 						totalZhi.ToString("0.00")
 												});
 				gvTable.Rows.Add(new object[] {
-						this.numYear.Value.ToString() + "月合计",
+						this.numericUpDownListYear.Value.ToString() + "月合计",
 						(t_DailyArray[0].shou+t_DailyArray[0].zhi).ToString("0.00"),
 						(t_DailyArray[1].shou+t_DailyArray[1].zhi).ToString("0.00"),
 						(t_DailyArray[2].shou+t_DailyArray[2].zhi).ToString("0.00"),
@@ -306,8 +306,8 @@ namespace com.YW.Forms
 						(t_DailyArray[11].shou+t_DailyArray[11].zhi).ToString("0.00"),
 						(totalShou+totalZhi).ToString("0.00")
 												});
-				dgvMonth.DataSource = gvTable;
-				this.chartType = ChartType.None;
+				dataGridViewList.DataSource = gvTable;
+				this.CurrentChart = ChartType.None;
 			}
 			catch (Exception error)
 			{
@@ -333,11 +333,11 @@ namespace com.YW.Forms
 			{
 				TLoadingHelper.ShowLoadingScreen();
 				//入账时间范围。
-				string tmDtmBegin = this.dtpBegin.Value.ToString("yyyy/MM/dd");
-				string tmDtmEnd = this.dtpEnd.Value.ToString("yyyy/MM/dd");
+				string tmDtmBegin = this.dateTimePickerChartStart.Value.ToString("yyyy-MM-dd");
+				string tmDtmEnd = this.dateTimePickerChartEnd.Value.ToString("yyyy-MM-dd");
 				//存放往来项名称
 				TDailyManage tmModule = new TDailyManage();
-				ArrayList t_WangLaiFangsArray = tmModule.GetWangLaiFangs(thisProject.ProjectCode, tmDtmBegin, tmDtmEnd);
+				ArrayList t_WangLaiFangsArray = tmModule.GetWangLaiFangs(CurrentProject.ProjectCode, tmDtmBegin, tmDtmEnd);
 				if (t_WangLaiFangsArray.Count > 0)
 				{
 					//创建出往来方的 日记数据
@@ -350,7 +350,7 @@ namespace com.YW.Forms
 						t_Array[Index].zhi = 0;
 					}
 					//所有日记记录
-					DataTable dtb = tmModule.GetDailyData(tmDtmBegin, tmDtmEnd, thisProject.ProjectCode, true);
+					DataTable dtb = tmModule.GetDailyData(tmDtmBegin, tmDtmEnd, CurrentProject.ProjectCode, true);
 					System.Int32 rowCount = dtb.Rows.Count;
 					for (System.Int32 Index = 0; Index < rowCount; Index++)
 					{
@@ -374,22 +374,22 @@ namespace com.YW.Forms
 					//开始统计数据
 					string series_shou = "往来方收入";
 					string series_zhi = "往来方支出";
-					this.chart1.Series.Clear();
-					this.chart1.Series.Add(series_shou);
-					this.chart1.Series.Add(series_zhi);
-					this.chart1.Series[series_shou].ChartType = SeriesChartType.Column;
-					this.chart1.Series[series_shou].IsValueShownAsLabel = true;
-					this.chart1.Series[series_zhi].ChartType = SeriesChartType.Column;
-					this.chart1.Series[series_zhi].IsValueShownAsLabel = true;
+					this.chartMain.Series.Clear();
+					this.chartMain.Series.Add(series_shou);
+					this.chartMain.Series.Add(series_zhi);
+					this.chartMain.Series[series_shou].ChartType = SeriesChartType.Column;
+					this.chartMain.Series[series_shou].IsValueShownAsLabel = true;
+					this.chartMain.Series[series_zhi].ChartType = SeriesChartType.Column;
+					this.chartMain.Series[series_zhi].IsValueShownAsLabel = true;
 					for (int Index = 0; Index < t_WangLaiFangsArray.Count; Index++)
 					{
-						this.chart1.Series[series_shou].Points.AddXY(t_Array[Index].name, t_Array[Index].shou);
-						this.chart1.Series[series_zhi].Points.AddXY(t_Array[Index].name, Math.Abs(t_Array[Index].zhi));
+						this.chartMain.Series[series_shou].Points.AddXY(t_Array[Index].name, t_Array[Index].shou);
+						this.chartMain.Series[series_zhi].Points.AddXY(t_Array[Index].name, Math.Abs(t_Array[Index].zhi));
 					}
-					this.chart1.ChartAreas[0].AxisX.Title = "往来方";
-					this.chart1.ChartAreas[0].AxisY.Title = "金额";
-					this.chart1.Series[series_shou].Name = "收入";
-					this.chart1.Series[series_zhi].Name = "支出";
+					this.chartMain.ChartAreas[0].AxisX.Title = "往来方";
+					this.chartMain.ChartAreas[0].AxisY.Title = "金额";
+					this.chartMain.Series[series_shou].Name = "收入";
+					this.chartMain.Series[series_zhi].Name = "支出";
 				}
 			}
 			catch (Exception error)

@@ -10,9 +10,9 @@ namespace com.YW.Forms
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
-			if ((disposing && this.SwUfu7TQJm != null))
+			if ((disposing && this.components != null))
 			{
-				this.SwUfu7TQJm.Dispose();
+				this.components.Dispose();
 			}
 
 			base.Dispose(disposing);

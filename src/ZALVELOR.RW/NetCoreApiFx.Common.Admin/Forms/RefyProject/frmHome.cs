@@ -16,13 +16,13 @@ namespace com.YW.Forms
             {
                 TLoadingHelper.ShowLoadingScreen();
 
-                string d1 = PIWsDm3reT.Value.ToString() + "-01-01";
-                string d2 = PIWsDm3reT.Value.ToString() + "-12-31";
+                string d1 = numericUpDownListYear.Value.ToString() + "-01-01";
+                string d2 = numericUpDownListYear.Value.ToString() + "-12-31";
 
                 TDailyManage zlib = new TDailyManage();
 
 
-                ArrayList list = zlib.GetTags(esDfNmld2q.ProjectCode);
+                ArrayList list = zlib.GetTags(CurrentProject.ProjectCode);
 
 
                 if (list.Count > 0)
@@ -48,7 +48,7 @@ namespace com.YW.Forms
 
                     decimal[] month = new decimal[12];
 
-                    DataTable table = zlib.GetDailyData(d1, d2, esDfNmld2q.ProjectCode, true);
+                    DataTable table = zlib.GetDailyData(d1, d2, CurrentProject.ProjectCode, true);
 
                     for (int i = 0; i < table.Rows.Count; i++)
                     {
@@ -177,7 +177,8 @@ namespace com.YW.Forms
                             , month[4].ToString("N2"),month[5].ToString("N2"),month[6].ToString("N2"),month[7].ToString("N2"),month[8].ToString("N2"),month[9].ToString("N2")
                             ,month[10].ToString("N2"),month[11].ToString("N2"),years.ToString("N2")});
 
-                    uNqslORib4.DataSource = dt_week;
+                    dataGridViewList.DataSource = dt_week;
+                    CurrentChart = ChartType.tag;
                 }
                 else
                 {
@@ -201,12 +202,12 @@ namespace com.YW.Forms
             {
                 TLoadingHelper.ShowLoadingScreen();
 
-                string d1 = PIWsDm3reT.Value.ToString() + "-01-01";
-                string d2 = PIWsDm3reT.Value.ToString() + "-12-31";
+                string d1 = numericUpDownListYear.Value.ToString() + "-01-01";
+                string d2 = numericUpDownListYear.Value.ToString() + "-12-31";
 
                 TDailyManage zlib = new TDailyManage();
 
-                ArrayList list = zlib.GetJingBanRens(esDfNmld2q.ProjectCode);
+                ArrayList list = zlib.GetJingBanRens(CurrentProject.ProjectCode);
 
                 if (list.Count > 0)
                 {
@@ -231,7 +232,7 @@ namespace com.YW.Forms
 
                     decimal[] month = new decimal[12];
 
-                    DataTable table = zlib.GetDailyData(d1, d2, esDfNmld2q.ProjectCode,true);
+                    DataTable table = zlib.GetDailyData(d1, d2, CurrentProject.ProjectCode,true);
 
                     for (int i = 0; i < table.Rows.Count; i++)
                     {
@@ -360,7 +361,7 @@ namespace com.YW.Forms
                             , month[4].ToString("N2"),month[5].ToString("N2"),month[6].ToString("N2"),month[7].ToString("N2"),month[8].ToString("N2"),month[9].ToString("N2")
                             ,month[10].ToString("N2"),month[11].ToString("N2"),years.ToString("N2")});
 
-                    uNqslORib4.DataSource = dt_week;
+                    dataGridViewList.DataSource = dt_week;
                 }
                 else
                 {
@@ -382,7 +383,7 @@ namespace com.YW.Forms
         {
             try
             {
-                if (uNqslORib4.Rows.Count == 0)
+                if (dataGridViewList.Rows.Count == 0)
                 {
                     return;
                 }
@@ -391,39 +392,39 @@ namespace com.YW.Forms
 
                 DataTable dt = null;
 
-                string d1 = PIWsDm3reT.Value.ToString() + "-01-01";
-                string d2 = PIWsDm3reT.Value.ToString() + "-12-31";
+                string d1 = numericUpDownListYear.Value.ToString() + "-01-01";
+                string d2 = numericUpDownListYear.Value.ToString() + "-12-31";
 
                 TDailyManage zlib = new TDailyManage();
 
                 TLoadingHelper.ShowLoadingScreen();
 
-                string name = uNqslORib4.Rows[uNqslORib4.CurrentRow.Index].Cells[0].Value.ToString();
+                string name = dataGridViewList.Rows[dataGridViewList.CurrentRow.Index].Cells[0].Value.ToString();
 
                 if (name == "合计(元)")
                 {
                     return;
                 }
 
-                if (DrxfcyKKMo == ChartType.fenlei)
+                if (CurrentChart == ChartType.fenlei)
                 {
-                    dt = zlib.GetDailyDataByFenLei(d1, d2, esDfNmld2q.ProjectCode, name);
-                    title = "进出账类型分析【" + name + "】" + PIWsDm3reT.Value.ToString();
+                    dt = zlib.GetDailyDataByFenLei(d1, d2, CurrentProject.ProjectCode, name);
+                    title = "进出账类型分析【" + name + "】" + numericUpDownListYear.Value.ToString();
                 }
-                else if (DrxfcyKKMo == ChartType.wanglai)
+                else if (CurrentChart == ChartType.wanglai)
                 {                    
-                    dt = zlib.GetDailyDataByWangLai(d1, d2, esDfNmld2q.ProjectCode, name);
-                    title = "进出账往来分析【" + name + "】" + PIWsDm3reT.Value.ToString();
+                    dt = zlib.GetDailyDataByWangLai(d1, d2, CurrentProject.ProjectCode, name);
+                    title = "进出账往来分析【" + name + "】" + numericUpDownListYear.Value.ToString();
                 }
-                else if (DrxfcyKKMo == ChartType.tag)
+                else if (CurrentChart == ChartType.tag)
                 {                    
-                    dt = zlib.GetDailyDataByTag(d1, d2, esDfNmld2q.ProjectCode, name);
-                    title = "进出账标签分析【" + name + "】" + PIWsDm3reT.Value.ToString();
+                    dt = zlib.GetDailyDataByTag(d1, d2, CurrentProject.ProjectCode, name);
+                    title = "进出账标签分析【" + name + "】" + numericUpDownListYear.Value.ToString();
                 }
-                else if (DrxfcyKKMo == ChartType.jingbanren)
+                else if (CurrentChart == ChartType.jingbanren)
                 {
-                    dt = zlib.GetDailyDataByJingBanRen(d1, d2, esDfNmld2q.ProjectCode, name);
-                    title = "进出账经手人分析【" + name + "】" + PIWsDm3reT.Value.ToString();
+                    dt = zlib.GetDailyDataByJingBanRen(d1, d2, CurrentProject.ProjectCode, name);
+                    title = "进出账经手人分析【" + name + "】" + numericUpDownListYear.Value.ToString();
                 }
 
                 if (dt != null && dt.Rows.Count > 0)
@@ -595,8 +596,8 @@ namespace com.YW.Forms
                     TLoadingHelper.CloseForm();
 
                     frmChartShow frm = new frmChartShow();
-                    frm.SetUserInfo(iJ6fgX2l2K);
-                    frm.SetProjectInfo(esDfNmld2q);
+                    frm.SetUserInfo(user);
+                    frm.SetProjectInfo(CurrentProject);
                     frm.ShowInTaskbar = false;
                     frm.SetData(data, title);
                     frm.ShowDialog();

@@ -54,7 +54,35 @@ namespace com.YW.Forms
             dt.Columns.Add("本日流出", typeof(string));
             dt.Columns.Add("累计收入", typeof(string));
 
-            this.dg1.DataSource = dt;
+            this.dataGridViewList.DataSource = dt;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void NoDataPage()
+        {
+            InitData();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ShowNoData()
+        {
+            InitData();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ShowNoDataMessage()
+        {
+            InitData();
+            TLoadingHelper.CloseForm();
+            TMsgBox.showMsg("没有可统计的数据！");
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ShowNoRelationWarning()
+        {
+            InitData();
+            TLoadingHelper.CloseForm();
+            TMsgBox.showWarning("没有相关的记账数据！");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -87,33 +115,50 @@ namespace com.YW.Forms
             try
             {
                 this.Text = TConst.ProgramName + "方案设计程序";
-                this.dtpDay.Format = DateTimePickerFormat.Custom;
-                this.dtpDay.CustomFormat = "yyyy-MM-dd";
-                this.dtpDay.Value = DateTime.Now.AddMonths(-1);
+                this.dateTimePickerChartStart.Format = DateTimePickerFormat.Custom;
+                this.dateTimePickerChartStart.CustomFormat = "yyyy-MM-dd";
+                this.dateTimePickerChartStart.Value = DateTime.Now.AddMonths(-1);
 
-                this.dtpDay2.Format = DateTimePickerFormat.Custom;
-                this.dtpDay2.CustomFormat = "yyyy-MM-dd";
-                this.dtpDay2.Value = DateTime.Now;
+                this.dateTimePickerChartEnd.Format = DateTimePickerFormat.Custom;
+                this.dateTimePickerChartEnd.CustomFormat = "yyyy-MM-dd";
+                this.dateTimePickerChartEnd.Value = DateTime.Now;
 
-                this.dtpDayLs.Format = DateTimePickerFormat.Custom;
-                this.dtpDayLs.CustomFormat = "yyyy-MM-dd";
-                this.dtpDayLs.Value = DateTime.Now.AddMonths(-1);
+                this.dateTimePickerListStart.Format = DateTimePickerFormat.Custom;
+                this.dateTimePickerListStart.CustomFormat = "yyyy-MM-dd";
+                this.dateTimePickerListStart.Value = DateTime.Now.AddMonths(-1);
 
-                this.dtpDay2Ls.Format = DateTimePickerFormat.Custom;
-                this.dtpDay2Ls.CustomFormat = "yyyy-MM-dd";
-                this.dtpDay2Ls.Value = DateTime.Now;
+                this.dateTimePickerListEnd.Format = DateTimePickerFormat.Custom;
+                this.dateTimePickerListEnd.CustomFormat = "yyyy-MM-dd";
+                this.dateTimePickerListEnd.Value = DateTime.Now;
 
-                this.chart1.Series.Clear();
+                this.chartMain.Series.Clear();
 
-                TFormUtil.FormatDataGridView(this.dg1, mConfiger, false, true, true, true);
+                TFormUtil.FormatDataGridView(this.dataGridViewList, mConfiger, false, true, true, true);
                 InitData();
 
-                this.numericUpDown1.Value = (decimal)DateTime.Now.Year;
+                this.numericUpDownListYear.Value = (decimal)DateTime.Now.Year;
 
                 Task.Run(new Action(LoadSummaryData));
             } catch (Exception ex)
             {
                 TMsgBox.showError(ex.Message);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void LoadSummaryData()
+        {
+            try
+            {
+                GetCurrentDaySum();
+                GetYesterdaySum();
+                GetCurrentWeekSum();
+                GetCurrentMonthSum();
+                GetLastMonthSum();
+                GetCurrentYearSum();
+            } catch (Exception ex)
+            {
+                this.BeginInvoke(new Action<string>(TMsgBox.showError), ex.Message);
             }
         }
 
@@ -142,9 +187,9 @@ namespace com.YW.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowCurrentDaySum(decimal f, decimal y)
         {
-            this.lblInIncome.Text = f.ToString("#,##0");
-            this.lblOutIncome.Text = y.ToString("#,##0");
-            this.lblJrTotal.Text = (f + y).ToString("#,##0");
+            this.labelCard1Value1.Text = f.ToString("#,##0");
+            this.labelCard1Value2.Text = y.ToString("#,##0");
+            this.labelCard1Value3.Text = (f + y).ToString("#,##0");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -172,9 +217,9 @@ namespace com.YW.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowYesterdaySum(decimal f, decimal y)
         {
-            this.lblInIncomeZr.Text = f.ToString("#,##0");
-            this.lblOutIncomeZr.Text = y.ToString("#,##0");
-            this.lblZrTotal.Text = (f + y).ToString("#,##0");
+            this.labelCard2Value1.Text = f.ToString("#,##0");
+            this.labelCard2Value2.Text = y.ToString("#,##0");
+            this.labelCard2Value3.Text = (f + y).ToString("#,##0");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -200,9 +245,9 @@ namespace com.YW.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowCurrentWeekSum(decimal f, decimal y)
         {
-            this.lblInIncomeBZ.Text = f.ToString("#,##0");
-            this.lblOutIncomeBZ.Text = y.ToString("#,##0");
-            this.lblBzTotal.Text = (f + y).ToString("#,##0");
+            this.labelCard3Value1.Text = f.ToString("#,##0");
+            this.labelCard3Value2.Text = y.ToString("#,##0");
+            this.labelCard3Value3.Text = (f + y).ToString("#,##0");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -229,9 +274,9 @@ namespace com.YW.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowCurrentMonthSum(decimal f, decimal y)
         {
-            this.lblInIncomeBy.Text = f.ToString("#,##0");
-            this.lblOutIncomeBy.Text = y.ToString("#,##0");
-            this.lblBYTotal.Text = (f + y).ToString("#,##0");
+            this.labelCard4Value1.Text = f.ToString("#,##0");
+            this.labelCard4Value2.Text = y.ToString("#,##0");
+            this.labelCard4Value3.Text = (f + y).ToString("#,##0");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -257,9 +302,9 @@ namespace com.YW.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowLastMonthSum(decimal f, decimal y)
         {
-            this.lblInIncomeShY.Text = f.ToString("#,##0");
-            this.lblOutIncomeShY.Text = y.ToString("#,##0");
-            this.lblSYTotal.Text = (f + y).ToString("#,##0");
+            this.labelCard5Value1.Text = f.ToString("#,##0");
+            this.labelCard5Value2.Text = y.ToString("#,##0");
+            this.labelCard5Value3.Text = (f + y).ToString("#,##0");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -285,9 +330,9 @@ namespace com.YW.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowCurrentYearSum(decimal f, decimal y)
         {
-            this.lblInIncomeBN.Text = f.ToString("#,##0");
-            this.lblOutIncomeBN.Text = y.ToString("#,##0");
-            this.lblBNTotal.Text = (f + y).ToString("#,##0");
+            this.labelCard6Value1.Text = f.ToString("#,##0");
+            this.labelCard6Value2.Text = y.ToString("#,##0");
+            this.labelCard6Value3.Text = (f + y).ToString("#,##0");
         }
 
         /// <summary>
@@ -298,8 +343,8 @@ namespace com.YW.Forms
         {
             try
             {
-                string d0 = this.dtpDay.Value.ToString("yyyy-MM-dd");
-                string d1 = this.dtpDay2.Value.ToString("yyyy-MM-dd");
+                string d0 = this.dateTimePickerListStart.Value.ToString("yyyy-MM-dd");
+                string d1 = this.dateTimePickerListEnd.Value.ToString("yyyy-MM-dd");
                 TDailyManage dm = new TDailyManage();
 
                 // 首先填充往来单位
@@ -383,9 +428,21 @@ namespace com.YW.Forms
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        private void LoadFilterData()
+        {
+            try
+            {
+                FilterData();
+            } catch (Exception ex)
+            {
+                this.BeginInvoke(new Action<string>(TMsgBox.showError), ex.Message);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetGridData(DataTable dt)
         {
-            this.dg1.DataSource = dt;
+            this.dataGridViewList.DataSource = dt;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -409,7 +466,7 @@ namespace com.YW.Forms
         private void dg1_DataBindingComplete(object sender,
             DataGridViewBindingCompleteEventArgs e)
         {
-            TFormUtil.AutoSizeColumn(dg1);
+            TFormUtil.AutoSizeColumn(dataGridViewList);
         }
 
         /// <summary>
@@ -436,8 +493,8 @@ namespace com.YW.Forms
             try
             {
                 TLoadingHelper.ShowLoadingScreen();
-                string d0 = this.dtpDay.Value.ToString("yyyy-MM-dd");
-                string d1 = this.dtpDay2.Value.ToString("yyyy-MM-dd");
+                string d0 = this.dateTimePickerListStart.Value.ToString("yyyy-MM-dd");
+                string d1 = this.dateTimePickerListEnd.Value.ToString("yyyy-MM-dd");
                 TDailyManage dm = new TDailyManage();
 
                 // 首先填充往来单位
@@ -501,7 +558,7 @@ namespace com.YW.Forms
                     }
 
                     dt0.Rows.Add(new object[] { "合计：", dtIn.ToString("#,##0"), dtZr.ToString("#,##0"), dtAll.ToString("#,##0") });
-                    this.dg1.DataSource = dt0;
+                    this.dataGridViewList.DataSource = dt0;
                     CurrentChart = ChartType.None;
                 }
                 else
