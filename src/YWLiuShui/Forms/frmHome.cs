@@ -92,7 +92,5 @@ namespace com.YW.Forms
         NumericUpDown numericUpDownChartYear;
         Button buttonChartByYear;
         ImageList imageListTabs;
-        System.Drawing.SizeF AutoScaleDimensions;
-        System.Drawing.Size ClientSize;
     }
 }
