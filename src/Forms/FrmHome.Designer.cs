@@ -1091,6 +1091,8 @@ namespace com.YW.Forms
             // 
             this.imageListTabs.ImageStream = ((global::System.Windows.Forms.ImageListStreamer)(resources.GetObject(global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(44294))));
             this.imageListTabs.TransparentColor = global::System.Drawing.Color.Transparent;
+            this.imageListTabs.Images.SetKeyName(0, global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(55240));
+            this.imageListTabs.Images.SetKeyName(1, global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(55260));
             // 
             // frmHome
             // 
