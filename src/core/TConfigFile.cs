@@ -32,9 +32,9 @@ namespace com.PelraVo.Common
             isOpen = true;
             isLoadData = "True";
             isLoadSupplyCustomerData = "True";
-            SmallReport = "True";
+            SmallReport = com.PelraVo.Security.TDes.EncryptString("是", "");
             IL = "msharp";
-            HomePage = "";
+            HomePage = com.PelraVo.Security.TDes.EncryptString("", "");
             PNO = 0;
             DI = "";
             SN = "";

@@ -308,7 +308,7 @@ namespace com.YW.Forms
                 config.GridHeaderFColor = tbGridHeaderFColor.Text;
                 config.isBorderNone = chkBorderNone.Checked;
                 config.InputBgColor = tbInputBgColor.Text;
-                config.DarkMode = chkBorderNone.Checked;
+                config.DarkMode = chkDarkMode.Checked;
                 if (chkDisplayName.Checked)
                 {
                     config.isDisplayName = "是";

@@ -76,6 +76,7 @@ namespace com.YW.Forms
                     if (tuserManage.ExistsUserName(value))
                     {
                         TMsgBox.showMsg((string)StringTable.Get(59876));
+                        return;
                     }
                     else
                     {
@@ -109,6 +110,7 @@ namespace com.YW.Forms
                 else if (tuserManage.ExistsUserName(value))
                 {
                     TMsgBox.showMsg((string)StringTable.Get(59876));
+                    return;
                 }
                 else if (this.chkKeepPassword.Checked)
                 {
