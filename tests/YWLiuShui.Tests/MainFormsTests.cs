@@ -208,19 +208,24 @@ namespace YWLiuShui.Tests
         }
 
         [Fact]
-        public void TheLatestClosedMonthIsUndone()
+        public void TheLatestMonthClosedByFrmJieCunIsUndone()
         {
-            foreach (int m in new[] { 202404, 202405 })
-                Jieyu.Add(new Jieyu { month = m, shangqijieyu = 1, benqizong = 2, benqijieyu = 3, projectcode = P, updatedate = "2024-06-01", updateuser = "admin" });
+            TProject.UpdateProjectStartDate(DateTime.Today.AddMonths(-2).ToString("yyyy-MM-dd"), P);
+            string m2 = DateTime.Today.AddMonths(-2).ToString("yyyyMM"), m1 = DateTime.Today.AddMonths(-1).ToString("yyyyMM");
             using (var d = new Dialogs())
-            using (var f = Open(new frmMonthJieCunView()))
             {
-                Assert.Equal(new[] { "202404", "202405" }, Col(f, 0));
-                d.Then(Yes);
-                Click(f, "btnUndo");
-                Assert.Contains("202405", d.Texts.Last());
-                Assert.Equal(new[] { "202404" }, Col(f, 0));
-                Assert.Equal("202404", One("select month from m_jieyu"));
+                d.Then(Ok);
+                Click(Open(new frmJieCun()), "btnOk");
+                Assert.False(TDBDateTimeUtil.isNeedJieYu(P));
+                using (var f = Open(new frmMonthJieCunView()))
+                {
+                    Assert.Equal(new[] { m2, m1 }, Col(f, 0));
+                    d.Then(Yes);
+                    Click(f, "btnUndo");
+                    Assert.Contains(m1, d.Texts.Last());
+                    Assert.Equal(new[] { m2 }, Col(f, 0));
+                    Assert.True(TDBDateTimeUtil.isNeedJieYu(P));
+                }
             }
         }
 
