@@ -70,6 +70,7 @@ namespace YWLiuShui.Tests
                 tab.TabPages.Add(new TabPage("tab"));
                 host.Controls.Add(tab);
                 host.Show();
+                f.Disposed += (s, e) => host.Dispose();
                 f.FormBorderStyle = FormBorderStyle.None;
                 f.TopLevel = false;
                 f.Show();
