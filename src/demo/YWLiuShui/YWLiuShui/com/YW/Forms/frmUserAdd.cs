@@ -65,7 +65,7 @@ namespace com.YW.Forms
             TUser user = new TUser();
             user.usercode = this.txtUserCode.Text.Trim();
             user.username = value;
-            user.ProjectCode = "";
+            user.ProjectCode = this.project.ProjectCode;
             user.userUpdateDate = TDate.getNowDateTime();
             user.userUpdateUser = this.currentUser.username;
             user.userRealNameID = "";
