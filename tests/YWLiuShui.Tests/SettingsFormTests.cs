@@ -132,6 +132,7 @@ namespace YWLiuShui.Tests
             f.Close();
             TUser u = new TUserManage().UserLogin("张三", "abc123", out bool ok);
             Assert.True(ok);
+            Assert.Equal(Project.ProjectCode, u.ProjectCode);
             Assert.Equal(new[] { "US0002", "admin" }, new[] { u.usercode, new TUserManage().GetUserDataByUserName("张三").Rows[0]["userUpdateUser"].ToString() });
 
             f = UserForm(null, "张三", "abc123");
