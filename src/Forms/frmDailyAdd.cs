@@ -257,14 +257,14 @@ namespace com.YW.Forms
                                                 bool isChecked = this.rbtXiaoFei.Checked;
                                                 if (isChecked)
                                                 {
-                                                    num = 0m + num;
+                                                    num = 0m - num;
                                                 }
                                                 else
                                                 {
                                                     bool isChecked2 = this.rbtShouRu.Checked;
                                                     if (isChecked2)
                                                     {
-                                                        num = 0m - num;
+                                                        num = 0m + num;
                                                     }
                                                 }
                                                 this.dailyInfo.yZong = num;
@@ -366,7 +366,7 @@ namespace com.YW.Forms
                     this.txtMemo.Text = this.dailyInfo.yMemo;
                     decimal yZong = this.dailyInfo.yZong;
                     this.nZong.Value = Math.Abs(yZong);
-                    bool flag2 = yZong >= 0m;
+                    bool flag2 = yZong < 0m;
                     if (flag2)
                     {
                         this.rbtXiaoFei.Checked = true;
@@ -621,14 +621,14 @@ namespace com.YW.Forms
                                                 bool isChecked = this.rbtXiaoFei.Checked;
                                                 if (isChecked)
                                                 {
-                                                    num = 0m + num;
+                                                    num = 0m - num;
                                                 }
                                                 else
                                                 {
                                                     bool isChecked2 = this.rbtShouRu.Checked;
                                                     if (isChecked2)
                                                     {
-                                                        num = 0m - num;
+                                                        num = 0m + num;
                                                     }
                                                 }
                                                 this.dailyInfo.yZong = num;

@@ -211,7 +211,7 @@ namespace com.YW.Forms
 					ShowEmptyTable();
 					return;
 				}
-				DataTable dataSource = null;
+				DataTable dataSource = new TDailyManage().GetPageData(dataType, searchValue, dateFrom, dateTo, false, projectCode, currentPage, size);
 				dailyDataGridView.DataSource = dataSource;
 			}
 			catch (Exception ex)
@@ -225,8 +225,7 @@ namespace com.YW.Forms
 		{
 			try
 			{
-				_ = new TDailyManage();
-				return 0;
+				return new TDailyManage().GetPageDataRecordCount(dataType, searchValue, dateFrom, dateTo, false, projectCode);
 			}
 			catch (Exception ex)
 			{
@@ -337,6 +336,7 @@ namespace com.YW.Forms
 				};
 				frmDailyAdd.SetInfo(null);
 				frmDailyAdd.SetUserInfo(currentUser);
+				frmDailyAdd.SetProjectInfo(currentProject);
 				if (frmDailyAdd.ShowDialog() == DialogResult.OK)
 				{
 					TLoadingHelper.ShowLoadingScreen();
@@ -381,6 +381,7 @@ namespace com.YW.Forms
 					}
 					frmDailyAdd.SetInfo(dailyData);
 					frmDailyAdd.SetUserInfo(currentUser);
+					frmDailyAdd.SetProjectInfo(currentProject);
 					if (frmDailyAdd.ShowDialog() == DialogResult.OK)
 					{
 						TLoadingHelper.ShowLoadingScreen();
@@ -901,10 +902,12 @@ namespace com.YW.Forms
 					hashtable.Add("LeiBie", tDaily.yType);
 					hashtable.Add("BeiZhu", tDaily.yMemo);
 					hashtable.Add("ShuoMing", tDaily.yShuoMing);
-					new frmReport
+					frmReport frmReport = new frmReport
 					{
 						ShowInTaskbar = true
-					}.Show();
+					};
+					frmReport.setInfo(TReportType.DailyShouFu, hashtable, null);
+					frmReport.Show();
 				}
 				return;
 			}

@@ -51,7 +51,7 @@ namespace com.YW.Forms
             this.Name = "frmReport";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "frmReport";
-            this.Deactivate += new System.EventHandler(this.frmReport_Activated);
+            this.Activated += new System.EventHandler(this.frmReport_Activated);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmReport_FormClosing);
             this.Load += new System.EventHandler(this.frmReport_Load);
             this.ResumeLayout(false);

@@ -25,7 +25,7 @@ namespace com.YW.Forms
 
         private TConfigFile config = TConfigFile.Instance;
 
-        private string localReportPath = Application.StartupPath + @"\quartz\config\Report\";
+        private string localReportPath = Path.Combine(Application.StartupPath, "quartz", "config", "Report");
 
         private string remoteRdlcName = "";
 
@@ -169,12 +169,12 @@ namespace com.YW.Forms
             if (htData["PRINTTYPE"].ToString() == "1")
             {
                 remoteRdlcName = "TuiKuanShouFeiTongJi.rdlc";
-                localReportFile = Application.StartupPath + @"\quartz\config\Report\退款收费日报表(示例县).rdlc";
+                localReportFile = Path.Combine(localReportPath, "退款收费日报表(示例县).rdlc");
             }
             else
             {
                 remoteRdlcName = "ShouTuiFeiTongJi.rdlc";
-                localReportFile = Application.StartupPath + @"\quartz\config\Report\退款收费明细表(示例县).rdlc";
+                localReportFile = Path.Combine(localReportPath, "退款收费明细表(示例县).rdlc");
             }
             if (TConst.IsServer)
             {
@@ -280,7 +280,7 @@ namespace com.YW.Forms
         {
             this.Text = this.Text + htData["TITLE"].ToString();
             remoteRdlcName = "TuiKuanTongJi.rdlc";
-            localReportFile = Application.StartupPath + @"\quartz\config\Report\退款统计表.rdlc";
+            localReportFile = Path.Combine(localReportPath, "退款统计表.rdlc");
             if (TConst.IsServer)
             {
                 remoteReportPath = TReport.GetReportContent(remoteRdlcName);
