@@ -884,24 +884,24 @@ namespace com.YW.Forms
 					if (num > 0m)
 					{
 						text = "账目收入合计：";
-						hashtable.Add("ShouCheng", "标题：账目收入登记回执");
+						hashtable.Add("TITLE", "标题：账目收入登记回执");
 					}
 					else
 					{
 						num = 0m - num;
 						text = "账目支出合计：";
-						hashtable.Add("ShouCheng", "标题：账目支出登记回执");
+						hashtable.Add("TITLE", "标题：账目支出登记回执");
 					}
-					hashtable.Add("HeJi", text);
-					hashtable.Add("BLMing", tDaily.yCode);
-					hashtable.Add("RiQi", tDaily.yDate);
-					hashtable.Add("YongTu", tDaily.yName);
-					hashtable.Add("ZongJia", num.ToString("#,##0.00"));
-					hashtable.Add("DaiHao", tDaily.AccountNo);
-					hashtable.Add("JingBan", tDaily.yJingBanUser);
-					hashtable.Add("LeiBie", tDaily.yType);
-					hashtable.Add("BeiZhu", tDaily.yMemo);
-					hashtable.Add("ShuoMing", tDaily.yShuoMing);
+					hashtable.Add("YSHOUZHI", text);
+					hashtable.Add("YCODE", tDaily.yCode);
+					hashtable.Add("YDATE", tDaily.yDate);
+					hashtable.Add("YNAME", tDaily.yName);
+					hashtable.Add("YZONG", num.ToString("#,##0.00"));
+					hashtable.Add("ACCNAME", tDaily.AccountNo);
+					hashtable.Add("YJINGBANUSER", tDaily.yJingBanUser);
+					hashtable.Add("YTYPE", tDaily.yType);
+					hashtable.Add("YMEMO", tDaily.yMemo);
+					hashtable.Add("YSHUOMING", tDaily.yShuoMing);
 					frmReport frmReport = new frmReport
 					{
 						ShowInTaskbar = true

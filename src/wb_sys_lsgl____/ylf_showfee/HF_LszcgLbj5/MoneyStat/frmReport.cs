@@ -166,7 +166,7 @@ namespace com.YW.Forms
         private  void NewMethod()
         {
             this.Text = this.Text + htData["TITLE"].ToString();
-            if (htData["PRINTTYPE"].ToString() == "1")
+            if (htData["YSHOUZHI"].ToString() == "1")
             {
                 remoteRdlcName = "TuiKuanShouFeiTongJi.rdlc";
                 localReportFile = Path.Combine(localReportPath, "退款收费日报表(示例县).rdlc");
@@ -219,10 +219,10 @@ namespace com.YW.Forms
             /*
              设置报表参数， 套打
              */
-            ReportParameter parameter = new ReportParameter("gszt", htData["GSZT"].ToString());
+            ReportParameter parameter = new ReportParameter("gszt", htData["YNAME"].ToString());
             reportViewer.LocalReport.SetParameters(new ReportParameter[] { parameter });
 
-            parameter = new ReportParameter("projectName", htData["PROJECTNAME"].ToString());
+            parameter = new ReportParameter("projectName", htData["YLEIBIE"].ToString());
             reportViewer.LocalReport.SetParameters(new ReportParameter[] { parameter });
 
             parameter = new ReportParameter("gszt1", sfGSZT);
@@ -241,31 +241,31 @@ namespace com.YW.Forms
             parameter = new ReportParameter("billNumber", "", true);
             reportViewer.LocalReport.SetParameters(new ReportParameter[] { parameter });
 
-            parameter = new ReportParameter("SFSJ", htData["SHOUFUTIME"].ToString());
+            parameter = new ReportParameter("SFSJ", htData["YDATE"].ToString());
             reportViewer.LocalReport.SetParameters(new ReportParameter[] { parameter });
 
-            parameter = new ReportParameter("ndljju", htData["D_QMJJYE"].ToString());
+            parameter = new ReportParameter("ndljju", htData["YCODE"].ToString());
             reportViewer.LocalReport.SetParameters(new ReportParameter[] { parameter });
 
-            parameter = new ReportParameter("ndlsr", htData["SHOUFUDAXIEJE"].ToString());
+            parameter = new ReportParameter("ndlsr", htData["YZONG"].ToString());
             reportViewer.LocalReport.SetParameters(new ReportParameter[] { parameter });
 
-            parameter = new ReportParameter("dxndlsr", TMoney.MoneyToUpper(htData["SHOUFUDAXIEJE"].ToString()));
+            parameter = new ReportParameter("dxndlsr", TMoney.MoneyToUpper(htData["YZONG"].ToString()));
             reportViewer.LocalReport.SetParameters(new ReportParameter[] { parameter });
 
-            parameter = new ReportParameter("SQJE", (htData["SHEQUAMOUNT"].ToString()));
+            parameter = new ReportParameter("SQJE", (htData["ACCNAME"].ToString()));
             reportViewer.LocalReport.SetParameters(new ReportParameter[] { parameter });
 
-            parameter = new ReportParameter("XJJQS", htData["XIANJINQUSHI"].ToString());
+            parameter = new ReportParameter("XJJQS", htData["YJINGBANUSER"].ToString());
             reportViewer.LocalReport.SetParameters(new ReportParameter[] { parameter });
 
-            parameter = new ReportParameter("ZZYSHZ", htData["TRANSFERADD"].ToString());
+            parameter = new ReportParameter("ZZYSHZ", htData["YTYPE"].ToString());
             reportViewer.LocalReport.SetParameters(new ReportParameter[] { parameter });
 
-            parameter = new ReportParameter("TKJE", htData["TUIKUANAMOUNT"].ToString());
+            parameter = new ReportParameter("TKJE", htData["YMEMO"].ToString());
             reportViewer.LocalReport.SetParameters(new ReportParameter[] { parameter });
 
-            parameter = new ReportParameter("ZZYSHF", htData["TRANSFERREDUCE"].ToString());
+            parameter = new ReportParameter("ZZYSHF", htData["YSHUOMING"].ToString());
             reportViewer.LocalReport.SetParameters(new ReportParameter[] { parameter });
 
             this.reportViewer.LocalReport.DisplayName = htData["TITLE"].ToString();
@@ -323,10 +323,10 @@ namespace com.YW.Forms
             /*
              设置报表参数
              */
-            ReportParameter parameter = new ReportParameter("SFSJ", htData["TUIKUANTIME"].ToString());
+            ReportParameter parameter = new ReportParameter("SFSJ", htData["DATEFROM"].ToString());
             reportViewer.LocalReport.SetParameters(new ReportParameter[] { parameter });
 
-            parameter = new ReportParameter("TJYF", htData["TONGJIYUEFEN"].ToString());
+            parameter = new ReportParameter("TJYF", htData["DATETO"].ToString());
             reportViewer.LocalReport.SetParameters(new ReportParameter[] { parameter });
 
             parameter = new ReportParameter("gszt1", sfGSZT);
@@ -345,7 +345,7 @@ namespace com.YW.Forms
             parameter = new ReportParameter("billNumber", "");
             reportViewer.LocalReport.SetParameters(new ReportParameter[] { parameter });
 
-            parameter = new ReportParameter("TKJE", htData["TUIKUANTOTAL"].ToString());
+            parameter = new ReportParameter("TKJE", htData["QRY"].ToString());
             reportViewer.LocalReport.SetParameters(new ReportParameter[] { parameter });
 
             this.reportViewer.LocalReport.DataSources.Clear();
