@@ -551,6 +551,8 @@ namespace com.YW.Forms
 				else
 				{
 					searchText = TUtil.ReplaceSQLSpecialChar(searchTextBox.Text.Trim());
+					startDate = DateTime.Parse(mainToolStrip.Items[15].Text).ToString("yyyy-MM-dd");
+					endDate = DateTime.Parse(mainToolStrip.Items[17].Text).ToString("yyyy-MM-dd");
 					TLoadingHelper.ShowLoadingScreen();
 					searchType = TSearchDataType.SearchName;
 					currentPage = 1;
@@ -902,6 +904,7 @@ namespace com.YW.Forms
 					hashtable.Add("YTYPE", tDaily.yType);
 					hashtable.Add("YMEMO", tDaily.yMemo);
 					hashtable.Add("YSHUOMING", tDaily.yShuoMing);
+					hashtable.Add("YLEIBIE", "");
 					frmReport frmReport = new frmReport
 					{
 						ShowInTaskbar = true
