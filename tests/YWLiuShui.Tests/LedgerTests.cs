@@ -22,6 +22,7 @@ namespace YWLiuShui.Tests
         readonly Form host = new Form();
         readonly List<string> seen = new List<string>();
         readonly List<Timer> timers = new List<Timer>();
+        readonly Queue<(string form, Action<Form> answer)> answers = new Queue<(string, Action<Form>)>();
 
         public LedgerTests()
         {
@@ -30,6 +31,7 @@ namespace YWLiuShui.Tests
             TDBManager.ExeSQL("insert into TAccount(dNO, dName, ProjectCode) values ('A01', '现金账', '" + P + "')");
             user = new TUserManage().UserLogin("admin", "admin123", out bool ok);
             project = new TProjectManage().GetProject(P);
+            Arm();
         }
 
         public void Dispose()
@@ -82,18 +84,18 @@ namespace YWLiuShui.Tests
             return d;
         }
 
-        /// <summary>Runs the job; each answer takes the dialog on top when it is of its form type, in order.
-        /// A message box nobody expects is noted with "!" and closed with No, so a slip fails instead of hanging.</summary>
-        void Run(Action job, params (string form, Action<Form> answer)[] answers)
+        /// <summary>Runs the job; each answer takes the dialog on top when it is of its form type, in order.</summary>
+        void Run(Action job, params (string form, Action<Form> answer)[] expected)
         {
-            Queue<(string form, Action<Form> answer)> queue = new Queue<(string, Action<Form>)>(answers);
-            Arm(queue);
+            foreach (var a in expected)
+                answers.Enqueue(a);
             job();
-            timers.ForEach(t => t.Stop());
-            Assert.Empty(queue);
+            Assert.Empty(answers);
         }
 
-        void Arm(Queue<(string form, Action<Form> answer)> queue)
+        /// <summary>Answers the dialogs all test long; a message box nobody expects is noted with "!" and closed with No,
+        /// so a slip fails instead of hanging.</summary>
+        void Arm()
         {
             Timer timer = new Timer { Interval = 100 };
             timers.Add(timer);
@@ -103,14 +105,14 @@ namespace YWLiuShui.Tests
                 if (top == null)
                     return;
                 Action<Form> answer;
-                if (queue.Count > 0 && top.GetType().Name == queue.Peek().form)
-                    answer = queue.Dequeue().answer;
+                if (answers.Count > 0 && top.GetType().Name == answers.Peek().form)
+                    answer = answers.Dequeue().answer;
                 else if (top.GetType().Name.StartsWith("frmShow"))
                     answer = f => { seen.Add("!" + Texts(f)); f.DialogResult = DialogResult.No; };
                 else
                     return;
                 timer.Stop();
-                Arm(queue);
+                Arm();
                 answer(top);
             };
             timer.Start();
@@ -221,16 +223,22 @@ namespace YWLiuShui.Tests
         [Fact]
         public void PagesOfThirty()
         {
-            for (int i = 0; i < 65; i++)
-                AddRow("C" + i.ToString("000"), Today, "对象" + i, i + 1);
+            TDBManager.ExeSQL("insert into daily_data(ycode, yDate, yName, yZong, ProjectCode, CreateDate) with recursive n(i) as (select 1 union all select i + 1 from n where i < 65) "
+                + "select printf('C%03d', i), '" + Today + "', '对象' || i, i, '" + P + "', '" + Today + " 08:00:00' from n");
             frmDaily d = OpenDaily();
-            Func<string> page = () => ((ToolStripTextBox)F(d, "tstCurrentPage")).Text + "/" + ((ToolStripTextBox)F(d, "tstPageCount")).Text + ":" + Grid(d).Rows.Count;
+            List<string> codes = new List<string>();
+            Func<string> page = () =>
+            {
+                codes.AddRange(Column(Grid(d), 0));
+                return ((ToolStripTextBox)F(d, "tstCurrentPage")).Text + "/" + ((ToolStripTextBox)F(d, "tstPageCount")).Text + ":" + Grid(d).Rows.Count;
+            };
             Assert.Equal("1/3:30", page());
             Assert.Contains("65", ((ToolStripLabel)F(d, "tslRecordCount")).Text);
             Click(d, "tsbNextPage");
             Assert.Equal("2/3:30", page());
             Click(d, "tsbLastPage");
             Assert.Equal("3/3:5", page());
+            Assert.Equal(65, codes.Distinct().Count());
             Click(d, "tsbNextPage");
             Assert.Equal("3/3:5", page());
             Click(d, "tsbPrevPage");
@@ -240,7 +248,6 @@ namespace YWLiuShui.Tests
             ((ToolStripTextBox)F(d, "tstGoToPage")).Text = "3";
             Click(d, "tsbGoTo");
             Assert.Equal("3/3:5", page());
-            Assert.Equal(65, Enumerable.Range(1, 3).SelectMany(p => { ((ToolStripTextBox)F(d, "tstGoToPage")).Text = p.ToString(); Click(d, "tsbGoTo"); return Column(Grid(d), 0); }).Distinct().Count());
         }
 
         [Fact]
