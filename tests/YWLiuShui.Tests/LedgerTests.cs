@@ -124,7 +124,8 @@ namespace YWLiuShui.Tests
         static (string, Action<Form>) Fill(string name, decimal amount, bool receipt, string button = "btnOk") =>
             ("frmDailyAdd", f =>
             {
-                ((ComboBox)F(f, "cmbCustomer")).Text = name;
+                if (name != null)
+                    ((ComboBox)F(f, "cmbCustomer")).Text = name;
                 ((NumericUpDown)F(f, "nZong")).Value = amount;
                 ((RadioButton)F(f, receipt ? "rbtShouRu" : "rbtXiaoFei")).Checked = true;
                 ((ComboBox)F(f, "cmbType")).Text = "现金";
@@ -155,11 +156,20 @@ namespace YWLiuShui.Tests
         [Fact]
         public void AddReceiptAndPaymentWithTheirSignsAfterRefusingAnEmptyCounterparty()
         {
+            new TCustomer { sNO = "K01", sSupplyName = "乙公司", ProjectCode = P }.Add();
             frmDaily d = OpenDaily();
             Run(() => Click(d, "btnAdd"),
                 Fill("", 5, true), Box(),
                 Fill("甲公司", 100, true, "btnaddandcancel"),
-                Fill("乙公司", 30, false));
+                ("frmDailyAdd", f => Click(f, "btnSelectDanWei")),
+                ("frmCustomerSelect", f =>
+                {
+                    DataGridView g = Grid(f, "dgvProjectList");
+                    g.CurrentCell = g.Rows[Array.IndexOf(Column(g, 1), "乙公司")].Cells[1];
+                    f.GetType().GetMethod("dgvProjectList_MouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { g, null });
+                }),
+                Fill(null, 30, false, "btnaddandcancel"),
+                ("frmDailyAdd", f => Click(f, "btnCancel")));
             Assert.Single(seen);
             Assert.Contains("对象不能为空!", seen[0]);
             DataTable t = Db("select yName, yZong, yDate, AccountNo from daily_data order by id");
@@ -248,6 +258,11 @@ namespace YWLiuShui.Tests
             ((ToolStripTextBox)F(d, "tstGoToPage")).Text = "3";
             Click(d, "tsbGoTo");
             Assert.Equal("3/3:5", page());
+            Click(d, "btnColumnMode");
+            Click(d, "btnColumnMode");
+            Assert.Equal(DataGridViewAutoSizeColumnsMode.Fill, Grid(d).AutoSizeColumnsMode);
+            Click(d, "btnColumnMode");
+            Assert.Equal(DataGridViewAutoSizeColumnsMode.DisplayedCells, Grid(d).AutoSizeColumnsMode);
         }
 
         [Fact]
