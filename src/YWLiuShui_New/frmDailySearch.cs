@@ -211,7 +211,7 @@ namespace com.YW.Forms
 					ShowEmptyTable();
 					return;
 				}
-				DataTable dataSource = null;
+				DataTable dataSource = new TDailyManage().GetPageData(dataType, searchValue, dateFrom, dateTo, false, projectCode, currentPage, size);
 				dailyDataGridView.DataSource = dataSource;
 			}
 			catch (Exception ex)
@@ -225,8 +225,7 @@ namespace com.YW.Forms
 		{
 			try
 			{
-				_ = new TDailyManage();
-				return 0;
+				return new TDailyManage().GetPageDataRecordCount(dataType, searchValue, dateFrom, dateTo, false, projectCode);
 			}
 			catch (Exception ex)
 			{
@@ -337,6 +336,7 @@ namespace com.YW.Forms
 				};
 				frmDailyAdd.SetInfo(null);
 				frmDailyAdd.SetUserInfo(currentUser);
+				frmDailyAdd.SetProjectInfo(currentProject);
 				if (frmDailyAdd.ShowDialog() == DialogResult.OK)
 				{
 					TLoadingHelper.ShowLoadingScreen();
@@ -381,6 +381,7 @@ namespace com.YW.Forms
 					}
 					frmDailyAdd.SetInfo(dailyData);
 					frmDailyAdd.SetUserInfo(currentUser);
+					frmDailyAdd.SetProjectInfo(currentProject);
 					if (frmDailyAdd.ShowDialog() == DialogResult.OK)
 					{
 						TLoadingHelper.ShowLoadingScreen();
@@ -550,6 +551,8 @@ namespace com.YW.Forms
 				else
 				{
 					searchText = TUtil.ReplaceSQLSpecialChar(searchTextBox.Text.Trim());
+					startDate = DateTime.Parse(mainToolStrip.Items[15].Text).ToString("yyyy-MM-dd");
+					endDate = DateTime.Parse(mainToolStrip.Items[17].Text).ToString("yyyy-MM-dd");
 					TLoadingHelper.ShowLoadingScreen();
 					searchType = TSearchDataType.SearchName;
 					currentPage = 1;
@@ -883,28 +886,31 @@ namespace com.YW.Forms
 					if (num > 0m)
 					{
 						text = "账目收入合计：";
-						hashtable.Add("ShouCheng", "标题：账目收入登记回执");
+						hashtable.Add("TITLE", "标题：账目收入登记回执");
 					}
 					else
 					{
 						num = 0m - num;
 						text = "账目支出合计：";
-						hashtable.Add("ShouCheng", "标题：账目支出登记回执");
+						hashtable.Add("TITLE", "标题：账目支出登记回执");
 					}
-					hashtable.Add("HeJi", text);
-					hashtable.Add("BLMing", tDaily.yCode);
-					hashtable.Add("RiQi", tDaily.yDate);
-					hashtable.Add("YongTu", tDaily.yName);
-					hashtable.Add("ZongJia", num.ToString("#,##0.00"));
-					hashtable.Add("DaiHao", tDaily.AccountNo);
-					hashtable.Add("JingBan", tDaily.yJingBanUser);
-					hashtable.Add("LeiBie", tDaily.yType);
-					hashtable.Add("BeiZhu", tDaily.yMemo);
-					hashtable.Add("ShuoMing", tDaily.yShuoMing);
-					new frmReport
+					hashtable.Add("YSHOUZHI", text);
+					hashtable.Add("YCODE", tDaily.yCode);
+					hashtable.Add("YDATE", tDaily.yDate);
+					hashtable.Add("YNAME", tDaily.yName);
+					hashtable.Add("YZONG", num.ToString("#,##0.00"));
+					hashtable.Add("ACCNAME", tDaily.AccountNo);
+					hashtable.Add("YJINGBANUSER", tDaily.yJingBanUser);
+					hashtable.Add("YTYPE", tDaily.yType);
+					hashtable.Add("YMEMO", tDaily.yMemo);
+					hashtable.Add("YSHUOMING", tDaily.yShuoMing);
+					hashtable.Add("YLEIBIE", "");
+					frmReport frmReport = new frmReport
 					{
 						ShowInTaskbar = true
-					}.Show();
+					};
+					frmReport.setInfo(TReportType.DailyShouFu, hashtable, null);
+					frmReport.Show();
 				}
 				return;
 			}
