@@ -4,6 +4,8 @@ using System.Text;
 using System.Windows.Forms;
 using com.PelraVo;
 using com.PelraVo.Common;
+using com.YW.Forms;
+using com.YW.Models;
 
 namespace com.YW
 {
@@ -20,9 +22,28 @@ namespace com.YW
         [STAThread]
         static void Main()
         {
+            if (TSingleInstance.HandleRunningInstance())
+                return;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             CreateDataBaseIfMissing();
+            frmLogin login = new frmLogin();
+            if (login.ShowDialog() != DialogResult.OK)
+                return;
+            TProjectManage projectManage = new TProjectManage();
+            TProject project = projectManage.GetProject(login.LoginUser.ProjectCode);
+            if (string.IsNullOrEmpty(project.ProjectStartDate))
+            {
+                frmSetProjectStartDate frmStart = new frmSetProjectStartDate();
+                frmStart.SetUserInfo(login.LoginUser);
+                frmStart.SetProjectInfo(project);
+                frmStart.ShowDialog();
+                project = projectManage.GetProject(project.ProjectCode);
+            }
+            frmMain frmMain = new frmMain();
+            frmMain.SetUserInfo(login.LoginUser);
+            frmMain.SetProjectInfo(project);
+            Application.Run(frmMain);
         }
 
         /// <summary>

@@ -102,6 +102,16 @@ namespace com.YW.Forms {
 
         private ToolStripMenuItem monthJieCunMenuItem;
 
+        private ToolStripMenuItem kuanWangLaiMenuItem;
+
+        private ToolStripMenuItem memberMenuItem;
+
+        private ToolStripMenuItem bumenMenuItem;
+
+        private ToolStripMenuItem kuanTypeMenuItem;
+
+        private ToolStripMenuItem dailySearchMenuItem;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public frmMain() { 
             this.currentUser = new TUser();
@@ -1075,7 +1085,7 @@ namespace com.YW.Forms {
                 if (text != "") {
                     string dBPath = TConst.DBPath;
                     string text2 = TConst.ProgramName + TDate.NowDatetoSring() + ".fdb";
-                    string uNCFile = text + "\\" + text2;
+                    string uNCFile = Path.Combine(text, text2);
                     if (File.Exists(dBPath))
                         File.Copy(dBPath, uNCFile, true);
                 }
@@ -1225,6 +1235,70 @@ namespace com.YW.Forms {
             }
         }
 
+        private void memberMenuItem_Click(object sender, EventArgs e) {
+            frmMember frmMember = new frmMember();
+            frmMember.SetProjectInfo(this.currentProject);
+            frmMember.SetUserInfo(this.currentUser);
+            this.ShowMenuForm(frmMember, "人员管理", 5);
+        }
+
+        private void bumenMenuItem_Click(object sender, EventArgs e) {
+            frmBumen frmBumen = new frmBumen();
+            frmBumen.SetProjectInfo(this.currentProject);
+            frmBumen.SetUserInfo(this.currentUser);
+            this.ShowMenuForm(frmBumen, "部门信息", 5);
+        }
+
+        private void kuanTypeMenuItem_Click(object sender, EventArgs e) {
+            frmKuanType frmKuanType = new frmKuanType();
+            frmKuanType.SetProjectInfo(this.currentProject);
+            frmKuanType.SetUserInfo(this.currentUser);
+            this.ShowMenuForm(frmKuanType, "款项方式", 4);
+        }
+
+        private void dailySearchMenuItem_Click(object sender, EventArgs e) {
+            frmDailySearch frmDailySearch = new frmDailySearch();
+            frmDailySearch.SetProjectInfo(this.currentProject);
+            frmDailySearch.SetUserInfo(this.currentUser);
+            this.ShowMenuForm(frmDailySearch, "账目检索", 1);
+        }
+
+        /// <summary>
+        /// 菜单打开的窗体：隐藏状态下弹出，否则放入标签页
+        /// </summary>
+        private void ShowMenuForm(Form frm, string tabName, int imageIndex) {
+            try {
+                if (!com.YW.Models.TRightDogManage.HasRight()) {
+                    TMsgBox.showMsg("您是浏览用户，没有权限使用此功能!");
+                    return;
+                }
+                frm.ShowInTaskbar = false;
+                if (this.isAutoHide) {
+                    base.TopMost = false;
+                    frm.ShowDialog();
+                }
+                else if (!TFormUtil.isTabNameExists(this.mainTabControl, tabName)) {
+                    TabPage tabPage = new TabPage(tabName);
+                    tabPage.ToolTipText = tabName;
+                    tabPage.ImageIndex = imageIndex;
+                    this.mainTabControl.TabPages.Add(tabPage);
+                    this.mainTabControl.SelectTab(this.mainTabControl.TabPages.Count - 1);
+                    frm.FormBorderStyle = FormBorderStyle.None;
+                    frm.TopLevel = false;
+                    frm.Show();
+                    frm.Dock = DockStyle.Fill;
+                    frm.Parent = (Control)this.mainTabControl.SelectedTab;
+                }
+            }
+            catch (Exception ex) {
+                TMsgBox.showError(ex.Message);
+                new TLog(TConst.LogFileName) {
+                    PageName = this.Text,
+                    Message = ex.Message
+                }.ErrorLog();
+            }
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void textLabel_DoubleClick(object sender, EventArgs e) { 
 
@@ -1285,6 +1359,11 @@ namespace com.YW.Forms {
             this.backupMenuItem = new ToolStripMenuItem();
             this.changePswMenuItem = new ToolStripMenuItem();
             this.aboutMenuItem = new ToolStripMenuItem();
+            this.kuanWangLaiMenuItem = new ToolStripMenuItem();
+            this.memberMenuItem = new ToolStripMenuItem();
+            this.bumenMenuItem = new ToolStripMenuItem();
+            this.kuanTypeMenuItem = new ToolStripMenuItem();
+            this.dailySearchMenuItem = new ToolStripMenuItem();
             this.leftPanel.SuspendLayout();
             this.topPanel.SuspendLayout();
             this.settingPanel.SuspendLayout();
@@ -1439,12 +1518,17 @@ namespace com.YW.Forms {
                 this.sysSetMenuItem,
                 this.jieCunMenuItem,
                 this.monthJieCunMenuItem,
+                this.kuanWangLaiMenuItem,
+                this.memberMenuItem,
+                this.bumenMenuItem,
+                this.kuanTypeMenuItem,
+                this.dailySearchMenuItem,
                 this.backupMenuItem,
                 this.changePswMenuItem,
                 this.aboutMenuItem
             });
             this.settingMenuStrip.Name = "settingMenuStrip";
-            this.settingMenuStrip.Size = new Size(179, 172);
+            this.settingMenuStrip.Size = new Size(179, 312);
             this.settingMenuStrip.ThemeColor = Color.FromArgb(100, 188, 89);
             this.jieCunMenuItem.Name = "结存";
             this.jieCunMenuItem.Size = new Size(178, 28);
@@ -1651,6 +1735,31 @@ namespace com.YW.Forms {
             this.monthJieCunMenuItem.Size = new Size(178, 28);
             this.monthJieCunMenuItem.Text = "月底结存(&M)";
             this.monthJieCunMenuItem.Click += new EventHandler(this.monthJieCunMenuItem_Click);
+            this.kuanWangLaiMenuItem.Image = global::com.YW.Properties.Resources.customer;
+            this.kuanWangLaiMenuItem.Name = "往来单位";
+            this.kuanWangLaiMenuItem.Size = new Size(178, 28);
+            this.kuanWangLaiMenuItem.Text = "往来单位(&W)";
+            this.kuanWangLaiMenuItem.Click += new EventHandler(this.ShowKuanWangLai);
+            this.memberMenuItem.Image = global::com.YW.Properties.Resources.user;
+            this.memberMenuItem.Name = "人员管理";
+            this.memberMenuItem.Size = new Size(178, 28);
+            this.memberMenuItem.Text = "人员管理(&R)";
+            this.memberMenuItem.Click += new EventHandler(this.memberMenuItem_Click);
+            this.bumenMenuItem.Image = global::com.YW.Properties.Resources.project;
+            this.bumenMenuItem.Name = "部门信息";
+            this.bumenMenuItem.Size = new Size(178, 28);
+            this.bumenMenuItem.Text = "部门信息(&D)";
+            this.bumenMenuItem.Click += new EventHandler(this.bumenMenuItem_Click);
+            this.kuanTypeMenuItem.Image = global::com.YW.Properties.Resources.dictionary;
+            this.kuanTypeMenuItem.Name = "款项方式";
+            this.kuanTypeMenuItem.Size = new Size(178, 28);
+            this.kuanTypeMenuItem.Text = "款项方式(&K)";
+            this.kuanTypeMenuItem.Click += new EventHandler(this.kuanTypeMenuItem_Click);
+            this.dailySearchMenuItem.Image = global::com.YW.Properties.Resources.search;
+            this.dailySearchMenuItem.Name = "账目检索";
+            this.dailySearchMenuItem.Size = new Size(178, 28);
+            this.dailySearchMenuItem.Text = "账目检索(&Q)";
+            this.dailySearchMenuItem.Click += new EventHandler(this.dailySearchMenuItem_Click);
             this.backupMenuItem.Image = global::com.YW.Properties.Resources.backup;
             this.backupMenuItem.Name = "备份数据库";
             this.backupMenuItem.Size = new Size(178, 28);
