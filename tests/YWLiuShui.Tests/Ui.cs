@@ -8,7 +8,7 @@ namespace YWLiuShui.Tests
     public static class Ui
     {
         /// <summary>When a form of type T is shown, runs <paramref name="act"/> on it (e.g. click a button).</summary>
-        public static void When<T>(Action<T> act) where T : Form
+        public static Timer When<T>(Action<T> act) where T : Form
         {
             Timer t = new Timer { Interval = 30 };
             t.Tick += (s, e) =>
@@ -19,6 +19,7 @@ namespace YWLiuShui.Tests
                 act(f);
             };
             t.Start();
+            return t;
         }
 
         /// <summary>When a form of type T is shown, clicks its button named <paramref name="button"/>.</summary>
