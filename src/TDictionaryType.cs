@@ -161,6 +161,7 @@ namespace com.YW.Models
             stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(7812) + SqlText(this.seq) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2682));
             stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9496) + SqlText(this.isallowdelete) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2682));
             stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9530) + SqlText(this.parentno) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2682));
+            stringBuilder.Append(" memo='" + SqlText(this.memo) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2682));
             stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(7880) + SqlText(this.content) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2676));
             stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9554) + SqlText(this.no) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(4120));
             try
