@@ -1,7 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using com.PelraVo.Common;
+using com.YW.Forms;
 using com.YW.Models;
 using Xunit;
 
@@ -110,6 +115,204 @@ namespace YWLiuShui.Tests
                 DataTable dt = p.get();
                 Assert.Equal(v, dt.Rows.Cast<DataRow>().Single()[1].ToString());
                 Assert.Equal(p.type, TDictionaryDataManage.GetDataInfo(dt.Rows[0][dt.Columns.Count - 1].ToString()).dictypeName);
+            }
+        }
+    
+        // ---- the forms, driven through their controls under Xvfb ----
+
+        /// <summary>Answers the modal dialogs as they open, in order; a dialog with no step left is cancelled.</summary>
+        sealed class Dialogs : IDisposable
+        {
+            readonly Queue<Action<Form>> steps = new Queue<Action<Form>>();
+            readonly HashSet<Form> seen = new HashSet<Form>();
+            readonly Timer timer = new Timer { Interval = 30 };
+            public readonly List<string> Texts = new List<string>();
+            Exception error;
+
+            public Dialogs() { timer.Tick += Tick; timer.Start(); }
+            public Dialogs Then(Action<Form> step) { steps.Enqueue(step); return this; }
+            public void Dispose() { timer.Dispose(); if (error != null) throw error; Assert.Empty(steps); }
+
+            void Tick(object sender, EventArgs e)
+            {
+                Form f;
+                try { f = Application.OpenForms.Cast<Form>().ToArray().LastOrDefault(x => !x.InvokeRequired && x.Modal && x.Visible && !seen.Contains(x)); }
+                catch (InvalidOperationException) { return; }
+                if (f == null) return;
+                seen.Add(f);
+                Texts.Add(AllText(f));
+                Action<Form> step = steps.Count > 0 ? steps.Dequeue() : x => x.DialogResult = DialogResult.Cancel;
+                f.BeginInvoke(new Action(() =>
+                {
+                    try { step(f); } catch (Exception ex) { error = error ?? ex; f.DialogResult = DialogResult.Cancel; }
+                }));
+            }
+
+            static string AllText(Control c) { return c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(AllText)); }
+        }
+
+        static T F<T>(object o, string name) { return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o); }
+        static void Set(Form f, string box, string text) { F<Control>(f, box).Text = text; }
+        static void Click(Form f, string button) { F<Button>(f, button).PerformClick(); }
+        static void Yes(Form f) { f.DialogResult = DialogResult.Yes; }
+        static void Ok(Form f) { f.DialogResult = DialogResult.OK; }
+        static string One(string sql) { DataTable t = TDBManager.GetDataTable(sql); return t.Rows.Count == 0 ? null : t.Rows[0][0].ToString(); }
+        static string[] Col(DataGridView g, int c) { return g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[c].Value.ToString()).ToArray(); }
+        static IEnumerable<TreeNode> All(TreeNodeCollection n) { return n.Cast<TreeNode>().SelectMany(x => new[] { x }.Concat(All(x.Nodes))); }
+        static TreeNode Node(TreeView tv, string text) { return All(tv.Nodes).Single(x => x.Text == text); }
+
+        static frmDictionary Open()
+        {
+            var f = new frmDictionary();
+            f.SetUserInfo(new TUser { username = "admin" });
+            f.SetProjectInfo(new TProject());
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        static Action<Form> Fill(params string[] boxAndText)
+        {
+            return x => { for (int i = 0; i < boxAndText.Length; i += 2) Set(x, boxAndText[i], boxAndText[i + 1]); Click(x, "btnOK"); };
+        }
+
+        /// <summary>Drops a dragged node on the tree at a client point, as the mouse does.</summary>
+        static void Drop(TreeView tv, TreeNode node, Point client)
+        {
+            Point p = tv.PointToScreen(client);
+            typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(tv, new object[] { new DragEventArgs(new DataObject(node), 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move) });
+        }
+
+        [Fact]
+        public void CategoriesAreAddedEditedAndDraggedAndStayWhereTheyWereDropped()
+        {
+            using (var d = new Dialogs())
+            using (var f = Open())
+            {
+                TreeView tv = F<TreeView>(f, "treeView1");
+                Assert.Equal(new[] { "款项方式", "往来", "标签", "分类", "经办人" }, tv.Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+                d.Then(Fill("txtContent", "项目", "txtSeq", "6", "txtMemo", "根"));
+                Click(f, "btnTreeNodeAdd");
+                Assert.Null(Node(tv, "项目").Parent);
+
+                tv.SelectedNode = Node(tv, "项目");
+                string parentShown = null;
+                d.Then(x => { parentShown = F<Control>(x, "txtParent").Text; Fill("txtContent", "子项")(x); });
+                Click(f, "btnTreeNodeAdd");
+                Assert.Equal("项目", parentShown);
+                Assert.Equal("项目", Node(tv, "子项").Parent.Text);
+
+                tv.SelectedNode = Node(tv, "项目");
+                string memoShown = null;
+                d.Then(x => { memoShown = F<Control>(x, "txtMemo").Text; F<CheckBox>(x, "chkAllowDelete").Checked = false; Fill("txtContent", "工程")(x); });
+                Click(f, "btnTreeNodeEdit");
+                Assert.Equal("根", memoShown);
+                Assert.Null(Node(tv, "工程").Parent);
+                Assert.Equal("0|6|根|0", One("select parentno||'|'||seq||'|'||memo||'|'||isallowdelete from Dict_Types where content='工程'"));
+
+                Drop(tv, Node(tv, "子项"), new Point(5, tv.ClientSize.Height - 5));
+                Click(f, "btnTreeNodeRefresh");
+                Assert.Null(Node(tv, "子项").Parent);
+
+                Drop(tv, Node(tv, "子项"), new Point(Node(tv, "往来").Bounds.X + 5, Node(tv, "往来").Bounds.Y + 5));
+                Click(f, "btnTreeNodeRefresh");
+                Assert.Equal("往来", Node(tv, "子项").Parent.Text);
+            }
+        }
+
+        [Fact]
+        public void DeleteRemovesAFreeCategoryAndRefusesOneWithValues()
+        {
+            TDictionaryType free = AddType("甲", "0"), used = AddType("乙", "0");
+            new TDictionaryData { no = "1", content = "值", seq = "1", dictypeno = used.no, memo = "" }.Add();
+            using (var d = new Dialogs())
+            using (var f = Open())
+            {
+                TreeView tv = F<TreeView>(f, "treeView1");
+                tv.SelectedNode = Node(tv, "乙");
+                d.Then(Ok);
+                Click(f, "btnTreeNodeDelete");
+                Assert.Contains("此分类已关联字典分类或字典值，不可删除", d.Texts.Last());
+
+                tv.SelectedNode = Node(tv, "甲");
+                d.Then(Yes);
+                Click(f, "btnTreeNodeDelete");
+                Assert.DoesNotContain(All(tv.Nodes), n => n.Text == "甲");
+                Assert.Null(TDictionaryTypeManage.GetDataInfo(free.no));
+                Assert.NotNull(TDictionaryTypeManage.GetDataInfo(used.no));
+            }
+        }
+
+        [Fact]
+        public void ValuesAreAddedEditedAndDeletedSeveralAtOnce()
+        {
+            using (var d = new Dialogs())
+            using (var f = Open())
+            {
+                TreeView tv = F<TreeView>(f, "treeView1");
+                DataGridView g = F<DataGridView>(f, "dgvDictionData");
+                tv.SelectedNode = Node(tv, "款项方式");
+                string typeShown = null;
+                d.Then(x => { typeShown = F<Control>(x, "txtType").Text; Fill("txtNo", "XJ", "txtContent", "现金", "txtSeq", "1")(x); });
+                Click(f, "btnDictionAdd");
+                d.Then(Fill("txtNo", "YH", "txtContent", "银行", "txtSeq", "2"));
+                Click(f, "btnDictionAdd");
+                Assert.Equal("款项方式", typeShown);
+                Assert.Equal(new[] { "现金", "银行" }, Col(g, 1));
+
+                d.Then(x => { Fill("txtNo", "xj", "txtContent", "支票")(x); Click(x, "btnCancel"); }).Then(Ok);
+                Click(f, "btnDictionAdd");
+                Assert.Contains("此字典编码已经存在", d.Texts.Last());
+                d.Then(x => { Fill("txtNo", "ZP", "txtContent", "银行")(x); Click(x, "btnCancel"); }).Then(Ok);
+                Click(f, "btnDictionAdd");
+                Assert.Contains("此字典项已经存在", d.Texts.Last());
+
+                g.CurrentCell = g.Rows[0].Cells[0];
+                string noShown = null;
+                d.Then(x => { noShown = F<Control>(x, "txtNo").Text; Fill("txtContent", "库存现金", "txtMemo", "备")(x); });
+                Click(f, "btnDictionEdit");
+                Assert.Equal("XJ", noShown);
+                Assert.Equal(new[] { "库存现金", "银行" }, Col(g, 1));
+                Assert.Equal("备", One("select memo from Day_Dict_Data where no='XJ'"));
+
+                g.Rows[0].Selected = true;
+                g.Rows[1].Selected = true;
+                d.Then(Yes);
+                Click(f, "btnDictionDelete");
+                Assert.Equal(0, g.Rows.Count);
+                Assert.Equal("0", One("select count(*) from Day_Dict_Data"));
+            }
+        }
+
+        [Fact]
+        public void BatchAddsTheNewGoodLinesToTheChosenCategory()
+        {
+            new TDictionaryData { no = "001", content = "旧", seq = "1", dictypeno = "100000000000000103", memo = "" }.Add();
+            using (var d = new Dialogs())
+            using (var f = Open())
+            {
+                TreeView tv = F<TreeView>(f, "treeView1");
+                tv.SelectedNode = Node(tv, "往来");
+                d.Then(x =>
+                {
+                    Click(x, "btnSelectType");
+                    Assert.Equal("标签", F<Control>(x, "txtDicTypeName").Text);
+                    Click(x, "btnSample");
+                    Control data = F<Control>(x, "txtData");
+                    data.Text += "\r\n005，戊,5\r\n\"006\",己,6\r\n坏行\r\n007,庚,7,多余";
+                    Click(x, "btnOK");
+                })
+                .Then(x => { F<TreeView>(x, "treeView1").SelectedNode = Node(F<TreeView>(x, "treeView1"), "标签"); Click(x, "btnOK"); })
+                .Then(Yes)
+                .Then(Ok);
+                Click(f, "btnDictionAddMore");
+                Assert.Contains("导入成功", d.Texts.Last());
+                DataTable dt = TDictionaryDataManage.GetKuanTag();
+                Assert.Equal(new[] { "001:旧", "002:示例数据二", "003:示例数据三", "004:示例数据四", "005:戊", "006:己" },
+                    dt.Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]));
+                Assert.Empty(TDictionaryDataManage.GetKuanWangLai().Rows);
             }
         }
     }

@@ -216,7 +216,7 @@ namespace com.YW.Forms
                 if (treeView1.SelectedNode == null)
                 {
                     //空值处理
-                    parentno = "";
+                    parentno = "0";
                     parentname = "";
                 }
                 else
@@ -364,7 +364,7 @@ namespace com.YW.Forms
                 modelLoad.parentno = nodeparents;
                 string nodeparentname = "";//不可为空
 
-                if (nodeparents != "")
+                if (nodeparents != "0")
                 {
                     com.YW.Models.TDictionaryType parentModel = TDictionaryTypeManage.GetDataInfo(nodeparents);
 
@@ -456,17 +456,17 @@ namespace com.YW.Forms
 
                     if (dropnode == null)
                     {
-                        if (nodeInfo[1] != "")
+                        if (nodeInfo[1] != "0")
                         {
                             //更新父结点为0
-                            newnode.Tag = nodeInfo[0] + "|";
+                            newnode.Tag = nodeInfo[0] + "|0";
 
                             treeView1.Nodes.Add((TreeNode)newnode.Clone());
 
                             newnode.Remove();
 
                             //修改数据库中父节点 为根节点
-                            var updatetypemodel = new TDictionaryType() { no = nodeInfo[0], content = nodeCont, parentno = "" };
+                            var updatetypemodel = new TDictionaryType() { no = nodeInfo[0], content = nodeCont, parentno = "0" };
                             updatetypemodel.UpdateForDragDrop();
                         }
 
