@@ -56,6 +56,17 @@ namespace YWLiuShui.Tests
         }
 
         [Fact]
+        public void DemoVersionRunsWithoutTheDongleAndCountsTheLedger()
+        {
+            Assert.False(com.YW.Models.TRightDogManage.HasRightDog());
+            TDBManager.ExeSQL("insert into daily_data(ycode, yDate, yZong, ProjectCode) values ('1', '2024-01-01', 5, 'XM0001')");
+            Assert.False(com.YW.Models.TRightDogManage.IsDataOver(1));
+            TDBManager.ExeSQL("insert into daily_data(ycode, yDate, yZong, ProjectCode) values ('2', '2024-01-02', -5, 'XM0001')");
+            Assert.True(com.YW.Models.TRightDogManage.IsDataOver(1));
+            Assert.True(com.YW.Models.TRightDogManage.HasRight());
+        }
+
+        [Fact]
         public void HelperRules()
         {
             Assert.Equal("壹仟贰佰叁拾肆元伍角陆分", TMoney.MoneyToUpper("1234.56"));
