@@ -9,6 +9,7 @@ namespace com.PelraVo.Common
 {
     /// <summary>
     /// 询问选择（“是”“否”“取消”三个按钮，返回 DialogResult.Yes、DialogResult.No 或 DialogResult.Cancel）
+    /// frmShowYesNo、frmShowMsg 由它去掉按钮而来
     /// </summary>
     public class frmShowYesNoCancel : Form
     {
@@ -22,10 +23,15 @@ namespace com.PelraVo.Common
         #endregion
 
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.Button btnYes;
-        private System.Windows.Forms.Button btnNo;
-        private System.Windows.Forms.Button btnCancel;
-        private System.Windows.Forms.PictureBox picIcon;
+        protected System.Windows.Forms.Button btnYes;
+        protected System.Windows.Forms.Button btnNo;
+        protected System.Windows.Forms.Button btnCancel;
+        protected System.Windows.Forms.PictureBox picIcon;
+
+        /// <summary>“是”按钮与关闭按钮的返回值、显示时的提示音</summary>
+        protected DialogResult yesResult = DialogResult.Yes;
+        protected DialogResult closeResult = DialogResult.Cancel;
+        protected SystemSound sound = SystemSounds.Question;
         private System.Windows.Forms.Panel panelTitle;
         private System.Windows.Forms.Label lblCaption;
         private LabelEx lblMessage;
@@ -42,7 +48,7 @@ namespace com.PelraVo.Common
 
         private void btnYes_Click(object sender, EventArgs e)
         {
-            this.DialogResult = DialogResult.Yes;
+            this.DialogResult = this.yesResult;
         }
 
         private void btnNo_Click(object sender, EventArgs e)
@@ -144,7 +150,7 @@ namespace com.PelraVo.Common
             {
                 this.lblMessage.Location = new Point(this.lblMessage.Location.X, this.lblMessage.Location.Y - 50);
             }
-            SystemSounds.Question.Play();
+            this.sound.Play();
             base.TopMost = true;
         }
 
@@ -189,11 +195,11 @@ namespace com.PelraVo.Common
         }
 
         /// <summary>
-        /// 关闭按钮：等同于“取消”
+        /// 关闭按钮：等同于“取消”（子窗体另定）
         /// </summary>
         private void panelClose_Click(object sender, EventArgs e)
         {
-            this.DialogResult = DialogResult.Cancel;
+            this.DialogResult = this.closeResult;
         }
 
         #region Generated Code
