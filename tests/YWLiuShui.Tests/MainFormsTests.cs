@@ -20,35 +20,6 @@ namespace YWLiuShui.Tests
 
         public MainFormsTests() { TestDb.Fresh(); }
 
-        /// <summary>Answers the modal dialogs as they open, in order; a dialog with no step left is cancelled.</summary>
-        sealed class Dialogs : IDisposable
-        {
-            readonly Queue<Action<Form>> steps = new Queue<Action<Form>>();
-            readonly HashSet<Form> seen = new HashSet<Form>();
-            readonly Timer timer = new Timer { Interval = 30 };
-            public readonly List<string> Texts = new List<string>();
-            Exception error;
-
-            public Dialogs() { timer.Tick += Tick; timer.Start(); }
-            public Dialogs Then(Action<Form> step) { steps.Enqueue(step); return this; }
-            public void Dispose() { timer.Dispose(); if (error != null) throw error; Assert.Empty(steps); }
-
-            void Tick(object sender, EventArgs e)
-            {
-                Form f = Application.OpenForms.Cast<Form>().ToArray().LastOrDefault(x => x.Modal && x.Visible && !seen.Contains(x) && x.Name != "frmSplash");
-                if (f == null) return;
-                seen.Add(f);
-                Texts.Add(f.GetType().Name + ":" + AllText(f));
-                Action<Form> step = steps.Count > 0 ? steps.Dequeue() : x => x.DialogResult = DialogResult.Cancel;
-                f.BeginInvoke(new Action(() =>
-                {
-                    try { step(f); } catch (Exception ex) { error = error ?? ex; f.DialogResult = DialogResult.Cancel; }
-                }));
-            }
-
-            static string AllText(Control c) { return c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(AllText)); }
-        }
-
         static T F<T>(object o, string name) { return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o); }
         static void Set(Form f, string box, string text) { F<Control>(f, box).Text = text; }
         static void Click(Form f, string button) { F<Button>(f, button).PerformClick(); }
