@@ -201,7 +201,7 @@ namespace com.YW.Models
             try
             {
                 StringBuilder sql = new StringBuilder();
-                sql.Append("select month 月份,cast(shangqijieyu as decimal(10,2)) 上期结余,cast(benqizong as decimal(10,2)) 本期总计,cast(benqijieyu as decimal(10,2)) 本期结余,id from m_jieyu where projectcode='" + SqlText(ProjectCode) +
+                sql.Append("select month 月份,round(shangqijieyu,2) 上期结余,round(benqizong,2) 本期总计,round(benqijieyu,2) 本期结余,id from m_jieyu where projectcode='" + SqlText(ProjectCode) +
                     "' order by month ASC");
                 return TDBManager.GetDataTable(sql.ToString());
             }

@@ -37,7 +37,8 @@ namespace com.YW
                 frmSetProjectStartDate frmStart = new frmSetProjectStartDate();
                 frmStart.SetUserInfo(login.LoginUser);
                 frmStart.SetProjectInfo(project);
-                frmStart.ShowDialog();
+                if (frmStart.ShowDialog() != DialogResult.OK)
+                    return;
                 project = projectManage.GetProject(project.ProjectCode);
             }
             frmMain frmMain = new frmMain();

@@ -151,7 +151,9 @@ namespace YWLiuShui.Tests
             Jieyu first = Jieyu.GetJieyu(Month(today.AddMonths(-2)), P);
             Assert.Equal(new[] { 100m, -30.5m, 69.5m }, new[] { first.shangqijieyu, first.benqizong, first.benqijieyu });
             Assert.Equal(new[] { Month(today.AddMonths(-2)), Month(today.AddMonths(-1)), Month(today) }, Jieyu.GetJieyus(P).Select(j => j.month).ToArray());
-            Assert.Equal(3, Jieyu.GetJieyusFroDGV(P).Rows.Count);
+            System.Data.DataTable dgv = Jieyu.GetJieyusFroDGV(P);
+            Assert.Equal(3, dgv.Rows.Count);
+            Assert.Equal(69.5m, Convert.ToDecimal(dgv.Rows[1][1]));
 
             Jieyu last = Jieyu.GetLastJieyu(P);
             Assert.Equal(Month(today), last.month);

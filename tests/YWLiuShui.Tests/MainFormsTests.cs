@@ -68,6 +68,10 @@ namespace YWLiuShui.Tests
             using (var f = Open(new frmUser(), embedded: true))
             {
                 Assert.Equal(new[] { "admin" }, Col(f, 1));
+                d.Then(UserAdd(null, "new123"));
+                Click(f, "btnEdit");
+                Assert.True(Login("admin", "new123"));
+                Assert.Equal(new[] { "管理员" }, Col(f, 2));
                 d.Then(UserAdd("zhang", "abc123"));
                 Click(f, "btnAdd");
                 Assert.Equal(new[] { "admin", "zhang" }, Col(f, 1));

@@ -19,6 +19,16 @@ namespace YWLiuShui.Tests
             typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
         }
 
+        static void LogIn()
+        {
+            Ui.When<frmLogin>(f =>
+            {
+                Ui.Find<TextBox>(f, "txtUserName").Text = "admin";
+                Ui.Find<TextBox>(f, "txtPassword").Text = "admin123";
+                Ui.Find<Button>(f, "btnOk").PerformClick();
+            });
+        }
+
         [Fact]
         public void StartMakesTheDatabaseLogsInAsksTheStartDateOnceAndShowsHome()
         {
@@ -36,7 +46,16 @@ namespace YWLiuShui.Tests
                 Ui.Find<Button>(f, "btnOk").PerformClick();
             });
             int asked = 0;
-            Timer startDate = Ui.When<frmSetProjectStartDate>(f => { asked++; Ui.Find<Button>(f, "btnOk").PerformClick(); });
+            Timer startDate = Ui.When<frmSetProjectStartDate>(f => { asked++; Ui.Find<Button>(f, "btnCancel").PerformClick(); });
+            bool shown = false;
+            Timer main = Ui.When<frmMain>(f => { shown = true; f.Dispose(); });
+            RunMain();
+            main.Stop();
+            Assert.False(shown);
+            Assert.True(string.IsNullOrEmpty(new TProjectManage().GetProjectStartDate("XM0001")));
+
+            LogIn();
+            startDate = Ui.When<frmSetProjectStartDate>(f => { asked++; Ui.Find<Button>(f, "btnOk").PerformClick(); });
             Ui.When<frmMain>(f =>
             {
                 tabs = Ui.Find<TabControlExt>(f, "mainTabControl").TabPages.Cast<TabPage>().Select(t => t.Text).ToArray();
@@ -45,21 +64,16 @@ namespace YWLiuShui.Tests
             });
             RunMain();
             Assert.True(File.Exists(TConst.DBPath));
-            Assert.Equal(1, asked);
+            Assert.Equal(2, asked);
             Assert.Equal(new[] { "开始" }, tabs);
             Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), new TProjectManage().GetProjectStartDate("XM0001"));
 
             startDate = Ui.When<frmSetProjectStartDate>(f => { asked++; f.Close(); });
-            Ui.When<frmLogin>(f =>
-            {
-                Ui.Find<TextBox>(f, "txtUserName").Text = "admin";
-                Ui.Find<TextBox>(f, "txtPassword").Text = "admin123";
-                Ui.Find<Button>(f, "btnOk").PerformClick();
-            });
+            LogIn();
             Ui.When<frmMain>(f => { Ui.Click<frmShowYesNoCancel>("btnNo"); f.Close(); });
             RunMain();
             startDate.Stop();
-            Assert.Equal(1, asked);
+            Assert.Equal(2, asked);
         }
 
         static bool Opens<T>(Action click) where T : Form
@@ -90,6 +104,14 @@ namespace YWLiuShui.Tests
             Action<string> item = name => ((ToolStripMenuItem)menu.Items[name]).PerformClick();
             TabControlExt tabs = Ui.Find<TabControlExt>(main, "mainTabControl");
 
+            Action<string> pic = name => { onClick.Invoke(Ui.Find<PictureBox>(main, name), new object[] { EventArgs.Empty }); for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); } };
+            pic("leftHidePic");
+            Assert.Equal(90, main.Width);
+            pic("rightHidePic");
+            Assert.Equal(1305, main.Width);
+            Assert.True(tabs.Visible);
+            Assert.IsType<frmHome>(tabs.SelectedTab.Controls[0]);
+
             Assert.True(Opens<frmDailyAdd>(() => nav("workLbtn")));
             Assert.True(Opens<frmSysSet>(() => item("系统设置")));
             Assert.True(Opens<frmShowMsg>(() => item("结存")));
@@ -97,8 +119,8 @@ namespace YWLiuShui.Tests
             Assert.True(Opens<frmUserPswChange>(() => item("修改密码")));
             Assert.True(Opens<frmAboutNew>(() => item("关于")));
             item("往来单位");
+            Assert.Equal("往来单位", tabs.SelectedTab.Text);
             Assert.IsType<frmKuanWangLai>(tabs.SelectedTab.Controls[0]);
-            tabs.TabPages.Remove(tabs.SelectedTab);
             foreach (var open in new (Action, string, Type)[] {
                 (() => nav("homeLbtn"), "开始", typeof(frmHome)),
                 (() => nav("browserLbtn0"), "完工报表", typeof(frmDaily)),

@@ -744,7 +744,7 @@ namespace com.YW.Forms {
                 frmKuanWangLai frmKuanWangLai = new frmKuanWangLai();
                 frmKuanWangLai.ShowInTaskbar = false;
                 frmKuanWangLai.SetProjectInfo(this.currentProject);
-                string tabName = "客户";
+                string tabName = "往来单位";
                 if (!TFormUtil.isTabNameExists(this.mainTabControl, tabName)) {
                     TabPage tabPage = new TabPage(tabName);
                     tabPage.ToolTipText = tabName;
@@ -1123,6 +1123,7 @@ namespace com.YW.Forms {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void leftHidePic_Click(object sender, EventArgs e) { 
 
+            this.mainTabControl.Visible = false;
             base.Width = 90;
             base.TopMost = false;
             this.snowPic.Visible = true;
@@ -1134,6 +1135,7 @@ namespace com.YW.Forms {
         private void rightHidePic_Click(object sender, EventArgs e) { 
 
             base.Width = 1305;
+            this.mainTabControl.Visible = true;
             base.TopMost = false;
             this.isAutoHide = false;
             this.snowPic.Visible = false;

@@ -69,6 +69,7 @@ namespace com.YW.Forms
             user.userUpdateDate = TDate.getNowDateTime();
             user.userUpdateUser = this.currentUser.username;
             user.userRealNameID = "";
+            if (this.editUser != null) user.usertype = this.editUser.usertype;
             try
             {
                 if (this.isNew)
