@@ -860,6 +860,7 @@ namespace com.YW.Forms
             this.rbtXiaoFei.TabStop = true;
             this.rbtXiaoFei.Text = "付款(-)";
             this.rbtXiaoFei.UseVisualStyleBackColor = true;
+            this.cmbAccount.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbAccount.FormattingEnabled = true;
             this.cmbAccount.Location = new Point(331, 114);
             this.cmbAccount.MaxLength = 32;
