@@ -55,7 +55,7 @@ namespace com.YW.Forms
 
             arrBumen = new ArrayList();
 
-            info = new TMember();
+            info = null;
 
             userinfo = new TUser();
 
