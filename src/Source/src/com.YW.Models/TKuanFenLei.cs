@@ -26,7 +26,7 @@ namespace com.YW.Models
         {
             try
             {
-                return TDBManager.GetDataTable("select * from TKuanFenLei " + SqlText(ProjectCode) + " order by Name");
+                return TDBManager.GetDataTable("select * from TKuanFenLei where ProjectCode='" + SqlText(ProjectCode) + "' order by Name");
             }
             catch (Exception exception)
             {
@@ -60,7 +60,7 @@ namespace com.YW.Models
             StringBuilder builder = new StringBuilder();
             builder.Append("update TKuanFenLei set ");
             builder.Append("Name='" + SqlText(this.Name) + "'");
-            builder.Append("No=" + this.No);
+            builder.Append(" where No=" + this.No);
             builder.Append("");
             try
             {
@@ -93,7 +93,7 @@ namespace com.YW.Models
         {
             try
             {
-                if (TDBManager.GetDataTable("select * from TKuanFenLei where name='" + SqlText(Name.ToLower()) + "' and ProjectCode=" + SqlText(ProjectCode) + "'").Rows.Count > 0)
+                if (TDBManager.GetDataTable("select * from TKuanFenLei where name='" + SqlText(Name.ToLower()) + "' and ProjectCode='" + SqlText(ProjectCode) + "'").Rows.Count > 0)
                 {
                     return true;
                 }
