@@ -46,7 +46,7 @@ namespace com.YW.Models
                 }
                 else
                 {
-                    sql = "SELECT isnull(max(usercode),0) from users";
+                    sql = "SELECT top 1 usercode from users order by usercode desc";
                 }
 
                 DataTable dt = TDBManager.GetDataTable(sql);
