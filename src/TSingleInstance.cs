@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Diagnostics;
 
 namespace com.PelraVo.Common
@@ -12,10 +13,16 @@ namespace com.PelraVo.Common
             foreach (Process process in Process.GetProcessesByName(current.ProcessName))
             {
                 
-                if (process.MainModule.FileName == current.MainModule.FileName && process.Id !=
-                    current.Id)
+                try
                 {
-                    return process;
+                    if (process.MainModule.FileName == current.MainModule.FileName && process.Id !=
+                        current.Id)
+                    {
+                        return process;
+                    }
+                }
+                catch (Win32Exception)
+                {
                 }
             }
             return null;
