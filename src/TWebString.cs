@@ -61,7 +61,7 @@ namespace com.PelraVo.Web
 				iStart = 0;
 				iEnd = 0;
 				
-				System.Text.RegularExpressions.Regex Reg1 = new System.Text.RegularExpressions.Regex("<" + (Tag[i]) + "[^\\<\\>]*?[^\\/]>", RegexOptions.IgnoreCase);
+				System.Text.RegularExpressions.Regex Reg1 = new System.Text.RegularExpressions.Regex("<" + (Tag[i]) + "(\\s[^\\<\\>]*)?(?<!\\/)>", RegexOptions.IgnoreCase);
 				System.Text.RegularExpressions.Match M1= Reg1.Match(Content);
 				while (M1.Success)
 				{
@@ -153,7 +153,7 @@ namespace com.PelraVo.Web
 			Content = System.Text.RegularExpressions.Regex.Replace(Content, sPattern, "$url", RegexOptions.IgnoreCase);
 			
 			sPattern = "<a(?!((?!href).)*?(title[ ]*=[^>]*?))([^>]*?)>";
-			Content = System.Text.RegularExpressions.Regex.Replace(Content, sPattern, "<a$1 title=\'$1\'>", RegexOptions.IgnoreCase);
+			Content = System.Text.RegularExpressions.Regex.Replace(Content, sPattern, "<a$3 title=\'$3\'>", RegexOptions.IgnoreCase);
 			
 			sPattern = "<iframe((?!\\/iframe>).)*?<\\/iframe>";
 			Content = System.Text.RegularExpressions.Regex.Replace(Content, sPattern, "", RegexOptions.IgnoreCase);
@@ -268,8 +268,8 @@ namespace com.PelraVo.Web
 			}
 			
 			Content = (Content).Replace("\r", "&#10;");
-			Content = (Content).Replace("''", "&#39;");
             Content = (Content).Replace("\'\'\'", "\"");
+			Content = (Content).Replace("''", "&#39;");
 
             string sPattern = "scr<b></b>ipt";
 			Content = System.Text.RegularExpressions.Regex.Replace(Content, sPattern, "script", RegexOptions.IgnoreCase);
@@ -373,7 +373,10 @@ namespace com.PelraVo.Web
 			Content = System.Text.RegularExpressions.Regex.Replace(Content, sPattern, "$1$2$3", RegexOptions.IgnoreCase);
 			
 			sPattern = "(<[^>]*)on[a-zA-Z]+\\s*=([\"\\\'][^>]*?[\"\\\']|[^>]+)([^>]*>)";
-			Content = System.Text.RegularExpressions.Regex.Replace(Content, sPattern, "$1$2", RegexOptions.IgnoreCase);
+			while (System.Text.RegularExpressions.Regex.IsMatch(Content, sPattern, RegexOptions.IgnoreCase))
+			{
+				Content = System.Text.RegularExpressions.Regex.Replace(Content, sPattern, "$1$3", RegexOptions.IgnoreCase);
+			}
 			
 			return Content;
 		}
