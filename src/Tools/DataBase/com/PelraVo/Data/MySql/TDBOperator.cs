@@ -10,6 +10,7 @@ namespace com.PelraVo.Data.MySql
         private MySqlConnection Connection;
         private MySqlTransaction Transaction;
         private bool TransFlag = false;
+        private string ConnString;
 
         public TDBOperator(string ConnectionString)
         {
@@ -17,6 +18,7 @@ namespace com.PelraVo.Data.MySql
             {
                 Connection = new MySqlConnection();
                 Connection.ConnectionString = ConnectionString;
+                ConnString = ConnectionString;
             }
             catch (Exception e)
             {
@@ -51,7 +53,6 @@ namespace com.PelraVo.Data.MySql
                 try
                 {
                     Connection.Close();
-                    Connection = null;
                 }
                 catch (Exception e)
                 {
@@ -60,7 +61,10 @@ namespace com.PelraVo.Data.MySql
                 finally
                 {
                     if (Connection != null)
+                    {
                         Connection.Dispose();
+                        Connection = new MySqlConnection(ConnString);
+                    }
                 }
             }
 
