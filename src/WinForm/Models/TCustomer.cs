@@ -316,7 +316,7 @@ namespace com.YW.Models
             {
                 StringBuilder builder = new StringBuilder();
                 builder.Append("select count(1) from sqlite_sequence where name='TCustomer' ");
-                if (int.Parse(PelraVo.Common.TDBManager.GetDataTable(builder.ToString()).Rows[0][0].ToString())<=0)
+                if (int.Parse(PelraVo.Common.TDBManager.GetDataTable(builder.ToString()).Rows[0][0].ToString())>0)
                 {
                     PelraVo.Common.TDBManager.ExeSQL("delete from [sqlite_sequence] where name='TCustomer' ");
                 }
