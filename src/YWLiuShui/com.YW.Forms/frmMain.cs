@@ -139,6 +139,7 @@ namespace com.YW.Forms {
                     this.OnDeviceChange(ref m);
             }
             else {
+                base.WndProc(ref m);
                 point = new Point((int)m.LParam & 65535, (int)m.LParam >> 16 & 65535);
                 point = base.PointToClient(point);
                 if (point.X <= 5) {
@@ -161,6 +162,7 @@ namespace com.YW.Forms {
                     m.Result = (IntPtr)12;
                 else if (point.Y >= base.ClientSize.Height - 5)
                     m.Result = (IntPtr)15;
+                return;
             }
             base.WndProc(ref m);
         }
