@@ -460,6 +460,7 @@ namespace com.YW.Forms
 			{
 				return;
 			}
+			bool transactionStarted = false;
 			try
 			{
 				TDailyManage tDailyManage = new TDailyManage();
@@ -478,8 +479,10 @@ namespace com.YW.Forms
 						yCode = dailyDataGridView.Rows[dailyDataGridView.CurrentRow.Index].Cells[0].Value.ToString()
 					};
 					TDBTransation.BeginTransation();
+					transactionStarted = true;
 					accountRecord.Delete();
 					TDBTransation.CommitTransation();
+					transactionStarted = false;
 					int num = 1;
 					if (currentPageTextBox.Text.Trim() != "" && currentPageTextBox.Text.Trim() != "-")
 					{
@@ -523,6 +526,10 @@ namespace com.YW.Forms
 			}
 			catch (Exception ex)
 			{
+				if (transactionStarted)
+				{
+					TDBTransation.RollBackTransation();
+				}
 				TLoadingHelper.CloseForm();
 				TMsgBox.showError(ex.Message);
 				new TLog(TConst.LogFileName)
