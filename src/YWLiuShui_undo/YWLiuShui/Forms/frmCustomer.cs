@@ -450,6 +450,7 @@ namespace com.YW.Forms
         /// <param name="e"></param>
         private void DELBTNClick(object sender, EventArgs e)
         {
+            bool bTransStarted = false;
             try
             {
                 if (dgvData.Rows.Count > 0)
@@ -472,6 +473,7 @@ namespace com.YW.Forms
 
                         //事务开启
                         TDBTransation.BeginTransation();
+                        bTransStarted = true;
 
                         TCustomer customer = new TCustomer();
                         customer.sNO = dgvData.Rows[dgvData.CurrentRow.Index].Cells[0].Value.ToString();
@@ -483,6 +485,7 @@ namespace com.YW.Forms
 
                         //事务提交
                         TDBTransation.CommitTransation();
+                        bTransStarted = false;
 
                         //当前页号
                         int PageNumber = 1;
@@ -541,6 +544,10 @@ namespace com.YW.Forms
             }
             catch (Exception ex)
             {
+                if (bTransStarted)
+                {
+                    TDBTransation.RollBackTransation();
+                }
                 TLoadingHelper.CloseForm();
                 TMsgBox.showError(ex.Message);
                 TLog myLogInfo = new TLog(TConst.LogFileName)
