@@ -362,6 +362,7 @@ namespace com.YW.Forms
                             ,month[10].ToString("N2"),month[11].ToString("N2"),years.ToString("N2")});
 
                     dataGridViewList.DataSource = dt_week;
+                    CurrentChart = ChartType.jingbanren;
                 }
                 else
                 {
