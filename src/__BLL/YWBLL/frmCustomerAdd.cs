@@ -151,7 +151,7 @@ namespace com.YW.Forms
                 if (customerInfo != null)//显示更新
                 {
                     noText.Text = customerInfo.sNO;
-                    nameText.Text = customerInfo.sSupplyName;
+                    nameText.Text = TUtil.reSpecialFlagConvert(customerInfo.sSupplyName);
                     finName.Text = TUtil.reSpecialFlagConvert(customerInfo.sShortSupplyName);
                     addressText.Text = TUtil.reSpecialFlagConvert(customerInfo.sAddress);
                     contactNameText.Text = TUtil.reSpecialFlagConvert(customerInfo.sContactName);
