@@ -34,8 +34,8 @@ namespace com.PelraVo.Security
             SHA1Managed s1 = new SHA1Managed();
             byte[] s1key = s1.ComputeHash(keys);
 
-            Key_64 = new byte[8];
-            Key_IV = new byte[8];
+            byte[] Key_64 = new byte[8];
+            byte[] Key_IV = new byte[8];
 
             for (int i = 0; i < 8; i++)
                 Key_64[i] = (byte)s1key[i];
@@ -90,8 +90,8 @@ namespace com.PelraVo.Security
             SHA1Managed s1 = new SHA1Managed();
             byte[] s1key = s1.ComputeHash(keys);
 
-            Key_64 = new byte[8];
-            Key_IV = new byte[8];
+            byte[] Key_64 = new byte[8];
+            byte[] Key_IV = new byte[8];
 
             for (int i = 0; i < 8; i++)
                 Key_64[i] = (byte)s1key[i];
@@ -138,8 +138,8 @@ namespace com.PelraVo.Security
                 SHA1Managed s1 = new SHA1Managed();
                 byte[] s1key = s1.ComputeHash(keys);
 
-                Key_64 = new byte[8];
-                Key_IV = new byte[8];
+                byte[] Key_64 = new byte[8];
+                byte[] Key_IV = new byte[8];
 
                 for (int i = 0; i < 8; i++)
                     Key_64[i] = (byte)s1key[i];
@@ -205,8 +205,8 @@ namespace com.PelraVo.Security
                 SHA1Managed s1 = new SHA1Managed();
                 byte[] s1key = s1.ComputeHash(keys);
 
-                Key_64 = new byte[8];
-                Key_IV = new byte[8];
+                byte[] Key_64 = new byte[8];
+                byte[] Key_IV = new byte[8];
 
                 for (int i = 0; i < 8; i++)
                     Key_64[i] = (byte)s1key[i];
