@@ -165,6 +165,14 @@ namespace com.PelraVo.Common
                 while ((strLine = sr.ReadLine()) != null)
                 {
                     aryLine = strLine.Split(',');
+                    if (columnCount == 0)
+                    {
+                        columnCount = aryLine.Length;
+                        for (int i = 0; i < columnCount; i++)
+                        {
+                            dt.Columns.Add(new DataColumn());
+                        }
+                    }
                     DataRow dr = dt.NewRow();
                     for (int j = 0; j < columnCount; j++)
                     {
