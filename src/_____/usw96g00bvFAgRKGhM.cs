@@ -67,8 +67,8 @@ namespace com.YW.DALSQLServer
                         gotherkou = decimal.Parse(dt.Rows[0][12].ToString()),
                         gzongshiji = decimal.Parse(dt.Rows[0][13].ToString()),
                         gmemo = dt.Rows[0][14].ToString(),
-                        ProjectCode = dt.Rows[0][19].ToString(),
-                        gdays = int.Parse(dt.Rows[0][20].ToString())
+                        ProjectCode = dt.Rows[0][17].ToString(),
+                        gdays = int.Parse(dt.Rows[0][18].ToString())
 
                     };
                 }
@@ -97,7 +97,7 @@ namespace com.YW.DALSQLServer
                 {
                     return new TGongZi()
                     {
-                        id = dt.Rows[0][21].ToString(),
+                        id = dt.Rows[0][19].ToString(),
                         gMonth = dt.Rows[0][0].ToString(),
                         gMemberID = dt.Rows[0][1].ToString(),
                         MemberName = dt.Rows[0][2].ToString(),
@@ -113,8 +113,8 @@ namespace com.YW.DALSQLServer
                         gotherkou = decimal.Parse(dt.Rows[0][12].ToString()),
                         gzongshiji = decimal.Parse(dt.Rows[0][13].ToString()),
                         gmemo = dt.Rows[0][14].ToString(),
-                        ProjectCode = dt.Rows[0][19].ToString(),
-                        gdays = int.Parse(dt.Rows[0][20].ToString())
+                        ProjectCode = dt.Rows[0][17].ToString(),
+                        gdays = int.Parse(dt.Rows[0][18].ToString())
 
                     };
                 }
