@@ -19,6 +19,8 @@ namespace com.PelraVo.Common
         public static extern int SetLocaleInfo(int Locale, int LCType, string lpLCData);
         [DllImport("user32.dll", EntryPoint = "SendMessageTimeout")]
         public static extern long SendMessageTimeout(int hWnd, int Msg, int wParam, int lParam, int fuFlags, int uTimeout, ref int lpdwResult);
+        [DllImport("user32.dll", EntryPoint = "SendMessageTimeout")]
+        private static extern IntPtr SendMessageTimeoutNative(IntPtr hWnd, int Msg, IntPtr wParam, IntPtr lParam, int fuFlags, int uTimeout, out IntPtr lpdwResult);
         [DllImport("user32.dll", EntryPoint = "PostMessage")]
         public static extern int PostMessage(int hWnd, int Msg, int wParam, int lParam);
         /// <summary>
@@ -40,10 +42,10 @@ namespace com.PelraVo.Common
                 DateFormat = "yyyy-MM-dd";
             if (string.IsNullOrEmpty(TimeFormat))
                 TimeFormat = "HH:mm:ss";
-            int hwnd = 0;
             SetLocaleInfo(LOCALE_USER_DEFAULT, LOCALE_SSHORTDATE, DateFormat);
             SetLocaleInfo(LOCALE_USER_DEFAULT, LOCALE_STIMEFORMAT, TimeFormat);
-            SendMessageTimeout(HWND_BROADCAST, WM_SETTINGCHANGE, 0, 0, SMTO_ABORTIFHUNG, 10, ref hwnd); 
+            IntPtr result;
+            SendMessageTimeoutNative(new IntPtr(HWND_BROADCAST), WM_SETTINGCHANGE, IntPtr.Zero, IntPtr.Zero, SMTO_ABORTIFHUNG, 10, out result);
         }
     }
 }
