@@ -131,6 +131,7 @@ namespace com.YW.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 new TLog(TConst.LogFileName)
                 {
