@@ -83,7 +83,7 @@ namespace com.PelraVo.Common
 
             int t = System.Text.Encoding.Default.GetByteCount(text);
             int pl = 45;//标准单位长度可显示字节数
-            float unit_width = t == 0 ? 0 : labChMsg.Width / t;
+            float unit_width = t == 0 ? 0 : (float)labChMsg.Width / t;
             int unit_height = 15;//每个字高度
 
             int count = ((t - (t / pl) * pl) == 0 ? t / pl : (t / pl + 1));
