@@ -90,7 +90,7 @@ namespace com.YW.Forms
             xmlDoc.XmlResolver = null;
             string rdlcFileName = RdlcFileName;
             xmlDoc.Load(rdlcFileName);
-            XmlNodeList nodeList = xmlDoc.GetElementsByTagName("ReportParameters");
+            XmlNodeList nodeList = xmlDoc.GetElementsByTagName("ReportParameter");
 
             for (int i = 0; i < nodeList.Count; i++)
             {
