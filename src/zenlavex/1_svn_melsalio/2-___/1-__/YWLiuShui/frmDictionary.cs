@@ -297,10 +297,18 @@ namespace com.YW.Forms
                         //开启事务
                         TDBTransation.BeginTransation();
 
-                        //删除
-                        com.YW.Models.TDictionaryType.Delete(nodeInfo[0]);
+                        try
+                        {
+                            //删除
+                            com.YW.Models.TDictionaryType.Delete(nodeInfo[0]);
 
-                        TDBTransation.CommitTransation();
+                            TDBTransation.CommitTransation();
+                        }
+                        catch
+                        {
+                            TDBTransation.RollBackTransation();
+                            throw;
+                        }
 
 
                         //显示
@@ -717,19 +725,27 @@ namespace com.YW.Forms
 
                         TDBTransation.BeginTransation();
 
-                        for (int i = 0; i < dgvDictionData.SelectedRows.Count; i++)
+                        try
                         {
-                            //取得选中的数据字典
-                            TDictionaryData tempDictionData = new TDictionaryData();
+                            for (int i = 0; i < dgvDictionData.SelectedRows.Count; i++)
+                            {
+                                //取得选中的数据字典
+                                TDictionaryData tempDictionData = new TDictionaryData();
 
-                            tempDictionData.id = TFormUtil.GetDGVRowLastColumnValue(i, dgvDictionData, dgvDictionData.SelectedRows);
+                                tempDictionData.id = TFormUtil.GetDGVRowLastColumnValue(i, dgvDictionData, dgvDictionData.SelectedRows);
 
-                            //删除
-                            TDictionaryData.Delete(tempDictionData.id);
+                                //删除
+                                TDictionaryData.Delete(tempDictionData.id);
 
+                            }
+
+                            TDBTransation.CommitTransation();
                         }
-
-                        TDBTransation.CommitTransation();
+                        catch
+                        {
+                            TDBTransation.RollBackTransation();
+                            throw;
+                        }
 
                         //显示
                         GetDictionDataByTypeNoToDGV(showDictionDataTypeno);
