@@ -391,6 +391,12 @@ namespace com.YW.Forms
 					this.chartMain.Series[series_shou].Name = "收入";
 					this.chartMain.Series[series_zhi].Name = "支出";
 				}
+				else
+				{
+					this.chartMain.Series.Clear();
+					TLoadingHelper.CloseForm();
+					TMsgBox.showMsg("没有可统计的数据！");
+				}
 			}
 			catch (Exception error)
 			{
