@@ -90,7 +90,7 @@ namespace com.PelraVo.Common
             
             //刷新标签
             labChMsg.AutoSize = false;
-            labChMsg.Width = (int)(unit_width * 45);
+            labChMsg.Width = (int)Math.Ceiling(unit_width * 45);
             labChMsg.Height = unit_height * count;
 
             if (labChMsg.Height >= 30 && labChMsg.Height < 45)
