@@ -102,11 +102,11 @@ namespace com.PelraVo.Common
             this.lblMessage.Text = this.mText;
             int byteCount = Encoding.Default.GetByteCount(this.mText);
             int bytesPerLine = 45;
-            float widthPerByte = byteCount == 0 ? 0 : this.lblMessage.Width / byteCount;
+            float widthPerByte = byteCount == 0 ? 0 : this.lblMessage.Width / (float)byteCount;
             int lineHeight = 15;
             int lineCount = (byteCount - byteCount / bytesPerLine * bytesPerLine == 0) ? (byteCount / bytesPerLine) : (byteCount / bytesPerLine + 1);
             this.lblMessage.AutoSize = false;
-            this.lblMessage.Width = (int)((double)widthPerByte * 45.0);
+            this.lblMessage.Width = (int)Math.Ceiling((double)widthPerByte * 45.0);
             this.lblMessage.Height = lineHeight * lineCount;
             bool heightBand1 = this.lblMessage.Height >= 30 && this.lblMessage.Height < 45;
             if (heightBand1)
