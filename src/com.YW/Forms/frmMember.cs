@@ -522,6 +522,7 @@ namespace com.YW.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 //记录日志
                 TLog t = new TLog(TConst.LogFileName);
