@@ -537,6 +537,7 @@ namespace com.YW.Forms
                 }
                 catch (Exception exception)
                 {
+                    TDBTransation.RollBackTransation();
                     TLoadingHelper.CloseForm();
 
                     TMsgBox.showError(exception.Message);
