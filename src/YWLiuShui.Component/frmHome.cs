@@ -65,6 +65,12 @@ namespace com.YW.Forms
                     chartMain.Series[shou].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43234);
                     chartMain.Series[zhi].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43242);
                 }
+                else
+                {
+                    chartMain.Series.Clear();
+                    TLoadingHelper.CloseForm();
+                    TMsgBox.showMsg("没有可统计的数据！");
+                }
             }
             catch (Exception ex)
             {
@@ -130,6 +136,12 @@ namespace com.YW.Forms
                     chartMain.Series[shou].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43234);
                     chartMain.Series[zhi].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43242);
                 }
+                else
+                {
+                    chartMain.Series.Clear();
+                    TLoadingHelper.CloseForm();
+                    TMsgBox.showMsg("没有可统计的数据！");
+                }
             }
             catch (Exception ex)
             {
@@ -194,6 +206,12 @@ namespace com.YW.Forms
                     chartMain.ChartAreas[0].AxisY.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43226);
                     chartMain.Series[shou].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43234);
                     chartMain.Series[zhi].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43242);
+                }
+                else
+                {
+                    chartMain.Series.Clear();
+                    TLoadingHelper.CloseForm();
+                    TMsgBox.showMsg("没有可统计的数据！");
                 }
             }
             catch (Exception ex)
