@@ -916,6 +916,7 @@ namespace com.YW.Forms
 					{
 						ShowInTaskbar = true
 					};
+					frmReport.SetProjectInfo(currentProject);
 					frmReport.setInfo(TReportType.DailyShouFu, hashtable, null);
 					frmReport.Show();
 				}

@@ -983,6 +983,7 @@ namespace com.YW.Forms
                         ShowInTaskbar = true
                     };
 
+                    frmReport.SetProjectInfo(currentProject);
                     frmReport.setInfo(TReportType.DailyShouFu, hashtable, null);
 
                     frmReport.Show();
@@ -1174,6 +1175,7 @@ namespace com.YW.Forms
                         ShowInTaskbar = true
                     };
 
+                    frmReport.SetProjectInfo(currentProject);
                     frmReport.setInfo(TReportType.DailyList, hashtable, dailyDataForSearchForDgv);
 
                     frmReport.Show();
@@ -1254,6 +1256,7 @@ namespace com.YW.Forms
                         ShowInTaskbar = true
                     };
 
+                    frmReport.SetProjectInfo(currentProject);
                     frmReport.setInfo(TReportType.DailyList, hashtable, dailyDataForSearchForDgv);
 
                     frmReport.Show();

@@ -199,7 +199,7 @@ namespace com.YW.Forms
                 }
             }
             string sfGSZT = "";
-            if (config.isDisplayName=="1")
+            if (config.isDisplayName=="是")
             {
                 sfGSZT = projectInfo.ProjectName;
             }
@@ -304,7 +304,7 @@ namespace com.YW.Forms
                 }
             }
             string sfGSZT = "";
-            if (config.isDisplayName == "1")
+            if (config.isDisplayName == "是")
             {
                 sfGSZT = projectInfo.ProjectName;
             }
