@@ -223,6 +223,17 @@ namespace YWLiuShui.Tests
                 Assert.Equal(e.Value, chart.ChartAreas[0].AxisX.Title + " " + ChartText(chart));
             }
             Assert.Empty(dialogs);
+
+            // A range with no entries clears the last chart and says so.
+            F<DateTimePicker>("dateTimePickerChartStart").Value = new DateTime(2020, 1, 1);
+            F<DateTimePicker>("dateTimePickerChartEnd").Value = new DateTime(2020, 12, 31);
+            foreach (string b in new[] { "buttonChartQuery", "buttonChartPreset1", "buttonChartPreset2", "buttonChartPreset3" })
+            {
+                Click("buttonChartByYear");
+                Click(b);
+                Assert.Empty(chart.Series);
+            }
+            Assert.Equal(4, dialogs.Count(d => d.Contains("没有可统计的数据！")));
         }
 
         [Fact]

@@ -333,7 +333,7 @@ namespace YWLiuShui.Tests
             g.CurrentCell = g.Rows[Array.IndexOf(Column(g, 0), "C1")].Cells[0];
             Click(d, "btnPrint");
             string receipt = ReportText();
-            foreach (string v in new[] { "付款单", "C1", Today, "甲公司", "1234.50", "壹仟贰佰叁拾肆元伍角", "现金账", "张三", "现金", "备注C1", "货款", "经营" })
+            foreach (string v in new[] { "付款单", "C1", Today, "甲公司", "1234.50", "壹仟贰佰叁拾肆元伍角", "现金账", "张三", "现金", "备注C1", "货款", "经营", "默认项目" })
                 Assert.Contains(v, receipt);
 
             ((DateTimePicker)F(d, "dtpStart")).Value = DateTime.Now.AddDays(-1);
