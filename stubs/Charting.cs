@@ -3,7 +3,7 @@
 // made; the build does not reference Mono's System.Windows.Forms.DataVisualization.dll.
 // This keeps the chart areas, legends, series and points the code gives it and paints plain
 // columns, one colour per series, with each point's value above it when IsValueShownAsLabel.
-// Only the members the code uses (src/Forms/FrmHome.Designer.cs and the frmHome chart handlers).
+// Only the members the code uses (src/com.YW.Forms/frmHome.Designer.cs and the frmHome chart handlers).
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;

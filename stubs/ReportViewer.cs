@@ -4,7 +4,7 @@
 // shows them as plain text in a read-only TextBox filling the viewer (Controls[0]): the title
 // (DisplayName), one "name: value" line per parameter, then per data source its name, a line of
 // column names and one line per row, the columns joined by tabs. The RDLC layout is not rendered.
-// Only the members the code uses (src/wb_sys_lsgl____/ylf_showfee/HF_LszcgLbj5/MoneyStat/frmReport*.cs).
+// Only the members the code uses (src/com.YW.Forms/frmReport*.cs).
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -3,7 +3,7 @@
 // "no dongle" (a non-zero result) and leaves its out/ref values empty or zero. No key is made, so
 // TRightDogManage.HasRight() passes only through the demo mode (TConst.isDemoVersion).
 // Only the members the code calls are here (src/System/Models/RightDogManage.cs,
-// src/YWLiuShui/com.YW.Forms/frmMain.cs); the structs of the real library are in
+// src/com.YW.Forms/frmMain.cs); the structs of the real library are in
 // src/YWLiuShui/SoftKey/__init__.cs.
 namespace SoftKey
 {

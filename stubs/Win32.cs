@@ -2,7 +2,7 @@
 // RegisterDeviceNotification, kernel32 GetLastError), which frmMain uses to hear of the USB dongle
 // being plugged in or pulled out. Linux has neither DLL, and Mono's X11 backend never sends
 // WM_DEVICECHANGE, so nothing is registered: RegisterDeviceNotification only hands back a non-zero
-// handle, so that frmMain_Load goes on. Only the members src/YWLiuShui/com.YW.Forms/frmMain.cs uses.
+// handle, so that frmMain_Load goes on. Only the members src/com.YW.Forms/frmMain.cs uses.
 using System;
 using System.Runtime.InteropServices;
 
