@@ -34,7 +34,7 @@ namespace com.YW.Models
         {
             try
             {
-                string sSQL = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(8160) + SqlText(dictypno) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(8364);
+                string sSQL = EncodedText.TextTable.Get(8160) + SqlText(dictypno) + EncodedText.TextTable.Get(8364);
                 System.Data.DataTable dataTable = TDBManager.GetDataTable(sSQL);
                 return dataTable;
             }
@@ -49,7 +49,7 @@ namespace com.YW.Models
         {
             try
             {
-                string sSQL = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(8398) + SqlText(dictypeNo) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(8494) + SqlText(no.ToLower()) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(4120);
+                string sSQL = EncodedText.TextTable.Get(8398) + SqlText(dictypeNo) + EncodedText.TextTable.Get(8494) + SqlText(no.ToLower()) + EncodedText.TextTable.Get(4120);
                 System.Data.DataTable dataTable = TDBManager.GetDataTable(sSQL);
                 if (dataTable.Rows.Count > 0)
                 {
@@ -68,7 +68,7 @@ namespace com.YW.Models
         {
             try
             {
-                string sSQL = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(8536) + SqlText(dictypeNo) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(8642) + SqlText(Value.ToLower()) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(4120);
+                string sSQL = EncodedText.TextTable.Get(8536) + SqlText(dictypeNo) + EncodedText.TextTable.Get(8642) + SqlText(Value.ToLower()) + EncodedText.TextTable.Get(4120);
                 System.Data.DataTable dataTable = TDBManager.GetDataTable(sSQL);
                 if (dataTable.Rows.Count > 0)
                 {
@@ -87,7 +87,7 @@ namespace com.YW.Models
         {
             try
             {
-                string sSQL = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(8694) + SqlText(id) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(7926);
+                string sSQL = EncodedText.TextTable.Get(8694) + SqlText(id) + EncodedText.TextTable.Get(7926);
                 System.Data.DataTable dataTable = TDBManager.GetDataTable(sSQL);
                 if (dataTable.Rows.Count > 0)
                 {
@@ -114,7 +114,7 @@ namespace com.YW.Models
         {
             try
             {
-                string sSQL = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(8950) + SqlText(dictypNo) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9068) + SqlText(no.ToLower()) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(4120);
+                string sSQL = EncodedText.TextTable.Get(8950) + SqlText(dictypNo) + EncodedText.TextTable.Get(9068) + SqlText(no.ToLower()) + EncodedText.TextTable.Get(4120);
                 System.Data.DataTable dataTable = TDBManager.GetDataTable(sSQL);
                 if (dataTable.Rows.Count > 0)
                 {
@@ -133,7 +133,7 @@ namespace com.YW.Models
         {
             try
             {
-                return TDictionaryDataManage.GetDataForDGV(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9110));
+                return TDictionaryDataManage.GetDataForDGV(EncodedText.TextTable.Get(9110));
             }
             catch (Exception ex)
             {
@@ -146,7 +146,7 @@ namespace com.YW.Models
         {
             try
             {
-                return TDictionaryDataManage.ExistsValue(Value, kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9110));
+                return TDictionaryDataManage.ExistsValue(Value, EncodedText.TextTable.Get(9110));
             }
             catch (Exception ex)
             {
@@ -166,7 +166,7 @@ namespace com.YW.Models
                     tDictionaryData.no = Value;
                     tDictionaryData.seq = TUtil.CreateThreeByteLenthRandomNum().ToString();
                     tDictionaryData.memo = "";
-                    tDictionaryData.dictypeno = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9110);
+                    tDictionaryData.dictypeno = EncodedText.TextTable.Get(9110);
                     return tDictionaryData.Add();
                 }
                 return 0;
@@ -182,7 +182,7 @@ namespace com.YW.Models
         {
             try
             {
-                return TDictionaryDataManage.GetDataForDGV(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9150));
+                return TDictionaryDataManage.GetDataForDGV(EncodedText.TextTable.Get(9150));
             }
             catch (Exception ex)
             {
@@ -195,7 +195,7 @@ namespace com.YW.Models
         {
             try
             {
-                return TDictionaryDataManage.ExistsValue(Value, kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9150));
+                return TDictionaryDataManage.ExistsValue(Value, EncodedText.TextTable.Get(9150));
             }
             catch (Exception ex)
             {
@@ -215,7 +215,7 @@ namespace com.YW.Models
                     tDictionaryData.no = Value;
                     tDictionaryData.seq = TUtil.CreateThreeByteLenthRandomNum().ToString();
                     tDictionaryData.memo = "";
-                    tDictionaryData.dictypeno = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9150);
+                    tDictionaryData.dictypeno = EncodedText.TextTable.Get(9150);
                     return tDictionaryData.Add();
                 }
                 return 0;
@@ -231,7 +231,7 @@ namespace com.YW.Models
         {
             try
             {
-                return TDictionaryDataManage.GetDataForDGV(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9190));
+                return TDictionaryDataManage.GetDataForDGV(EncodedText.TextTable.Get(9190));
             }
             catch (Exception ex)
             {
@@ -244,7 +244,7 @@ namespace com.YW.Models
         {
             try
             {
-                return TDictionaryDataManage.ExistsValue(Value, kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9190));
+                return TDictionaryDataManage.ExistsValue(Value, EncodedText.TextTable.Get(9190));
             }
             catch (Exception ex)
             {
@@ -264,7 +264,7 @@ namespace com.YW.Models
                     tDictionaryData.no = Value;
                     tDictionaryData.seq = TUtil.CreateThreeByteLenthRandomNum().ToString();
                     tDictionaryData.memo = "";
-                    tDictionaryData.dictypeno = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9190);
+                    tDictionaryData.dictypeno = EncodedText.TextTable.Get(9190);
                     return tDictionaryData.Add();
                 }
                 return 0;
@@ -280,7 +280,7 @@ namespace com.YW.Models
         {
             try
             {
-                return TDictionaryDataManage.GetDataForDGV(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9230));
+                return TDictionaryDataManage.GetDataForDGV(EncodedText.TextTable.Get(9230));
             }
             catch (Exception ex)
             {
@@ -293,7 +293,7 @@ namespace com.YW.Models
         {
             try
             {
-                return TDictionaryDataManage.ExistsValue(Value, kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9230));
+                return TDictionaryDataManage.ExistsValue(Value, EncodedText.TextTable.Get(9230));
             }
             catch (Exception ex)
             {
@@ -313,7 +313,7 @@ namespace com.YW.Models
                     tDictionaryData.no = Value;
                     tDictionaryData.seq = TUtil.CreateThreeByteLenthRandomNum().ToString();
                     tDictionaryData.memo = "";
-                    tDictionaryData.dictypeno = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9230);
+                    tDictionaryData.dictypeno = EncodedText.TextTable.Get(9230);
                     return tDictionaryData.Add();
                 }
                 return 0;
@@ -329,7 +329,7 @@ namespace com.YW.Models
         {
             try
             {
-                return TDictionaryDataManage.GetDataForDGV(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9270));
+                return TDictionaryDataManage.GetDataForDGV(EncodedText.TextTable.Get(9270));
             }
             catch (Exception ex)
             {
@@ -342,7 +342,7 @@ namespace com.YW.Models
         {
             try
             {
-                return TDictionaryDataManage.ExistsValue(Value, kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9270));
+                return TDictionaryDataManage.ExistsValue(Value, EncodedText.TextTable.Get(9270));
             }
             catch (Exception ex)
             {
@@ -362,7 +362,7 @@ namespace com.YW.Models
                     tDictionaryData.no = Value;
                     tDictionaryData.seq = TUtil.CreateThreeByteLenthRandomNum().ToString();
                     tDictionaryData.memo = "";
-                    tDictionaryData.dictypeno = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9270);
+                    tDictionaryData.dictypeno = EncodedText.TextTable.Get(9270);
                     return tDictionaryData.Add();
                 }
                 return 0;

@@ -132,17 +132,17 @@ namespace com.YW.Models
         public int Add()
         {
             StringBuilder stringBuilder = new StringBuilder();
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9310));
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9360));
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2642));
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2648));
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2676) + SqlText(this.no) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2682));
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2676) + SqlText(this.content) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2682));
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2676) + SqlText(this.seq) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2682));
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2676) + SqlText(this.parentno) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2682));
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2676) + SqlText(this.isallowdelete) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2682));
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2676) + SqlText(this.memo) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2676));
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2642));
+            stringBuilder.Append(EncodedText.TextTable.Get(9310));
+            stringBuilder.Append(EncodedText.TextTable.Get(9360));
+            stringBuilder.Append(EncodedText.TextTable.Get(2642));
+            stringBuilder.Append(EncodedText.TextTable.Get(2648));
+            stringBuilder.Append(EncodedText.TextTable.Get(2676) + SqlText(this.no) + EncodedText.TextTable.Get(2682));
+            stringBuilder.Append(EncodedText.TextTable.Get(2676) + SqlText(this.content) + EncodedText.TextTable.Get(2682));
+            stringBuilder.Append(EncodedText.TextTable.Get(2676) + SqlText(this.seq) + EncodedText.TextTable.Get(2682));
+            stringBuilder.Append(EncodedText.TextTable.Get(2676) + SqlText(this.parentno) + EncodedText.TextTable.Get(2682));
+            stringBuilder.Append(EncodedText.TextTable.Get(2676) + SqlText(this.isallowdelete) + EncodedText.TextTable.Get(2682));
+            stringBuilder.Append(EncodedText.TextTable.Get(2676) + SqlText(this.memo) + EncodedText.TextTable.Get(2676));
+            stringBuilder.Append(EncodedText.TextTable.Get(2642));
             try
             {
                 return TDBManager.ExeSQL(stringBuilder.ToString());
@@ -157,13 +157,13 @@ namespace com.YW.Models
         public int Update()
         {
             StringBuilder stringBuilder = new StringBuilder();
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9448));
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(7812) + SqlText(this.seq) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2682));
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9496) + SqlText(this.isallowdelete) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2682));
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9530) + SqlText(this.parentno) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2682));
-            stringBuilder.Append(" memo='" + SqlText(this.memo) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2682));
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(7880) + SqlText(this.content) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2676));
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9554) + SqlText(this.no) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(4120));
+            stringBuilder.Append(EncodedText.TextTable.Get(9448));
+            stringBuilder.Append(EncodedText.TextTable.Get(7812) + SqlText(this.seq) + EncodedText.TextTable.Get(2682));
+            stringBuilder.Append(EncodedText.TextTable.Get(9496) + SqlText(this.isallowdelete) + EncodedText.TextTable.Get(2682));
+            stringBuilder.Append(EncodedText.TextTable.Get(9530) + SqlText(this.parentno) + EncodedText.TextTable.Get(2682));
+            stringBuilder.Append(" memo='" + SqlText(this.memo) + EncodedText.TextTable.Get(2682));
+            stringBuilder.Append(EncodedText.TextTable.Get(7880) + SqlText(this.content) + EncodedText.TextTable.Get(2676));
+            stringBuilder.Append(EncodedText.TextTable.Get(9554) + SqlText(this.no) + EncodedText.TextTable.Get(4120));
             try
             {
                 return TDBManager.ExeSQL(stringBuilder.ToString());
@@ -178,10 +178,10 @@ namespace com.YW.Models
         public int UpdateForDragDrop()
         {
             StringBuilder stringBuilder = new StringBuilder();
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9448));
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9530) + SqlText(this.parentno) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2682));
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(7880) + SqlText(this.content) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2676));
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9554) + SqlText(this.no) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(4120));
+            stringBuilder.Append(EncodedText.TextTable.Get(9448));
+            stringBuilder.Append(EncodedText.TextTable.Get(9530) + SqlText(this.parentno) + EncodedText.TextTable.Get(2682));
+            stringBuilder.Append(EncodedText.TextTable.Get(7880) + SqlText(this.content) + EncodedText.TextTable.Get(2676));
+            stringBuilder.Append(EncodedText.TextTable.Get(9554) + SqlText(this.no) + EncodedText.TextTable.Get(4120));
             try
             {
                 return TDBManager.ExeSQL(stringBuilder.ToString());
@@ -196,8 +196,8 @@ namespace com.YW.Models
         public static int Delete(string No)
         {
             StringBuilder stringBuilder = new StringBuilder();
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9580));
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9630) + SqlText(No) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(4120));
+            stringBuilder.Append(EncodedText.TextTable.Get(9580));
+            stringBuilder.Append(EncodedText.TextTable.Get(9630) + SqlText(No) + EncodedText.TextTable.Get(4120));
             try
             {
                 return TDBManager.ExeSQL(stringBuilder.ToString());
@@ -212,11 +212,11 @@ namespace com.YW.Models
         public static int DeleteAllAndRebuildID()
         {
             StringBuilder stringBuilder = new StringBuilder();
-            stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9580));
+            stringBuilder.Append(EncodedText.TextTable.Get(9580));
             try
             {
                 TDBManager.ExeSQL(stringBuilder.ToString());
-                return TDBManager.ExeSQL(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9656));
+                return TDBManager.ExeSQL(EncodedText.TextTable.Get(9656));
             }
             catch (Exception ex)
             {
@@ -230,12 +230,12 @@ namespace com.YW.Models
             try
             {
                 StringBuilder stringBuilder = new StringBuilder();
-                stringBuilder.Append(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9742));
+                stringBuilder.Append(EncodedText.TextTable.Get(9742));
                 string s = TDBManager.GetDataTable(stringBuilder.ToString()).Rows[0][0].ToString();
                 int num = int.Parse(s);
                 if (num <= 0)
                 {
-                    TDBManager.ExeSQL(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9656));
+                    TDBManager.ExeSQL(EncodedText.TextTable.Get(9656));
                 }
             }
             catch (Exception ex)

@@ -32,15 +32,15 @@ namespace com.YW.Models
         {
             try
             {
-                string sSQL = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9810) + SqlText(no) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2676);
+                string sSQL = EncodedText.TextTable.Get(9810) + SqlText(no) + EncodedText.TextTable.Get(2676);
                 DataTable dataTable = TDBManager.GetDataTable(sSQL);
                 if (dataTable.Rows.Count > 0)
                 {
-                    if (dataTable.Rows[0][0].ToString() != kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(240))
+                    if (dataTable.Rows[0][0].ToString() != EncodedText.TextTable.Get(240))
                     {
                         return false;
                     }
-                    sSQL = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(9912) + SqlText(no) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2676);
+                    sSQL = EncodedText.TextTable.Get(9912) + SqlText(no) + EncodedText.TextTable.Get(2676);
                     dataTable = TDBManager.GetDataTable(sSQL);
                     if (dataTable.Rows.Count > 0)
                     {
@@ -61,7 +61,7 @@ namespace com.YW.Models
         {
             try
             {
-                string sSQL = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(10020);
+                string sSQL = EncodedText.TextTable.Get(10020);
                 DataTable dataTable = TDBManager.GetDataTable(sSQL);
                 return dataTable;
             }
@@ -76,7 +76,7 @@ namespace com.YW.Models
         {
             try
             {
-                string sSQL = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(10136) + SqlText(FenLeiName.ToLower()) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(4120);
+                string sSQL = EncodedText.TextTable.Get(10136) + SqlText(FenLeiName.ToLower()) + EncodedText.TextTable.Get(4120);
                 DataTable dataTable = TDBManager.GetDataTable(sSQL);
                 if (dataTable.Rows.Count > 0)
                 {
@@ -95,7 +95,7 @@ namespace com.YW.Models
         {
             try
             {
-                string sSQL = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(10252) + SqlText(no.Trim()) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2676);
+                string sSQL = EncodedText.TextTable.Get(10252) + SqlText(no.Trim()) + EncodedText.TextTable.Get(2676);
                 DataTable dataTable = TDBManager.GetDataTable(sSQL);
                 if (dataTable.Rows.Count > 0)
                 {

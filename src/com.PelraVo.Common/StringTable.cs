@@ -1,7 +1,7 @@
 namespace com.PelraVo.Common
 {
     /// <summary>
-    /// frmUserAdd 使用的字符串表，与 kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7 共用编号
+    /// frmUserAdd 使用的字符串表，与 EncodedText.TextTable 共用编号
     /// </summary>
     public static class StringTable
     {
@@ -10,7 +10,7 @@ namespace com.PelraVo.Common
         /// </summary>
         public static string Get(int id)
         {
-            return global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(id);
+            return global::EncodedText.TextTable.Get(id);
         }
     }
 }

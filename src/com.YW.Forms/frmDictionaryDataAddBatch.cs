@@ -75,7 +75,7 @@ namespace com.YW.Forms
 
 		private void frmDictionaryDataAddBatch_Load(object sender, EventArgs e)
 		{
-			Text = TConst.ProgramName + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41362);
+			Text = TConst.ProgramName + EncodedText.TextTable.Get(41362);
 			AcceptButton = btnOK;
 			CancelButton = btnCancel;
 			txtDicTypeName.Text = dicTypeName;
@@ -92,17 +92,17 @@ namespace com.YW.Forms
 			{
 				if (txtDicTypeName.Text.Trim() == "" || dicTypeNo == "")
 				{
-					TMsgBox.showMsg(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41396));
+					TMsgBox.showMsg(EncodedText.TextTable.Get(41396));
 					return;
 				}
 				if (txtData.Text.Trim() == "")
 				{
-					TMsgBox.showMsg(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41420));
+					TMsgBox.showMsg(EncodedText.TextTable.Get(41420));
 					return;
 				}
 				if (txtData.Lines.Length == 0)
 				{
-					TMsgBox.showMsg(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41420));
+					TMsgBox.showMsg(EncodedText.TextTable.Get(41420));
 					return;
 				}
 				ArrayList arrayList = new ArrayList();
@@ -110,26 +110,26 @@ namespace com.YW.Forms
 				{
 					if (txtData.Lines[i].ToString().Trim() != "")
 					{
-						arrayList.Add(txtData.Lines[i].ToString().Trim().Replace(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41456), kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2670))
-							.Replace(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41462), ""));
+						arrayList.Add(txtData.Lines[i].ToString().Trim().Replace(EncodedText.TextTable.Get(41456), EncodedText.TextTable.Get(2670))
+							.Replace(EncodedText.TextTable.Get(41462), ""));
 					}
 				}
 				if (arrayList.Count <= 0)
 				{
-					TMsgBox.showMsg(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41420));
+					TMsgBox.showMsg(EncodedText.TextTable.Get(41420));
 					return;
 				}
 				ArrayList arrayList2 = new ArrayList();
 				for (int j = 0; j < arrayList.Count; j++)
 				{
-					if (TFormUtil.GetStringNumsInZongString(arrayList[j].ToString(), kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(2670)) == 2)
+					if (TFormUtil.GetStringNumsInZongString(arrayList[j].ToString(), EncodedText.TextTable.Get(2670)) == 2)
 					{
 						arrayList2.Add(arrayList[j].ToString());
 					}
 				}
 				if (arrayList2.Count <= 0)
 				{
-					TMsgBox.showMsg(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41420));
+					TMsgBox.showMsg(EncodedText.TextTable.Get(41420));
 					return;
 				}
 				TLoadingHelper.ShowLoadingScreen();
@@ -155,7 +155,7 @@ namespace com.YW.Forms
 					}
 				}
 				TLoadingHelper.CloseForm();
-				TMsgBox.showMsg(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41468));
+				TMsgBox.showMsg(EncodedText.TextTable.Get(41468));
 				base.DialogResult = DialogResult.OK;
 				Close();
 			}
@@ -179,9 +179,9 @@ namespace com.YW.Forms
 		{
 			try
 			{
-				if (TMsgBox.showAskTip(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41482)) == DialogResult.Yes)
+				if (TMsgBox.showAskTip(EncodedText.TextTable.Get(41482)) == DialogResult.Yes)
 				{
-					txtData.Text = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41532);
+					txtData.Text = EncodedText.TextTable.Get(41532);
 				}
 			}
 			catch (Exception ex)
@@ -279,18 +279,18 @@ namespace com.YW.Forms
 			grpButtons.Controls.Add(btnCancel);
 			grpButtons.Controls.Add(btnOK);
 			grpButtons.Location = new System.Drawing.Point(10, 418);
-			grpButtons.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(40866);
+			grpButtons.Name = EncodedText.TextTable.Get(40866);
 			grpButtons.Size = new System.Drawing.Size(613, 43);
 			grpButtons.TabIndex = 6;
 			grpButtons.TabStop = false;
 			lblTip.AutoSize = true;
-			lblTip.Font = new System.Drawing.Font(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(1092), 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
+			lblTip.Font = new System.Drawing.Font(EncodedText.TextTable.Get(1092), 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
 			lblTip.ForeColor = System.Drawing.Color.Red;
 			lblTip.Location = new System.Drawing.Point(2, 19);
-			lblTip.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41028);
+			lblTip.Name = EncodedText.TextTable.Get(41028);
 			lblTip.Size = new System.Drawing.Size(447, 12);
 			lblTip.TabIndex = 6;
-			lblTip.Text = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41660);
+			lblTip.Text = EncodedText.TextTable.Get(41660);
 			btnCancel.BackColor = System.Drawing.Color.FromArgb(100, 188, 89);
 			btnCancel.FlatAppearance.BorderSize = 0;
 			btnCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -298,10 +298,10 @@ namespace com.YW.Forms
 			btnCancel.Image = com.YW.Properties.Resources.wOqaKXB3ss();
 			btnCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			btnCancel.Location = new System.Drawing.Point(537, 14);
-			btnCancel.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41732);
+			btnCancel.Name = EncodedText.TextTable.Get(41732);
 			btnCancel.Size = new System.Drawing.Size(70, 23);
 			btnCancel.TabIndex = 5;
-			btnCancel.Text = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41224);
+			btnCancel.Text = EncodedText.TextTable.Get(41224);
 			btnCancel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			btnCancel.UseVisualStyleBackColor = false;
 			btnCancel.Click += btnCancel_Click;
@@ -312,10 +312,10 @@ namespace com.YW.Forms
 			btnOK.Image = com.YW.Properties.Resources.FNja2WAKP9();
 			btnOK.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			btnOK.Location = new System.Drawing.Point(461, 14);
-			btnOK.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41754);
+			btnOK.Name = EncodedText.TextTable.Get(41754);
 			btnOK.Size = new System.Drawing.Size(70, 23);
 			btnOK.TabIndex = 4;
-			btnOK.Text = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41254);
+			btnOK.Text = EncodedText.TextTable.Get(41254);
 			btnOK.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			btnOK.UseVisualStyleBackColor = false;
 			btnOK.Click += btnOK_Click;
@@ -328,7 +328,7 @@ namespace com.YW.Forms
 			grpMain.Controls.Add(lblDicType);
 			grpMain.Controls.Add(txtData);
 			grpMain.Location = new System.Drawing.Point(10, 1);
-			grpMain.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41184);
+			grpMain.Name = EncodedText.TextTable.Get(41184);
 			grpMain.Size = new System.Drawing.Size(613, 416);
 			grpMain.TabIndex = 7;
 			grpMain.TabStop = false;
@@ -337,10 +337,10 @@ namespace com.YW.Forms
 			btnSelectType.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			btnSelectType.ForeColor = System.Drawing.Color.White;
 			btnSelectType.Location = new System.Drawing.Point(280, 13);
-			btnSelectType.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(40908);
+			btnSelectType.Name = EncodedText.TextTable.Get(40908);
 			btnSelectType.Size = new System.Drawing.Size(75, 23);
 			btnSelectType.TabIndex = 9;
-			btnSelectType.Text = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(40930);
+			btnSelectType.Text = EncodedText.TextTable.Get(40930);
 			btnSelectType.UseVisualStyleBackColor = false;
 			btnSelectType.Click += btnSelectType_Click;
 			btnImport.BackColor = System.Drawing.Color.FromArgb(100, 188, 89);
@@ -350,10 +350,10 @@ namespace com.YW.Forms
 			btnImport.Image = com.YW.Properties.Resources.Usra6CgPu3();
 			btnImport.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			btnImport.Location = new System.Drawing.Point(358, 13);
-			btnImport.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41768);
+			btnImport.Name = EncodedText.TextTable.Get(41768);
 			btnImport.Size = new System.Drawing.Size(115, 23);
 			btnImport.TabIndex = 0;
-			btnImport.Text = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41806);
+			btnImport.Text = EncodedText.TextTable.Get(41806);
 			btnImport.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			btnImport.UseVisualStyleBackColor = false;
 			btnImport.Click += btnImport_Click;
@@ -362,42 +362,42 @@ namespace com.YW.Forms
 			btnSample.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			btnSample.ForeColor = System.Drawing.Color.White;
 			btnSample.Location = new System.Drawing.Point(507, 387);
-			btnSample.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41824);
+			btnSample.Name = EncodedText.TextTable.Get(41824);
 			btnSample.Size = new System.Drawing.Size(100, 23);
 			btnSample.TabIndex = 2;
-			btnSample.Text = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41848);
+			btnSample.Text = EncodedText.TextTable.Get(41848);
 			btnSample.UseVisualStyleBackColor = false;
 			btnSample.Click += btnSample_Click;
 			lblFormat.AutoSize = true;
 			lblFormat.Location = new System.Drawing.Point(73, 392);
-			lblFormat.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41080);
+			lblFormat.Name = EncodedText.TextTable.Get(41080);
 			lblFormat.Size = new System.Drawing.Size(431, 12);
 			lblFormat.TabIndex = 8;
-			lblFormat.Text = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41864);
+			lblFormat.Text = EncodedText.TextTable.Get(41864);
 			lblData.AutoSize = true;
 			lblData.Location = new System.Drawing.Point(7, 44);
-			lblData.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41128);
+			lblData.Name = EncodedText.TextTable.Get(41128);
 			lblData.Size = new System.Drawing.Size(65, 12);
 			lblData.TabIndex = 7;
-			lblData.Text = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41942);
+			lblData.Text = EncodedText.TextTable.Get(41942);
 			txtDicTypeName.BorderColor = System.Drawing.Color.Black;
 			txtDicTypeName.Location = new System.Drawing.Point(75, 14);
-			txtDicTypeName.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41956);
+			txtDicTypeName.Name = EncodedText.TextTable.Get(41956);
 			txtDicTypeName.ReadOnly = true;
 			txtDicTypeName.Size = new System.Drawing.Size(199, 21);
 			txtDicTypeName.TabIndex = 6;
 			lblDicType.AutoSize = true;
 			lblDicType.Location = new System.Drawing.Point(8, 19);
-			lblDicType.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41158);
+			lblDicType.Name = EncodedText.TextTable.Get(41158);
 			lblDicType.Size = new System.Drawing.Size(65, 12);
 			lblDicType.TabIndex = 5;
-			lblDicType.Text = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41096);
+			lblDicType.Text = EncodedText.TextTable.Get(41096);
 			txtData.AcceptsReturn = true;
 			txtData.AcceptsTab = true;
 			txtData.BorderColor = System.Drawing.Color.Black;
 			txtData.Location = new System.Drawing.Point(75, 41);
 			txtData.Multiline = true;
-			txtData.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41980);
+			txtData.Name = EncodedText.TextTable.Get(41980);
 			txtData.ScrollBars = System.Windows.Forms.ScrollBars.Both;
 			txtData.Size = new System.Drawing.Size(532, 342);
 			txtData.TabIndex = 1;
@@ -407,13 +407,13 @@ namespace com.YW.Forms
 			Controls.Add(grpMain);
 			Controls.Add(grpButtons);
 			FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-			Icon = (System.Drawing.Icon)componentResourceManager.GetObject(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41266));
+			Icon = (System.Drawing.Icon)componentResourceManager.GetObject(EncodedText.TextTable.Get(41266));
 			MaximizeBox = false;
 			MinimizeBox = false;
-			Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(42004);
+			Name = EncodedText.TextTable.Get(42004);
 			ShowInTaskbar = false;
 			StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			Text = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(42058);
+			Text = EncodedText.TextTable.Get(42058);
 			Load += frmDictionaryDataAddBatch_Load;
 			grpButtons.ResumeLayout(false);
 			grpButtons.PerformLayout();

@@ -14,8 +14,8 @@ namespace com.YW.Forms
             try
             {
                 TLoadingHelper.ShowLoadingScreen();
-                string startDate = dateTimePickerChartStart.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
-                string endDate = dateTimePickerChartEnd.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
+                string startDate = dateTimePickerChartStart.Value.ToString(EncodedText.TextTable.Get(898));
+                string endDate = dateTimePickerChartEnd.Value.ToString(EncodedText.TextTable.Get(898));
                 TDailyManage manage = new TDailyManage();
                 ArrayList fenLeis = manage.GetFenLeis(CurrentProject.ProjectCode, startDate, endDate);
                 if (fenLeis.Count > 0)
@@ -44,8 +44,8 @@ namespace com.YW.Forms
                         }
                     }
 
-                    string shou = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43094);
-                    string zhi = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43110);
+                    string shou = EncodedText.TextTable.Get(43094);
+                    string zhi = EncodedText.TextTable.Get(43110);
                     chartMain.Series.Clear();
                     chartMain.Series.Add(shou);
                     chartMain.Series.Add(zhi);
@@ -60,10 +60,10 @@ namespace com.YW.Forms
 
                     }
 
-                    chartMain.ChartAreas[0].AxisX.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53506);
-                    chartMain.ChartAreas[0].AxisY.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43226);
-                    chartMain.Series[shou].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43234);
-                    chartMain.Series[zhi].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43242);
+                    chartMain.ChartAreas[0].AxisX.Title = EncodedText.TextTable.Get(53506);
+                    chartMain.ChartAreas[0].AxisY.Title = EncodedText.TextTable.Get(43226);
+                    chartMain.Series[shou].Name = EncodedText.TextTable.Get(43234);
+                    chartMain.Series[zhi].Name = EncodedText.TextTable.Get(43242);
                 }
                 else
                 {
@@ -85,8 +85,8 @@ namespace com.YW.Forms
             try
             {
                 TLoadingHelper.ShowLoadingScreen();
-                string startDate = dateTimePickerChartStart.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
-                string endDate = dateTimePickerChartEnd.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
+                string startDate = dateTimePickerChartStart.Value.ToString(EncodedText.TextTable.Get(898));
+                string endDate = dateTimePickerChartEnd.Value.ToString(EncodedText.TextTable.Get(898));
                 TDailyManage manage = new TDailyManage();
                 ArrayList tags = manage.GetTags(CurrentProject.ProjectCode, startDate, endDate);
                 if (tags.Count > 0)
@@ -115,8 +115,8 @@ namespace com.YW.Forms
                         }
                     }
 
-                    string shou = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43094);
-                    string zhi = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43110);
+                    string shou = EncodedText.TextTable.Get(43094);
+                    string zhi = EncodedText.TextTable.Get(43110);
                     chartMain.Series.Clear();
                     chartMain.Series.Add(shou);
                     chartMain.Series.Add(zhi);
@@ -131,10 +131,10 @@ namespace com.YW.Forms
 
                     }
 
-                    chartMain.ChartAreas[0].AxisX.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53518);
-                    chartMain.ChartAreas[0].AxisY.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43226);
-                    chartMain.Series[shou].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43234);
-                    chartMain.Series[zhi].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43242);
+                    chartMain.ChartAreas[0].AxisX.Title = EncodedText.TextTable.Get(53518);
+                    chartMain.ChartAreas[0].AxisY.Title = EncodedText.TextTable.Get(43226);
+                    chartMain.Series[shou].Name = EncodedText.TextTable.Get(43234);
+                    chartMain.Series[zhi].Name = EncodedText.TextTable.Get(43242);
                 }
                 else
                 {
@@ -156,8 +156,8 @@ namespace com.YW.Forms
             try
             {
                 TLoadingHelper.ShowLoadingScreen();
-                string startDate = dateTimePickerChartStart.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
-                string endDate = dateTimePickerChartEnd.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898));
+                string startDate = dateTimePickerChartStart.Value.ToString(EncodedText.TextTable.Get(898));
+                string endDate = dateTimePickerChartEnd.Value.ToString(EncodedText.TextTable.Get(898));
                 TDailyManage manage = new TDailyManage();
                 ArrayList jingBanRens = manage.GetJingBanRens(CurrentProject.ProjectCode, startDate, endDate);
                 if (jingBanRens.Count > 0)
@@ -186,8 +186,8 @@ namespace com.YW.Forms
                         }
                     }
 
-                    string shou = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43094);
-                    string zhi = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43110);
+                    string shou = EncodedText.TextTable.Get(43094);
+                    string zhi = EncodedText.TextTable.Get(43110);
                     chartMain.Series.Clear();
                     chartMain.Series.Add(shou);
                     chartMain.Series.Add(zhi);
@@ -202,10 +202,10 @@ namespace com.YW.Forms
 
                     }
 
-                    chartMain.ChartAreas[0].AxisX.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53530);
-                    chartMain.ChartAreas[0].AxisY.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43226);
-                    chartMain.Series[shou].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43234);
-                    chartMain.Series[zhi].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43242);
+                    chartMain.ChartAreas[0].AxisX.Title = EncodedText.TextTable.Get(53530);
+                    chartMain.ChartAreas[0].AxisY.Title = EncodedText.TextTable.Get(43226);
+                    chartMain.Series[shou].Name = EncodedText.TextTable.Get(43234);
+                    chartMain.Series[zhi].Name = EncodedText.TextTable.Get(43242);
                 }
                 else
                 {
@@ -227,8 +227,8 @@ namespace com.YW.Forms
             try
             {
                 TLoadingHelper.ShowLoadingScreen();
-                string startDate = numericUpDownChartYear.Value.ToString() + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53442);
-                string endDate = numericUpDownChartYear.Value.ToString() + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53458);
+                string startDate = numericUpDownChartYear.Value.ToString() + EncodedText.TextTable.Get(53442);
+                string endDate = numericUpDownChartYear.Value.ToString() + EncodedText.TextTable.Get(53458);
                 TDailyManage manage = new TDailyManage();
                 TStruct.TDailyData[] datas = new TStruct.TDailyData[12];
                 for (int i = 0; i < 12; i++)
@@ -257,8 +257,8 @@ namespace com.YW.Forms
                     }
                 }
 
-                string shou = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43094);
-                string zhi = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43110);
+                string shou = EncodedText.TextTable.Get(43094);
+                string zhi = EncodedText.TextTable.Get(43110);
                 chartMain.Series.Clear();
                 chartMain.Series.Add(shou);
                 chartMain.Series.Add(zhi);
@@ -267,35 +267,35 @@ namespace com.YW.Forms
                 chartMain.Series[zhi].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Column;
                 chartMain.Series[zhi].IsValueShownAsLabel = true;
 
-                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43126), datas[0].shou);
-                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43126), Math.Abs(datas[0].zhi));
-                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43134), datas[1].shou);
-                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43134), Math.Abs(datas[1].zhi));
-                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43142), datas[2].shou);
-                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43142), Math.Abs(datas[2].zhi));
-                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43150), datas[3].shou);
-                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43150), Math.Abs(datas[3].zhi));
-                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43158), datas[4].shou);
-                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43158), Math.Abs(datas[4].zhi));
-                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43166), datas[5].shou);
-                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43166), Math.Abs(datas[5].zhi));
-                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43174), datas[6].shou);
-                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43174), Math.Abs(datas[6].zhi));
-                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43182), datas[7].shou);
-                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43182), Math.Abs(datas[7].zhi));
-                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43190), datas[8].shou);
-                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43190), Math.Abs(datas[8].zhi));
-                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43198), datas[9].shou);
-                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43198), Math.Abs(datas[9].zhi));
-                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43206), datas[10].shou);
-                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43206), Math.Abs(datas[10].zhi));
-                chartMain.Series[shou].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43216), datas[11].shou);
-                chartMain.Series[zhi].Points.AddXY(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43216), Math.Abs(datas[11].zhi));
+                chartMain.Series[shou].Points.AddXY(EncodedText.TextTable.Get(43126), datas[0].shou);
+                chartMain.Series[zhi].Points.AddXY(EncodedText.TextTable.Get(43126), Math.Abs(datas[0].zhi));
+                chartMain.Series[shou].Points.AddXY(EncodedText.TextTable.Get(43134), datas[1].shou);
+                chartMain.Series[zhi].Points.AddXY(EncodedText.TextTable.Get(43134), Math.Abs(datas[1].zhi));
+                chartMain.Series[shou].Points.AddXY(EncodedText.TextTable.Get(43142), datas[2].shou);
+                chartMain.Series[zhi].Points.AddXY(EncodedText.TextTable.Get(43142), Math.Abs(datas[2].zhi));
+                chartMain.Series[shou].Points.AddXY(EncodedText.TextTable.Get(43150), datas[3].shou);
+                chartMain.Series[zhi].Points.AddXY(EncodedText.TextTable.Get(43150), Math.Abs(datas[3].zhi));
+                chartMain.Series[shou].Points.AddXY(EncodedText.TextTable.Get(43158), datas[4].shou);
+                chartMain.Series[zhi].Points.AddXY(EncodedText.TextTable.Get(43158), Math.Abs(datas[4].zhi));
+                chartMain.Series[shou].Points.AddXY(EncodedText.TextTable.Get(43166), datas[5].shou);
+                chartMain.Series[zhi].Points.AddXY(EncodedText.TextTable.Get(43166), Math.Abs(datas[5].zhi));
+                chartMain.Series[shou].Points.AddXY(EncodedText.TextTable.Get(43174), datas[6].shou);
+                chartMain.Series[zhi].Points.AddXY(EncodedText.TextTable.Get(43174), Math.Abs(datas[6].zhi));
+                chartMain.Series[shou].Points.AddXY(EncodedText.TextTable.Get(43182), datas[7].shou);
+                chartMain.Series[zhi].Points.AddXY(EncodedText.TextTable.Get(43182), Math.Abs(datas[7].zhi));
+                chartMain.Series[shou].Points.AddXY(EncodedText.TextTable.Get(43190), datas[8].shou);
+                chartMain.Series[zhi].Points.AddXY(EncodedText.TextTable.Get(43190), Math.Abs(datas[8].zhi));
+                chartMain.Series[shou].Points.AddXY(EncodedText.TextTable.Get(43198), datas[9].shou);
+                chartMain.Series[zhi].Points.AddXY(EncodedText.TextTable.Get(43198), Math.Abs(datas[9].zhi));
+                chartMain.Series[shou].Points.AddXY(EncodedText.TextTable.Get(43206), datas[10].shou);
+                chartMain.Series[zhi].Points.AddXY(EncodedText.TextTable.Get(43206), Math.Abs(datas[10].zhi));
+                chartMain.Series[shou].Points.AddXY(EncodedText.TextTable.Get(43216), datas[11].shou);
+                chartMain.Series[zhi].Points.AddXY(EncodedText.TextTable.Get(43216), Math.Abs(datas[11].zhi));
 
-                chartMain.ChartAreas[0].AxisX.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53576);
-                chartMain.ChartAreas[0].AxisY.Title = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43226);
-                chartMain.Series[shou].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43234);
-                chartMain.Series[zhi].Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43242);
+                chartMain.ChartAreas[0].AxisX.Title = EncodedText.TextTable.Get(53576);
+                chartMain.ChartAreas[0].AxisY.Title = EncodedText.TextTable.Get(43226);
+                chartMain.Series[shou].Name = EncodedText.TextTable.Get(43234);
+                chartMain.Series[zhi].Name = EncodedText.TextTable.Get(43242);
             }
             catch (Exception ex)
             {

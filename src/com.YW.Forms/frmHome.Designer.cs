@@ -124,7 +124,7 @@ namespace com.YW.Forms
             this.panelTop.Controls.Add(this.cardPanel1);
             this.panelTop.Dock = global::System.Windows.Forms.DockStyle.Top;
             this.panelTop.Location = new global::System.Drawing.Point(0, 0);
-            this.panelTop.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53646);
+            this.panelTop.Name = global::EncodedText.TextTable.Get(53646);
             this.panelTop.Size = new global::System.Drawing.Size(1205, 128);
             this.panelTop.TabIndex = 2;
             // 
@@ -139,7 +139,7 @@ namespace com.YW.Forms
             this.cardPanel2.Controls.Add(this.labelCard2Caption1);
             this.cardPanel2.Controls.Add(this.labelCard2Title);
             this.cardPanel2.Location = new global::System.Drawing.Point(201, 6);
-            this.cardPanel2.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53662);
+            this.cardPanel2.Name = global::EncodedText.TextTable.Get(53662);
             this.cardPanel2.Radius = 8;
             this.cardPanel2.Size = new global::System.Drawing.Size(188, 116);
             this.cardPanel2.TabIndex = 6;
@@ -149,7 +149,7 @@ namespace com.YW.Forms
             this.labelCard2Value3.AutoSize = true;
             this.labelCard2Value3.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard2Value3.Location = new global::System.Drawing.Point(94, 84);
-            this.labelCard2Value3.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53688);
+            this.labelCard2Value3.Name = global::EncodedText.TextTable.Get(53688);
             this.labelCard2Value3.Size = new global::System.Drawing.Size(0, 12);
             this.labelCard2Value3.TabIndex = 11;
             // 
@@ -158,17 +158,17 @@ namespace com.YW.Forms
             this.labelCard2Caption3.AutoSize = true;
             this.labelCard2Caption3.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard2Caption3.Location = new global::System.Drawing.Point(34, 84);
-            this.labelCard2Caption3.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(47638);
+            this.labelCard2Caption3.Name = global::EncodedText.TextTable.Get(47638);
             this.labelCard2Caption3.Size = new global::System.Drawing.Size(65, 12);
             this.labelCard2Caption3.TabIndex = 10;
-            this.labelCard2Caption3.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53712);
+            this.labelCard2Caption3.Text = global::EncodedText.TextTable.Get(53712);
             // 
             // labelCard2Value2
             // 
             this.labelCard2Value2.AutoSize = true;
             this.labelCard2Value2.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard2Value2.Location = new global::System.Drawing.Point(94, 61);
-            this.labelCard2Value2.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53726);
+            this.labelCard2Value2.Name = global::EncodedText.TextTable.Get(53726);
             this.labelCard2Value2.Size = new global::System.Drawing.Size(0, 12);
             this.labelCard2Value2.TabIndex = 9;
             // 
@@ -177,7 +177,7 @@ namespace com.YW.Forms
             this.labelCard2Value1.AutoSize = true;
             this.labelCard2Value1.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard2Value1.Location = new global::System.Drawing.Point(94, 37);
-            this.labelCard2Value1.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53748);
+            this.labelCard2Value1.Name = global::EncodedText.TextTable.Get(53748);
             this.labelCard2Value1.Size = new global::System.Drawing.Size(0, 12);
             this.labelCard2Value1.TabIndex = 8;
             // 
@@ -186,30 +186,30 @@ namespace com.YW.Forms
             this.labelCard2Caption2.AutoSize = true;
             this.labelCard2Caption2.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard2Caption2.Location = new global::System.Drawing.Point(34, 61);
-            this.labelCard2Caption2.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(46662);
+            this.labelCard2Caption2.Name = global::EncodedText.TextTable.Get(46662);
             this.labelCard2Caption2.Size = new global::System.Drawing.Size(65, 12);
             this.labelCard2Caption2.TabIndex = 7;
-            this.labelCard2Caption2.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53772);
+            this.labelCard2Caption2.Text = global::EncodedText.TextTable.Get(53772);
             // 
             // labelCard2Caption1
             // 
             this.labelCard2Caption1.AutoSize = true;
             this.labelCard2Caption1.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard2Caption1.Location = new global::System.Drawing.Point(34, 37);
-            this.labelCard2Caption1.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(46742);
+            this.labelCard2Caption1.Name = global::EncodedText.TextTable.Get(46742);
             this.labelCard2Caption1.Size = new global::System.Drawing.Size(65, 12);
             this.labelCard2Caption1.TabIndex = 6;
-            this.labelCard2Caption1.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53786);
+            this.labelCard2Caption1.Text = global::EncodedText.TextTable.Get(53786);
             // 
             // labelCard2Title
             // 
             this.labelCard2Title.AutoSize = true;
             this.labelCard2Title.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard2Title.Location = new global::System.Drawing.Point(23, 13);
-            this.labelCard2Title.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(47562);
+            this.labelCard2Title.Name = global::EncodedText.TextTable.Get(47562);
             this.labelCard2Title.Size = new global::System.Drawing.Size(53, 12);
             this.labelCard2Title.TabIndex = 5;
-            this.labelCard2Title.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53800);
+            this.labelCard2Title.Text = global::EncodedText.TextTable.Get(53800);
             // 
             // cardPanel6
             // 
@@ -222,7 +222,7 @@ namespace com.YW.Forms
             this.cardPanel6.Controls.Add(this.labelCard6Caption1);
             this.cardPanel6.Controls.Add(this.labelCard6Title);
             this.cardPanel6.Location = new global::System.Drawing.Point(977, 5);
-            this.cardPanel6.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53812);
+            this.cardPanel6.Name = global::EncodedText.TextTable.Get(53812);
             this.cardPanel6.Radius = 8;
             this.cardPanel6.Size = new global::System.Drawing.Size(222, 117);
             this.cardPanel6.TabIndex = 5;
@@ -232,7 +232,7 @@ namespace com.YW.Forms
             this.labelCard6Value3.AutoSize = true;
             this.labelCard6Value3.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard6Value3.Location = new global::System.Drawing.Point(91, 85);
-            this.labelCard6Value3.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53838);
+            this.labelCard6Value3.Name = global::EncodedText.TextTable.Get(53838);
             this.labelCard6Value3.Size = new global::System.Drawing.Size(0, 12);
             this.labelCard6Value3.TabIndex = 26;
             // 
@@ -241,17 +241,17 @@ namespace com.YW.Forms
             this.labelCard6Caption3.AutoSize = true;
             this.labelCard6Caption3.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard6Caption3.Location = new global::System.Drawing.Point(31, 85);
-            this.labelCard6Caption3.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(48822);
+            this.labelCard6Caption3.Name = global::EncodedText.TextTable.Get(48822);
             this.labelCard6Caption3.Size = new global::System.Drawing.Size(65, 12);
             this.labelCard6Caption3.TabIndex = 25;
-            this.labelCard6Caption3.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53864);
+            this.labelCard6Caption3.Text = global::EncodedText.TextTable.Get(53864);
             // 
             // labelCard6Value2
             // 
             this.labelCard6Value2.AutoSize = true;
             this.labelCard6Value2.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard6Value2.Location = new global::System.Drawing.Point(91, 60);
-            this.labelCard6Value2.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53878);
+            this.labelCard6Value2.Name = global::EncodedText.TextTable.Get(53878);
             this.labelCard6Value2.Size = new global::System.Drawing.Size(0, 12);
             this.labelCard6Value2.TabIndex = 24;
             // 
@@ -260,7 +260,7 @@ namespace com.YW.Forms
             this.labelCard6Value1.AutoSize = true;
             this.labelCard6Value1.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard6Value1.Location = new global::System.Drawing.Point(91, 36);
-            this.labelCard6Value1.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53902);
+            this.labelCard6Value1.Name = global::EncodedText.TextTable.Get(53902);
             this.labelCard6Value1.Size = new global::System.Drawing.Size(0, 12);
             this.labelCard6Value1.TabIndex = 23;
             // 
@@ -269,30 +269,30 @@ namespace com.YW.Forms
             this.labelCard6Caption2.AutoSize = true;
             this.labelCard6Caption2.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard6Caption2.Location = new global::System.Drawing.Point(31, 60);
-            this.labelCard6Caption2.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(46822);
+            this.labelCard6Caption2.Name = global::EncodedText.TextTable.Get(46822);
             this.labelCard6Caption2.Size = new global::System.Drawing.Size(65, 12);
             this.labelCard6Caption2.TabIndex = 22;
-            this.labelCard6Caption2.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53928);
+            this.labelCard6Caption2.Text = global::EncodedText.TextTable.Get(53928);
             // 
             // labelCard6Caption1
             // 
             this.labelCard6Caption1.AutoSize = true;
             this.labelCard6Caption1.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard6Caption1.Location = new global::System.Drawing.Point(31, 36);
-            this.labelCard6Caption1.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(48060);
+            this.labelCard6Caption1.Name = global::EncodedText.TextTable.Get(48060);
             this.labelCard6Caption1.Size = new global::System.Drawing.Size(65, 12);
             this.labelCard6Caption1.TabIndex = 21;
-            this.labelCard6Caption1.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53942);
+            this.labelCard6Caption1.Text = global::EncodedText.TextTable.Get(53942);
             // 
             // labelCard6Title
             // 
             this.labelCard6Title.AutoSize = true;
             this.labelCard6Title.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard6Title.Location = new global::System.Drawing.Point(20, 12);
-            this.labelCard6Title.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(48298);
+            this.labelCard6Title.Name = global::EncodedText.TextTable.Get(48298);
             this.labelCard6Title.Size = new global::System.Drawing.Size(53, 12);
             this.labelCard6Title.TabIndex = 20;
-            this.labelCard6Title.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53956);
+            this.labelCard6Title.Text = global::EncodedText.TextTable.Get(53956);
             // 
             // cardPanel5
             // 
@@ -305,7 +305,7 @@ namespace com.YW.Forms
             this.cardPanel5.Controls.Add(this.labelCard5Caption1);
             this.cardPanel5.Controls.Add(this.labelCard5Title);
             this.cardPanel5.Location = new global::System.Drawing.Point(783, 6);
-            this.cardPanel5.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53968);
+            this.cardPanel5.Name = global::EncodedText.TextTable.Get(53968);
             this.cardPanel5.Radius = 8;
             this.cardPanel5.Size = new global::System.Drawing.Size(188, 116);
             this.cardPanel5.TabIndex = 4;
@@ -315,7 +315,7 @@ namespace com.YW.Forms
             this.labelCard5Value3.AutoSize = true;
             this.labelCard5Value3.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard5Value3.Location = new global::System.Drawing.Point(90, 84);
-            this.labelCard5Value3.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(53994);
+            this.labelCard5Value3.Name = global::EncodedText.TextTable.Get(53994);
             this.labelCard5Value3.Size = new global::System.Drawing.Size(0, 12);
             this.labelCard5Value3.TabIndex = 21;
             // 
@@ -324,17 +324,17 @@ namespace com.YW.Forms
             this.labelCard5Caption3.AutoSize = true;
             this.labelCard5Caption3.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard5Caption3.Location = new global::System.Drawing.Point(30, 84);
-            this.labelCard5Caption3.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(48934);
+            this.labelCard5Caption3.Name = global::EncodedText.TextTable.Get(48934);
             this.labelCard5Caption3.Size = new global::System.Drawing.Size(65, 12);
             this.labelCard5Caption3.TabIndex = 20;
-            this.labelCard5Caption3.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54030);
+            this.labelCard5Caption3.Text = global::EncodedText.TextTable.Get(54030);
             // 
             // labelCard5Value2
             // 
             this.labelCard5Value2.AutoSize = true;
             this.labelCard5Value2.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard5Value2.Location = new global::System.Drawing.Point(90, 60);
-            this.labelCard5Value2.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54044);
+            this.labelCard5Value2.Name = global::EncodedText.TextTable.Get(54044);
             this.labelCard5Value2.Size = new global::System.Drawing.Size(0, 12);
             this.labelCard5Value2.TabIndex = 19;
             // 
@@ -343,7 +343,7 @@ namespace com.YW.Forms
             this.labelCard5Value1.AutoSize = true;
             this.labelCard5Value1.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard5Value1.Location = new global::System.Drawing.Point(90, 36);
-            this.labelCard5Value1.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54078);
+            this.labelCard5Value1.Name = global::EncodedText.TextTable.Get(54078);
             this.labelCard5Value1.Size = new global::System.Drawing.Size(0, 12);
             this.labelCard5Value1.TabIndex = 18;
             // 
@@ -352,30 +352,30 @@ namespace com.YW.Forms
             this.labelCard5Caption2.AutoSize = true;
             this.labelCard5Caption2.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard5Caption2.Location = new global::System.Drawing.Point(30, 60);
-            this.labelCard5Caption2.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(47976);
+            this.labelCard5Caption2.Name = global::EncodedText.TextTable.Get(47976);
             this.labelCard5Caption2.Size = new global::System.Drawing.Size(65, 12);
             this.labelCard5Caption2.TabIndex = 17;
-            this.labelCard5Caption2.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54114);
+            this.labelCard5Caption2.Text = global::EncodedText.TextTable.Get(54114);
             // 
             // labelCard5Caption1
             // 
             this.labelCard5Caption1.AutoSize = true;
             this.labelCard5Caption1.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard5Caption1.Location = new global::System.Drawing.Point(30, 36);
-            this.labelCard5Caption1.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(46974);
+            this.labelCard5Caption1.Name = global::EncodedText.TextTable.Get(46974);
             this.labelCard5Caption1.Size = new global::System.Drawing.Size(65, 12);
             this.labelCard5Caption1.TabIndex = 16;
-            this.labelCard5Caption1.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54128);
+            this.labelCard5Caption1.Text = global::EncodedText.TextTable.Get(54128);
             // 
             // labelCard5Title
             // 
             this.labelCard5Title.AutoSize = true;
             this.labelCard5Title.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard5Title.Location = new global::System.Drawing.Point(19, 12);
-            this.labelCard5Title.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(48134);
+            this.labelCard5Title.Name = global::EncodedText.TextTable.Get(48134);
             this.labelCard5Title.Size = new global::System.Drawing.Size(53, 12);
             this.labelCard5Title.TabIndex = 15;
-            this.labelCard5Title.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54142);
+            this.labelCard5Title.Text = global::EncodedText.TextTable.Get(54142);
             // 
             // cardPanel4
             // 
@@ -388,7 +388,7 @@ namespace com.YW.Forms
             this.cardPanel4.Controls.Add(this.labelCard4Caption1);
             this.cardPanel4.Controls.Add(this.labelCard4Title);
             this.cardPanel4.Location = new global::System.Drawing.Point(589, 6);
-            this.cardPanel4.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54154);
+            this.cardPanel4.Name = global::EncodedText.TextTable.Get(54154);
             this.cardPanel4.Radius = 8;
             this.cardPanel4.Size = new global::System.Drawing.Size(188, 116);
             this.cardPanel4.TabIndex = 3;
@@ -398,7 +398,7 @@ namespace com.YW.Forms
             this.labelCard4Value3.AutoSize = true;
             this.labelCard4Value3.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard4Value3.Location = new global::System.Drawing.Point(89, 84);
-            this.labelCard4Value3.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54180);
+            this.labelCard4Value3.Name = global::EncodedText.TextTable.Get(54180);
             this.labelCard4Value3.Size = new global::System.Drawing.Size(0, 12);
             this.labelCard4Value3.TabIndex = 16;
             // 
@@ -407,17 +407,17 @@ namespace com.YW.Forms
             this.labelCard4Caption3.AutoSize = true;
             this.labelCard4Caption3.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard4Caption3.Location = new global::System.Drawing.Point(29, 84);
-            this.labelCard4Caption3.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(47778);
+            this.labelCard4Caption3.Name = global::EncodedText.TextTable.Get(47778);
             this.labelCard4Caption3.Size = new global::System.Drawing.Size(65, 12);
             this.labelCard4Caption3.TabIndex = 15;
-            this.labelCard4Caption3.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54208);
+            this.labelCard4Caption3.Text = global::EncodedText.TextTable.Get(54208);
             // 
             // labelCard4Value2
             // 
             this.labelCard4Value2.AutoSize = true;
             this.labelCard4Value2.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard4Value2.Location = new global::System.Drawing.Point(89, 60);
-            this.labelCard4Value2.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54222);
+            this.labelCard4Value2.Name = global::EncodedText.TextTable.Get(54222);
             this.labelCard4Value2.Size = new global::System.Drawing.Size(0, 12);
             this.labelCard4Value2.TabIndex = 14;
             // 
@@ -426,7 +426,7 @@ namespace com.YW.Forms
             this.labelCard4Value1.AutoSize = true;
             this.labelCard4Value1.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard4Value1.Location = new global::System.Drawing.Point(89, 36);
-            this.labelCard4Value1.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54248);
+            this.labelCard4Value1.Name = global::EncodedText.TextTable.Get(54248);
             this.labelCard4Value1.Size = new global::System.Drawing.Size(0, 12);
             this.labelCard4Value1.TabIndex = 13;
             // 
@@ -435,30 +435,30 @@ namespace com.YW.Forms
             this.labelCard4Caption2.AutoSize = true;
             this.labelCard4Caption2.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard4Caption2.Location = new global::System.Drawing.Point(29, 60);
-            this.labelCard4Caption2.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(42556);
+            this.labelCard4Caption2.Name = global::EncodedText.TextTable.Get(42556);
             this.labelCard4Caption2.Size = new global::System.Drawing.Size(65, 12);
             this.labelCard4Caption2.TabIndex = 12;
-            this.labelCard4Caption2.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54276);
+            this.labelCard4Caption2.Text = global::EncodedText.TextTable.Get(54276);
             // 
             // labelCard4Caption1
             // 
             this.labelCard4Caption1.AutoSize = true;
             this.labelCard4Caption1.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard4Caption1.Location = new global::System.Drawing.Point(29, 36);
-            this.labelCard4Caption1.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(48546);
+            this.labelCard4Caption1.Name = global::EncodedText.TextTable.Get(48546);
             this.labelCard4Caption1.Size = new global::System.Drawing.Size(65, 12);
             this.labelCard4Caption1.TabIndex = 11;
-            this.labelCard4Caption1.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54290);
+            this.labelCard4Caption1.Text = global::EncodedText.TextTable.Get(54290);
             // 
             // labelCard4Title
             // 
             this.labelCard4Title.AutoSize = true;
             this.labelCard4Title.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard4Title.Location = new global::System.Drawing.Point(18, 12);
-            this.labelCard4Title.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(48398);
+            this.labelCard4Title.Name = global::EncodedText.TextTable.Get(48398);
             this.labelCard4Title.Size = new global::System.Drawing.Size(53, 12);
             this.labelCard4Title.TabIndex = 10;
-            this.labelCard4Title.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54304);
+            this.labelCard4Title.Text = global::EncodedText.TextTable.Get(54304);
             // 
             // cardPanel3
             // 
@@ -471,7 +471,7 @@ namespace com.YW.Forms
             this.cardPanel3.Controls.Add(this.labelCard3Caption1);
             this.cardPanel3.Controls.Add(this.labelCard3Title);
             this.cardPanel3.Location = new global::System.Drawing.Point(395, 7);
-            this.cardPanel3.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54316);
+            this.cardPanel3.Name = global::EncodedText.TextTable.Get(54316);
             this.cardPanel3.Radius = 8;
             this.cardPanel3.Size = new global::System.Drawing.Size(188, 116);
             this.cardPanel3.TabIndex = 2;
@@ -481,7 +481,7 @@ namespace com.YW.Forms
             this.labelCard3Value3.AutoSize = true;
             this.labelCard3Value3.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard3Value3.Location = new global::System.Drawing.Point(92, 83);
-            this.labelCard3Value3.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54342);
+            this.labelCard3Value3.Name = global::EncodedText.TextTable.Get(54342);
             this.labelCard3Value3.Size = new global::System.Drawing.Size(0, 12);
             this.labelCard3Value3.TabIndex = 11;
             // 
@@ -490,17 +490,17 @@ namespace com.YW.Forms
             this.labelCard3Caption3.AutoSize = true;
             this.labelCard3Caption3.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard3Caption3.Location = new global::System.Drawing.Point(32, 83);
-            this.labelCard3Caption3.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(47816);
+            this.labelCard3Caption3.Name = global::EncodedText.TextTable.Get(47816);
             this.labelCard3Caption3.Size = new global::System.Drawing.Size(65, 12);
             this.labelCard3Caption3.TabIndex = 10;
-            this.labelCard3Caption3.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54368);
+            this.labelCard3Caption3.Text = global::EncodedText.TextTable.Get(54368);
             // 
             // labelCard3Value2
             // 
             this.labelCard3Value2.AutoSize = true;
             this.labelCard3Value2.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard3Value2.Location = new global::System.Drawing.Point(92, 60);
-            this.labelCard3Value2.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54382);
+            this.labelCard3Value2.Name = global::EncodedText.TextTable.Get(54382);
             this.labelCard3Value2.Size = new global::System.Drawing.Size(0, 12);
             this.labelCard3Value2.TabIndex = 9;
             // 
@@ -509,7 +509,7 @@ namespace com.YW.Forms
             this.labelCard3Value1.AutoSize = true;
             this.labelCard3Value1.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard3Value1.Location = new global::System.Drawing.Point(92, 36);
-            this.labelCard3Value1.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54406);
+            this.labelCard3Value1.Name = global::EncodedText.TextTable.Get(54406);
             this.labelCard3Value1.Size = new global::System.Drawing.Size(0, 12);
             this.labelCard3Value1.TabIndex = 8;
             // 
@@ -518,30 +518,30 @@ namespace com.YW.Forms
             this.labelCard3Caption2.AutoSize = true;
             this.labelCard3Caption2.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard3Caption2.Location = new global::System.Drawing.Point(32, 60);
-            this.labelCard3Caption2.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(44746);
+            this.labelCard3Caption2.Name = global::EncodedText.TextTable.Get(44746);
             this.labelCard3Caption2.Size = new global::System.Drawing.Size(65, 12);
             this.labelCard3Caption2.TabIndex = 7;
-            this.labelCard3Caption2.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54432);
+            this.labelCard3Caption2.Text = global::EncodedText.TextTable.Get(54432);
             // 
             // labelCard3Caption1
             // 
             this.labelCard3Caption1.AutoSize = true;
             this.labelCard3Caption1.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard3Caption1.Location = new global::System.Drawing.Point(32, 36);
-            this.labelCard3Caption1.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(48434);
+            this.labelCard3Caption1.Name = global::EncodedText.TextTable.Get(48434);
             this.labelCard3Caption1.Size = new global::System.Drawing.Size(65, 12);
             this.labelCard3Caption1.TabIndex = 6;
-            this.labelCard3Caption1.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54446);
+            this.labelCard3Caption1.Text = global::EncodedText.TextTable.Get(54446);
             // 
             // labelCard3Title
             // 
             this.labelCard3Title.AutoSize = true;
             this.labelCard3Title.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard3Title.Location = new global::System.Drawing.Point(21, 12);
-            this.labelCard3Title.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(42592);
+            this.labelCard3Title.Name = global::EncodedText.TextTable.Get(42592);
             this.labelCard3Title.Size = new global::System.Drawing.Size(53, 12);
             this.labelCard3Title.TabIndex = 5;
-            this.labelCard3Title.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54460);
+            this.labelCard3Title.Text = global::EncodedText.TextTable.Get(54460);
             // 
             // cardPanel1
             // 
@@ -554,7 +554,7 @@ namespace com.YW.Forms
             this.cardPanel1.Controls.Add(this.labelCard1Caption1);
             this.cardPanel1.Controls.Add(this.labelCard1Title);
             this.cardPanel1.Location = new global::System.Drawing.Point(7, 6);
-            this.cardPanel1.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54472);
+            this.cardPanel1.Name = global::EncodedText.TextTable.Get(54472);
             this.cardPanel1.Radius = 8;
             this.cardPanel1.Size = new global::System.Drawing.Size(188, 117);
             this.cardPanel1.TabIndex = 1;
@@ -565,7 +565,7 @@ namespace com.YW.Forms
             this.labelCard1Value3.AutoSize = true;
             this.labelCard1Value3.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard1Value3.Location = new global::System.Drawing.Point(87, 84);
-            this.labelCard1Value3.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54498);
+            this.labelCard1Value3.Name = global::EncodedText.TextTable.Get(54498);
             this.labelCard1Value3.Size = new global::System.Drawing.Size(0, 12);
             this.labelCard1Value3.TabIndex = 6;
             // 
@@ -574,17 +574,17 @@ namespace com.YW.Forms
             this.labelCard1Caption3.AutoSize = true;
             this.labelCard1Caption3.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard1Caption3.Location = new global::System.Drawing.Point(27, 84);
-            this.labelCard1Caption3.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(47304);
+            this.labelCard1Caption3.Name = global::EncodedText.TextTable.Get(47304);
             this.labelCard1Caption3.Size = new global::System.Drawing.Size(65, 12);
             this.labelCard1Caption3.TabIndex = 5;
-            this.labelCard1Caption3.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54522);
+            this.labelCard1Caption3.Text = global::EncodedText.TextTable.Get(54522);
             // 
             // labelCard1Value2
             // 
             this.labelCard1Value2.AutoSize = true;
             this.labelCard1Value2.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard1Value2.Location = new global::System.Drawing.Point(87, 60);
-            this.labelCard1Value2.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54536);
+            this.labelCard1Value2.Name = global::EncodedText.TextTable.Get(54536);
             this.labelCard1Value2.Size = new global::System.Drawing.Size(0, 12);
             this.labelCard1Value2.TabIndex = 4;
             // 
@@ -593,7 +593,7 @@ namespace com.YW.Forms
             this.labelCard1Value1.AutoSize = true;
             this.labelCard1Value1.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard1Value1.Location = new global::System.Drawing.Point(87, 36);
-            this.labelCard1Value1.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54558);
+            this.labelCard1Value1.Name = global::EncodedText.TextTable.Get(54558);
             this.labelCard1Value1.Size = new global::System.Drawing.Size(0, 12);
             this.labelCard1Value1.TabIndex = 3;
             // 
@@ -602,30 +602,30 @@ namespace com.YW.Forms
             this.labelCard1Caption2.AutoSize = true;
             this.labelCard1Caption2.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard1Caption2.Location = new global::System.Drawing.Point(27, 60);
-            this.labelCard1Caption2.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41028);
+            this.labelCard1Caption2.Name = global::EncodedText.TextTable.Get(41028);
             this.labelCard1Caption2.Size = new global::System.Drawing.Size(65, 12);
             this.labelCard1Caption2.TabIndex = 2;
-            this.labelCard1Caption2.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54582);
+            this.labelCard1Caption2.Text = global::EncodedText.TextTable.Get(54582);
             // 
             // labelCard1Caption1
             // 
             this.labelCard1Caption1.AutoSize = true;
             this.labelCard1Caption1.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard1Caption1.Location = new global::System.Drawing.Point(27, 36);
-            this.labelCard1Caption1.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41080);
+            this.labelCard1Caption1.Name = global::EncodedText.TextTable.Get(41080);
             this.labelCard1Caption1.Size = new global::System.Drawing.Size(65, 12);
             this.labelCard1Caption1.TabIndex = 1;
-            this.labelCard1Caption1.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54596);
+            this.labelCard1Caption1.Text = global::EncodedText.TextTable.Get(54596);
             // 
             // labelCard1Title
             // 
             this.labelCard1Title.AutoSize = true;
             this.labelCard1Title.BackColor = global::System.Drawing.Color.Transparent;
             this.labelCard1Title.Location = new global::System.Drawing.Point(16, 12);
-            this.labelCard1Title.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41128);
+            this.labelCard1Title.Name = global::EncodedText.TextTable.Get(41128);
             this.labelCard1Title.Size = new global::System.Drawing.Size(53, 12);
             this.labelCard1Title.TabIndex = 0;
-            this.labelCard1Title.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54610);
+            this.labelCard1Title.Text = global::EncodedText.TextTable.Get(54610);
             // 
             // tabControlMain
             // 
@@ -634,7 +634,7 @@ namespace com.YW.Forms
             this.tabControlMain.Dock = global::System.Windows.Forms.DockStyle.Fill;
             this.tabControlMain.ImageList = this.imageListTabs;
             this.tabControlMain.Location = new global::System.Drawing.Point(0, 128);
-            this.tabControlMain.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54622);
+            this.tabControlMain.Name = global::EncodedText.TextTable.Get(54622);
             this.tabControlMain.SelectedIndex = 0;
             this.tabControlMain.Size = new global::System.Drawing.Size(1205, 493);
             this.tabControlMain.TabBackNormalColor = global::System.Drawing.Color.FromArgb(64, 64, 64);
@@ -650,11 +650,11 @@ namespace com.YW.Forms
             this.tabPageList.Controls.Add(this.panelList);
             this.tabPageList.ImageIndex = 0;
             this.tabPageList.Location = new global::System.Drawing.Point(4, 26);
-            this.tabPageList.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(51470);
+            this.tabPageList.Name = global::EncodedText.TextTable.Get(51470);
             this.tabPageList.Padding = new global::System.Windows.Forms.Padding(3);
             this.tabPageList.Size = new global::System.Drawing.Size(1197, 463);
             this.tabPageList.TabIndex = 0;
-            this.tabPageList.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54654);
+            this.tabPageList.Text = global::EncodedText.TextTable.Get(54654);
             this.tabPageList.UseVisualStyleBackColor = true;
             // 
             // panelList
@@ -663,7 +663,7 @@ namespace com.YW.Forms
             this.panelList.Controls.Add(this.panelListToolbar);
             this.panelList.Dock = global::System.Windows.Forms.DockStyle.Fill;
             this.panelList.Location = new global::System.Drawing.Point(3, 3);
-            this.panelList.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54666);
+            this.panelList.Name = global::EncodedText.TextTable.Get(54666);
             this.panelList.Size = new global::System.Drawing.Size(1191, 457);
             this.panelList.TabIndex = 6;
             // 
@@ -672,7 +672,7 @@ namespace com.YW.Forms
             this.dataGridViewList.ColumnHeadersHeightSizeMode = global::System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridViewList.Dock = global::System.Windows.Forms.DockStyle.Fill;
             this.dataGridViewList.Location = new global::System.Drawing.Point(0, 28);
-            this.dataGridViewList.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54686);
+            this.dataGridViewList.Name = global::EncodedText.TextTable.Get(54686);
             this.dataGridViewList.RowTemplate.Height = 23;
             this.dataGridViewList.Size = new global::System.Drawing.Size(1191, 429);
             this.dataGridViewList.TabIndex = 1;
@@ -685,7 +685,7 @@ namespace com.YW.Forms
             this.panelListToolbar.Controls.Add(this.flowLayoutPanelList);
             this.panelListToolbar.Dock = global::System.Windows.Forms.DockStyle.Top;
             this.panelListToolbar.Location = new global::System.Drawing.Point(0, 0);
-            this.panelListToolbar.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54708);
+            this.panelListToolbar.Name = global::EncodedText.TextTable.Get(54708);
             this.panelListToolbar.Size = new global::System.Drawing.Size(1191, 28);
             this.panelListToolbar.TabIndex = 0;
             // 
@@ -708,45 +708,45 @@ namespace com.YW.Forms
             this.flowLayoutPanelList.Controls.Add(this.buttonListExtra4);
             this.flowLayoutPanelList.Dock = global::System.Windows.Forms.DockStyle.Fill;
             this.flowLayoutPanelList.Location = new global::System.Drawing.Point(0, 0);
-            this.flowLayoutPanelList.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54732);
+            this.flowLayoutPanelList.Name = global::EncodedText.TextTable.Get(54732);
             this.flowLayoutPanelList.Size = new global::System.Drawing.Size(1191, 28);
             this.flowLayoutPanelList.TabIndex = 0;
             // 
             // labelListDate
             // 
             this.labelListDate.AutoSize = true;
-            this.labelListDate.Font = new global::System.Drawing.Font(global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(1092), 11F);
+            this.labelListDate.Font = new global::System.Drawing.Font(global::EncodedText.TextTable.Get(1092), 11F);
             this.labelListDate.Location = new global::System.Drawing.Point(0, 7);
             this.labelListDate.Margin = new global::System.Windows.Forms.Padding(0, 7, 3, 0);
-            this.labelListDate.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41158);
+            this.labelListDate.Name = global::EncodedText.TextTable.Get(41158);
             this.labelListDate.Size = new global::System.Drawing.Size(52, 15);
             this.labelListDate.TabIndex = 4;
-            this.labelListDate.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54754);
+            this.labelListDate.Text = global::EncodedText.TextTable.Get(54754);
             // 
             // dateTimePickerListStart
             // 
             this.dateTimePickerListStart.Format = global::System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dateTimePickerListStart.Location = new global::System.Drawing.Point(58, 3);
-            this.dateTimePickerListStart.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54764);
+            this.dateTimePickerListStart.Name = global::EncodedText.TextTable.Get(54764);
             this.dateTimePickerListStart.Size = new global::System.Drawing.Size(97, 21);
             this.dateTimePickerListStart.TabIndex = 6;
             // 
             // labelListTo
             // 
             this.labelListTo.AutoSize = true;
-            this.labelListTo.Font = new global::System.Drawing.Font(global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(1092), 11F);
+            this.labelListTo.Font = new global::System.Drawing.Font(global::EncodedText.TextTable.Get(1092), 11F);
             this.labelListTo.Location = new global::System.Drawing.Point(158, 7);
             this.labelListTo.Margin = new global::System.Windows.Forms.Padding(0, 7, 3, 0);
-            this.labelListTo.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(40962);
+            this.labelListTo.Name = global::EncodedText.TextTable.Get(40962);
             this.labelListTo.Size = new global::System.Drawing.Size(22, 15);
             this.labelListTo.TabIndex = 7;
-            this.labelListTo.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54780);
+            this.labelListTo.Text = global::EncodedText.TextTable.Get(54780);
             // 
             // dateTimePickerListEnd
             // 
             this.dateTimePickerListEnd.Format = global::System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dateTimePickerListEnd.Location = new global::System.Drawing.Point(186, 3);
-            this.dateTimePickerListEnd.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54786);
+            this.dateTimePickerListEnd.Name = global::EncodedText.TextTable.Get(54786);
             this.dateTimePickerListEnd.Size = new global::System.Drawing.Size(97, 21);
             this.dateTimePickerListEnd.TabIndex = 8;
             // 
@@ -757,10 +757,10 @@ namespace com.YW.Forms
             this.buttonListQuery.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
             this.buttonListQuery.ForeColor = global::System.Drawing.Color.White;
             this.buttonListQuery.Location = new global::System.Drawing.Point(289, 3);
-            this.buttonListQuery.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54798);
+            this.buttonListQuery.Name = global::EncodedText.TextTable.Get(54798);
             this.buttonListQuery.Size = new global::System.Drawing.Size(73, 23);
             this.buttonListQuery.TabIndex = 2;
-            this.buttonListQuery.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54830);
+            this.buttonListQuery.Text = global::EncodedText.TextTable.Get(54830);
             this.buttonListQuery.UseVisualStyleBackColor = false;
             this.buttonListQuery.Click += new global::System.EventHandler(this.btnLsQuery_Click);
             // 
@@ -771,10 +771,10 @@ namespace com.YW.Forms
             this.buttonListPreset1.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
             this.buttonListPreset1.ForeColor = global::System.Drawing.Color.White;
             this.buttonListPreset1.Location = new global::System.Drawing.Point(368, 3);
-            this.buttonListPreset1.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54844);
+            this.buttonListPreset1.Name = global::EncodedText.TextTable.Get(54844);
             this.buttonListPreset1.Size = new global::System.Drawing.Size(64, 23);
             this.buttonListPreset1.TabIndex = 0;
-            this.buttonListPreset1.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54866);
+            this.buttonListPreset1.Text = global::EncodedText.TextTable.Get(54866);
             this.buttonListPreset1.UseVisualStyleBackColor = false;
             this.buttonListPreset1.Click += new global::System.EventHandler(this.BtnJiLianStatistics_Click);
             // 
@@ -785,10 +785,10 @@ namespace com.YW.Forms
             this.buttonListPreset2.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
             this.buttonListPreset2.ForeColor = global::System.Drawing.Color.White;
             this.buttonListPreset2.Location = new global::System.Drawing.Point(438, 3);
-            this.buttonListPreset2.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54878);
+            this.buttonListPreset2.Name = global::EncodedText.TextTable.Get(54878);
             this.buttonListPreset2.Size = new global::System.Drawing.Size(64, 23);
             this.buttonListPreset2.TabIndex = 1;
-            this.buttonListPreset2.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54894);
+            this.buttonListPreset2.Text = global::EncodedText.TextTable.Get(54894);
             this.buttonListPreset2.UseVisualStyleBackColor = false;
             this.buttonListPreset2.Click += new global::System.EventHandler(this.BtnTag_Click);
             // 
@@ -799,10 +799,10 @@ namespace com.YW.Forms
             this.buttonListPreset3.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
             this.buttonListPreset3.ForeColor = global::System.Drawing.Color.White;
             this.buttonListPreset3.Location = new global::System.Drawing.Point(508, 3);
-            this.buttonListPreset3.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54906);
+            this.buttonListPreset3.Name = global::EncodedText.TextTable.Get(54906);
             this.buttonListPreset3.Size = new global::System.Drawing.Size(64, 23);
             this.buttonListPreset3.TabIndex = 3;
-            this.buttonListPreset3.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54924);
+            this.buttonListPreset3.Text = global::EncodedText.TextTable.Get(54924);
             this.buttonListPreset3.UseVisualStyleBackColor = false;
             this.buttonListPreset3.Click += new global::System.EventHandler(this.BtnName_Click);
             // 
@@ -819,7 +819,7 @@ namespace com.YW.Forms
             0,
             0,
             0});
-            this.numericUpDownListYear.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54936);
+            this.numericUpDownListYear.Name = global::EncodedText.TextTable.Get(54936);
             this.numericUpDownListYear.Size = new global::System.Drawing.Size(48, 21);
             this.numericUpDownListYear.TabIndex = 9;
             this.numericUpDownListYear.Value = new global::System.Decimal(new int[] {
@@ -835,10 +835,10 @@ namespace com.YW.Forms
             this.buttonListByYear.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
             this.buttonListByYear.ForeColor = global::System.Drawing.Color.White;
             this.buttonListByYear.Location = new global::System.Drawing.Point(632, 3);
-            this.buttonListByYear.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54954);
+            this.buttonListByYear.Name = global::EncodedText.TextTable.Get(54954);
             this.buttonListByYear.Size = new global::System.Drawing.Size(73, 23);
             this.buttonListByYear.TabIndex = 14;
-            this.buttonListByYear.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54978);
+            this.buttonListByYear.Text = global::EncodedText.TextTable.Get(54978);
             this.buttonListByYear.UseVisualStyleBackColor = false;
             this.buttonListByYear.Click += new global::System.EventHandler(this.cmdFlowByMonth_Click);
             // 
@@ -849,10 +849,10 @@ namespace com.YW.Forms
             this.buttonListExtra1.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
             this.buttonListExtra1.ForeColor = global::System.Drawing.Color.White;
             this.buttonListExtra1.Location = new global::System.Drawing.Point(711, 3);
-            this.buttonListExtra1.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54990);
+            this.buttonListExtra1.Name = global::EncodedText.TextTable.Get(54990);
             this.buttonListExtra1.Size = new global::System.Drawing.Size(98, 23);
             this.buttonListExtra1.TabIndex = 12;
-            this.buttonListExtra1.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(55024);
+            this.buttonListExtra1.Text = global::EncodedText.TextTable.Get(55024);
             this.buttonListExtra1.UseVisualStyleBackColor = false;
             this.buttonListExtra1.Click += new global::System.EventHandler(this.BtnWangLai_Click);
             // 
@@ -863,10 +863,10 @@ namespace com.YW.Forms
             this.buttonListExtra2.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
             this.buttonListExtra2.ForeColor = global::System.Drawing.Color.White;
             this.buttonListExtra2.Location = new global::System.Drawing.Point(815, 3);
-            this.buttonListExtra2.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(55042);
+            this.buttonListExtra2.Name = global::EncodedText.TextTable.Get(55042);
             this.buttonListExtra2.Size = new global::System.Drawing.Size(86, 23);
             this.buttonListExtra2.TabIndex = 10;
-            this.buttonListExtra2.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(55074);
+            this.buttonListExtra2.Text = global::EncodedText.TextTable.Get(55074);
             this.buttonListExtra2.UseVisualStyleBackColor = false;
             this.buttonListExtra2.Click += new global::System.EventHandler(this.ybtnFlhtj_Click);
             // 
@@ -877,10 +877,10 @@ namespace com.YW.Forms
             this.buttonListExtra3.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
             this.buttonListExtra3.ForeColor = global::System.Drawing.Color.White;
             this.buttonListExtra3.Location = new global::System.Drawing.Point(907, 3);
-            this.buttonListExtra3.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(55090);
+            this.buttonListExtra3.Name = global::EncodedText.TextTable.Get(55090);
             this.buttonListExtra3.Size = new global::System.Drawing.Size(87, 23);
             this.buttonListExtra3.TabIndex = 11;
-            this.buttonListExtra3.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(55116);
+            this.buttonListExtra3.Text = global::EncodedText.TextTable.Get(55116);
             this.buttonListExtra3.UseVisualStyleBackColor = false;
             this.buttonListExtra3.Click += new global::System.EventHandler(this.btnSearch_Click);
             // 
@@ -891,10 +891,10 @@ namespace com.YW.Forms
             this.buttonListExtra4.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
             this.buttonListExtra4.ForeColor = global::System.Drawing.Color.White;
             this.buttonListExtra4.Location = new global::System.Drawing.Point(1000, 3);
-            this.buttonListExtra4.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(55132);
+            this.buttonListExtra4.Name = global::EncodedText.TextTable.Get(55132);
             this.buttonListExtra4.Size = new global::System.Drawing.Size(86, 23);
             this.buttonListExtra4.TabIndex = 13;
-            this.buttonListExtra4.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(55160);
+            this.buttonListExtra4.Text = global::EncodedText.TextTable.Get(55160);
             this.buttonListExtra4.UseVisualStyleBackColor = false;
             this.buttonListExtra4.Click += new global::System.EventHandler(this.cmdFlowByRen_Click);
             // 
@@ -904,39 +904,39 @@ namespace com.YW.Forms
             this.tabPageChart.Controls.Add(this.flowLayoutPanelChart);
             this.tabPageChart.ImageIndex = 1;
             this.tabPageChart.Location = new global::System.Drawing.Point(4, 26);
-            this.tabPageChart.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(51678);
+            this.tabPageChart.Name = global::EncodedText.TextTable.Get(51678);
             this.tabPageChart.Padding = new global::System.Windows.Forms.Padding(3);
             this.tabPageChart.Size = new global::System.Drawing.Size(1197, 463);
             this.tabPageChart.TabIndex = 1;
-            this.tabPageChart.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(55176);
+            this.tabPageChart.Text = global::EncodedText.TextTable.Get(55176);
             this.tabPageChart.UseVisualStyleBackColor = true;
             // 
             // chartMain
             // 
             this.chartMain.BackGradientStyle = global::System.Windows.Forms.DataVisualization.Charting.GradientStyle.TopBottom;
             this.chartMain.BorderlineWidth = 2;
-            chartArea1.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43250);
+            chartArea1.Name = global::EncodedText.TextTable.Get(43250);
             this.chartMain.ChartAreas.Add(chartArea1);
             this.chartMain.Dock = global::System.Windows.Forms.DockStyle.Fill;
-            legend1.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43274);
+            legend1.Name = global::EncodedText.TextTable.Get(43274);
             this.chartMain.Legends.Add(legend1);
             this.chartMain.Location = new global::System.Drawing.Point(3, 31);
-            this.chartMain.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43292);
+            this.chartMain.Name = global::EncodedText.TextTable.Get(43292);
             this.chartMain.Palette = global::System.Windows.Forms.DataVisualization.Charting.ChartColorPalette.None;
             this.chartMain.PaletteCustomColors = new global::System.Drawing.Color[] {
         global::System.Drawing.Color.FromArgb(((int)(((byte)(152)))), ((int)(((byte)(225)))), ((int)(((byte)(210))))),
         global::System.Drawing.Color.FromArgb(((int)(((byte)(251)))), ((int)(((byte)(217)))), ((int)(((byte)(141)))))};
-            series1.ChartArea = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43250);
-            series1.Legend = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43274);
-            series1.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43314);
-            series2.ChartArea = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43250);
-            series2.Legend = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43274);
-            series2.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43332);
+            series1.ChartArea = global::EncodedText.TextTable.Get(43250);
+            series1.Legend = global::EncodedText.TextTable.Get(43274);
+            series1.Name = global::EncodedText.TextTable.Get(43314);
+            series2.ChartArea = global::EncodedText.TextTable.Get(43250);
+            series2.Legend = global::EncodedText.TextTable.Get(43274);
+            series2.Name = global::EncodedText.TextTable.Get(43332);
             this.chartMain.Series.Add(series1);
             this.chartMain.Series.Add(series2);
             this.chartMain.Size = new global::System.Drawing.Size(1191, 429);
             this.chartMain.TabIndex = 2;
-            this.chartMain.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(43350);
+            this.chartMain.Text = global::EncodedText.TextTable.Get(43350);
             // 
             // flowLayoutPanelChart
             // 
@@ -953,45 +953,45 @@ namespace com.YW.Forms
             this.flowLayoutPanelChart.Controls.Add(this.buttonChartByYear);
             this.flowLayoutPanelChart.Dock = global::System.Windows.Forms.DockStyle.Top;
             this.flowLayoutPanelChart.Location = new global::System.Drawing.Point(3, 3);
-            this.flowLayoutPanelChart.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(44382);
+            this.flowLayoutPanelChart.Name = global::EncodedText.TextTable.Get(44382);
             this.flowLayoutPanelChart.Size = new global::System.Drawing.Size(1191, 28);
             this.flowLayoutPanelChart.TabIndex = 1;
             // 
             // labelChartDate
             // 
             this.labelChartDate.AutoSize = true;
-            this.labelChartDate.Font = new global::System.Drawing.Font(global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(1092), 11F);
+            this.labelChartDate.Font = new global::System.Drawing.Font(global::EncodedText.TextTable.Get(1092), 11F);
             this.labelChartDate.Location = new global::System.Drawing.Point(0, 7);
             this.labelChartDate.Margin = new global::System.Windows.Forms.Padding(0, 7, 3, 0);
-            this.labelChartDate.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(44792);
+            this.labelChartDate.Name = global::EncodedText.TextTable.Get(44792);
             this.labelChartDate.Size = new global::System.Drawing.Size(52, 15);
             this.labelChartDate.TabIndex = 4;
-            this.labelChartDate.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54754);
+            this.labelChartDate.Text = global::EncodedText.TextTable.Get(54754);
             // 
             // dateTimePickerChartStart
             // 
             this.dateTimePickerChartStart.Format = global::System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dateTimePickerChartStart.Location = new global::System.Drawing.Point(58, 3);
-            this.dateTimePickerChartStart.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(55188);
+            this.dateTimePickerChartStart.Name = global::EncodedText.TextTable.Get(55188);
             this.dateTimePickerChartStart.Size = new global::System.Drawing.Size(97, 21);
             this.dateTimePickerChartStart.TabIndex = 6;
             // 
             // labelChartTo
             // 
             this.labelChartTo.AutoSize = true;
-            this.labelChartTo.Font = new global::System.Drawing.Font(global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(1092), 11F);
+            this.labelChartTo.Font = new global::System.Drawing.Font(global::EncodedText.TextTable.Get(1092), 11F);
             this.labelChartTo.Location = new global::System.Drawing.Point(158, 7);
             this.labelChartTo.Margin = new global::System.Windows.Forms.Padding(0, 7, 3, 0);
-            this.labelChartTo.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(44888);
+            this.labelChartTo.Name = global::EncodedText.TextTable.Get(44888);
             this.labelChartTo.Size = new global::System.Drawing.Size(22, 15);
             this.labelChartTo.TabIndex = 7;
-            this.labelChartTo.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54780);
+            this.labelChartTo.Text = global::EncodedText.TextTable.Get(54780);
             // 
             // dateTimePickerChartEnd
             // 
             this.dateTimePickerChartEnd.Format = global::System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dateTimePickerChartEnd.Location = new global::System.Drawing.Point(186, 3);
-            this.dateTimePickerChartEnd.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(55206);
+            this.dateTimePickerChartEnd.Name = global::EncodedText.TextTable.Get(55206);
             this.dateTimePickerChartEnd.Size = new global::System.Drawing.Size(97, 21);
             this.dateTimePickerChartEnd.TabIndex = 8;
             // 
@@ -1002,10 +1002,10 @@ namespace com.YW.Forms
             this.buttonChartQuery.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
             this.buttonChartQuery.ForeColor = global::System.Drawing.Color.White;
             this.buttonChartQuery.Location = new global::System.Drawing.Point(289, 3);
-            this.buttonChartQuery.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41236);
+            this.buttonChartQuery.Name = global::EncodedText.TextTable.Get(41236);
             this.buttonChartQuery.Size = new global::System.Drawing.Size(73, 23);
             this.buttonChartQuery.TabIndex = 2;
-            this.buttonChartQuery.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54830);
+            this.buttonChartQuery.Text = global::EncodedText.TextTable.Get(54830);
             this.buttonChartQuery.UseVisualStyleBackColor = false;
             this.buttonChartQuery.Click += new global::System.EventHandler(this.cmdFlowByDes_Click);
             // 
@@ -1016,10 +1016,10 @@ namespace com.YW.Forms
             this.buttonChartPreset1.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
             this.buttonChartPreset1.ForeColor = global::System.Drawing.Color.White;
             this.buttonChartPreset1.Location = new global::System.Drawing.Point(368, 3);
-            this.buttonChartPreset1.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41206);
+            this.buttonChartPreset1.Name = global::EncodedText.TextTable.Get(41206);
             this.buttonChartPreset1.Size = new global::System.Drawing.Size(64, 23);
             this.buttonChartPreset1.TabIndex = 0;
-            this.buttonChartPreset1.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54866);
+            this.buttonChartPreset1.Text = global::EncodedText.TextTable.Get(54866);
             this.buttonChartPreset1.UseVisualStyleBackColor = false;
             this.buttonChartPreset1.Click += new global::System.EventHandler(this.ShowFenLeiChart);
             // 
@@ -1030,10 +1030,10 @@ namespace com.YW.Forms
             this.buttonChartPreset2.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
             this.buttonChartPreset2.ForeColor = global::System.Drawing.Color.White;
             this.buttonChartPreset2.Location = new global::System.Drawing.Point(438, 3);
-            this.buttonChartPreset2.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(47184);
+            this.buttonChartPreset2.Name = global::EncodedText.TextTable.Get(47184);
             this.buttonChartPreset2.Size = new global::System.Drawing.Size(64, 23);
             this.buttonChartPreset2.TabIndex = 1;
-            this.buttonChartPreset2.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54894);
+            this.buttonChartPreset2.Text = global::EncodedText.TextTable.Get(54894);
             this.buttonChartPreset2.UseVisualStyleBackColor = false;
             this.buttonChartPreset2.Click += new global::System.EventHandler(this.ShowTagChart);
             // 
@@ -1044,10 +1044,10 @@ namespace com.YW.Forms
             this.buttonChartPreset3.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
             this.buttonChartPreset3.ForeColor = global::System.Drawing.Color.White;
             this.buttonChartPreset3.Location = new global::System.Drawing.Point(508, 3);
-            this.buttonChartPreset3.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(47166);
+            this.buttonChartPreset3.Name = global::EncodedText.TextTable.Get(47166);
             this.buttonChartPreset3.Size = new global::System.Drawing.Size(64, 23);
             this.buttonChartPreset3.TabIndex = 3;
-            this.buttonChartPreset3.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54924);
+            this.buttonChartPreset3.Text = global::EncodedText.TextTable.Get(54924);
             this.buttonChartPreset3.UseVisualStyleBackColor = false;
             this.buttonChartPreset3.Click += new global::System.EventHandler(this.ShowJingBanRenChart);
             // 
@@ -1064,7 +1064,7 @@ namespace com.YW.Forms
             0,
             0,
             0});
-            this.numericUpDownChartYear.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(55220);
+            this.numericUpDownChartYear.Name = global::EncodedText.TextTable.Get(55220);
             this.numericUpDownChartYear.Size = new global::System.Drawing.Size(48, 21);
             this.numericUpDownChartYear.TabIndex = 9;
             this.numericUpDownChartYear.Value = new global::System.Decimal(new int[] {
@@ -1080,19 +1080,19 @@ namespace com.YW.Forms
             this.buttonChartByYear.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
             this.buttonChartByYear.ForeColor = global::System.Drawing.Color.White;
             this.buttonChartByYear.Location = new global::System.Drawing.Point(632, 3);
-            this.buttonChartByYear.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(47344);
+            this.buttonChartByYear.Name = global::EncodedText.TextTable.Get(47344);
             this.buttonChartByYear.Size = new global::System.Drawing.Size(73, 23);
             this.buttonChartByYear.TabIndex = 15;
-            this.buttonChartByYear.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(54978);
+            this.buttonChartByYear.Text = global::EncodedText.TextTable.Get(54978);
             this.buttonChartByYear.UseVisualStyleBackColor = false;
             this.buttonChartByYear.Click += new global::System.EventHandler(this.ShowYearChart);
             // 
             // imageListTabs
             // 
-            this.imageListTabs.ImageStream = ((global::System.Windows.Forms.ImageListStreamer)(resources.GetObject(global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(44294))));
+            this.imageListTabs.ImageStream = ((global::System.Windows.Forms.ImageListStreamer)(resources.GetObject(global::EncodedText.TextTable.Get(44294))));
             this.imageListTabs.TransparentColor = global::System.Drawing.Color.Transparent;
-            this.imageListTabs.Images.SetKeyName(0, global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(55240));
-            this.imageListTabs.Images.SetKeyName(1, global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(55260));
+            this.imageListTabs.Images.SetKeyName(0, global::EncodedText.TextTable.Get(55240));
+            this.imageListTabs.Images.SetKeyName(1, global::EncodedText.TextTable.Get(55260));
             // 
             // frmHome
             // 
@@ -1101,11 +1101,11 @@ namespace com.YW.Forms
             this.ClientSize = new global::System.Drawing.Size(1205, 621);
             this.Controls.Add(this.tabControlMain);
             this.Controls.Add(this.panelTop);
-            this.Icon = ((global::System.Drawing.Icon)(resources.GetObject(global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41266))));
+            this.Icon = ((global::System.Drawing.Icon)(resources.GetObject(global::EncodedText.TextTable.Get(41266))));
             this.MinimizeBox = false;
-            this.Name = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(55354);
+            this.Name = global::EncodedText.TextTable.Get(55354);
             this.StartPosition = global::System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = global::kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(55354);
+            this.Text = global::EncodedText.TextTable.Get(55354);
             this.Load += new global::System.EventHandler(this.frmHome_Load);
             this.panelTop.ResumeLayout(false);
             this.cardPanel2.ResumeLayout(false);

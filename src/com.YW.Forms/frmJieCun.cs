@@ -42,14 +42,14 @@ namespace com.YW.Forms
         {
             try
             {
-                this.Text = TConst.ProgramName + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(45776);
+                this.Text = TConst.ProgramName + EncodedText.TextTable.Get(45776);
 
                 CancelButton = btnCancel;
                 AcceptButton = btnOk;
 
                 DateTime dt = DateTime.Parse(TDBDateTimeUtil.GetDBServerDate()).AddMonths(-1);
                 dateTimePicker1.Format = DateTimePickerFormat.Custom;
-                dateTimePicker1.CustomFormat = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(880);
+                dateTimePicker1.CustomFormat = EncodedText.TextTable.Get(880);
                 dateTimePicker1.Value = dt;
             }
             catch (Exception ex)
@@ -90,11 +90,11 @@ namespace com.YW.Forms
                     }
 
                     DateTime dtStart = DateTime.Parse(t_StartDate);
-                    string t_StartDate_date = dtStart.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(880));//项目开始日期的日期部分
-                    int t_StartDate_Year = int.Parse(dtStart.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(35686)));//项目开始日期 年 + 月    202204
+                    string t_StartDate_date = dtStart.ToString(EncodedText.TextTable.Get(880));//项目开始日期的日期部分
+                    int t_StartDate_Year = int.Parse(dtStart.ToString(EncodedText.TextTable.Get(35686)));//项目开始日期 年 + 月    202204
 
-                    string t_NowDate_date = dateTimePicker1.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(880));//选中的日期的日期部分
-                    int t_NowDate_Year = int.Parse(dateTimePicker1.Value.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(35686)));//选中的日期 年 + 月     202203
+                    string t_NowDate_date = dateTimePicker1.Value.ToString(EncodedText.TextTable.Get(880));//选中的日期的日期部分
+                    int t_NowDate_Year = int.Parse(dateTimePicker1.Value.ToString(EncodedText.TextTable.Get(35686)));//选中的日期 年 + 月     202203
                     decimal t_shangQiDaiKuan = 0;
 
                     //获取最后一次结余日期
@@ -111,12 +111,12 @@ namespace com.YW.Forms
                             //1.先添加项目日期月份
                             //2.添加选中月份
                             t_shangQiDaiKuan = pm.GetProject(m_Project.ProjectCode).shangqijieyu;
-                            string t_fromDate = dtStart.ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(880)) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(45860);
-                            string t_toDate = dateTimePicker1.Value.AddMonths(-1).ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(880)) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(45888);
+                            string t_fromDate = dtStart.ToString(EncodedText.TextTable.Get(880)) + EncodedText.TextTable.Get(45860);
+                            string t_toDate = dateTimePicker1.Value.AddMonths(-1).ToString(EncodedText.TextTable.Get(880)) + EncodedText.TextTable.Get(45888);
                             decimal t_BenqiHSZ = TDailyManage.GetDailySumData(t_fromDate, t_toDate, m_Project.ProjectCode);//获取本期户数之和
 
                             Jieyu t_Jieyu1 = new Jieyu();
-                            t_Jieyu1.month = int.Parse(dateTimePicker1.Value.AddMonths(-1).ToString(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(35686)));
+                            t_Jieyu1.month = int.Parse(dateTimePicker1.Value.AddMonths(-1).ToString(EncodedText.TextTable.Get(35686)));
                             t_Jieyu1.shangqijieyu = t_shangQiDaiKuan;
                             t_Jieyu1.benqizong = t_BenqiHSZ;
                             t_Jieyu1.benqijieyu = t_Jieyu1.shangqijieyu + t_Jieyu1.benqizong;
@@ -146,8 +146,8 @@ namespace com.YW.Forms
                             t_shangQiDaiKuan = t_Jieyu.benqijieyu;
                             for (int i = NextMonth(t_Jieyu.month); i < t_NowDate_Year; i = NextMonth(i))
                             {
-                                string t_fromDate = i.ToString().Substring(0, 4) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(45978) + i.ToString().Substring(4, 2) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(45860);
-                                string t_toDate = i.ToString().Substring(0, 4) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(45978) + i.ToString().Substring(4, 2) + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(45888);
+                                string t_fromDate = i.ToString().Substring(0, 4) + EncodedText.TextTable.Get(45978) + i.ToString().Substring(4, 2) + EncodedText.TextTable.Get(45860);
+                                string t_toDate = i.ToString().Substring(0, 4) + EncodedText.TextTable.Get(45978) + i.ToString().Substring(4, 2) + EncodedText.TextTable.Get(45888);
                                 decimal t_BenqiHSZ = TDailyManage.GetDailySumData(t_fromDate, t_toDate, m_Project.ProjectCode);//获取本期户数之和
 
                                 Jieyu t_Jieyu1 = new Jieyu();
@@ -164,8 +164,8 @@ namespace com.YW.Forms
                         }
                     }
 
-                    string t_fromDate_Now = t_NowDate_date + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(45860);
-                    string t_toDate_Now = t_NowDate_date + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(45888);
+                    string t_fromDate_Now = t_NowDate_date + EncodedText.TextTable.Get(45860);
+                    string t_toDate_Now = t_NowDate_date + EncodedText.TextTable.Get(45888);
                     decimal t_BenqiHSZ_Now = TDailyManage.GetDailySumData(t_fromDate_Now, t_toDate_Now, m_Project.ProjectCode);//获取本期户数之和
 
                     Jieyu t_Jieyu_Now = new Jieyu();
@@ -231,18 +231,18 @@ namespace com.YW.Forms
             this.groupBox1.Controls.Add(this.dateTimePicker1);
             this.groupBox1.Controls.Add(this.label1);
             this.groupBox1.Location = new Point(12, 12);
-            this.groupBox1.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(40866);
+            this.groupBox1.Name = EncodedText.TextTable.Get(40866);
             this.groupBox1.Size = new Size(187, 49);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.TabStop = false;
-            this.groupBox1.Text = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(46058);
+            this.groupBox1.Text = EncodedText.TextTable.Get(46058);
             // 
             // dateTimePicker1
             // 
             this.dateTimePicker1.Enabled = false;
             this.dateTimePicker1.Format = DateTimePickerFormat.Custom;
             this.dateTimePicker1.Location = new Point(68, 18);
-            this.dateTimePicker1.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(45666);
+            this.dateTimePicker1.Name = EncodedText.TextTable.Get(45666);
             this.dateTimePicker1.Size = new Size(110, 21);
             this.dateTimePicker1.TabIndex = 1;
             // 
@@ -250,17 +250,17 @@ namespace com.YW.Forms
             // 
             this.label1.AutoSize = true;
             this.label1.Location = new Point(9, 24);
-            this.label1.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41158);
+            this.label1.Name = EncodedText.TextTable.Get(41158);
             this.label1.Size = new Size(65, 12);
             this.label1.TabIndex = 0;
-            this.label1.Text = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(46082);
+            this.label1.Text = EncodedText.TextTable.Get(46082);
             // 
             // groupBox2
             // 
             this.groupBox2.Controls.Add(this.btnOk);
             this.groupBox2.Controls.Add(this.btnCancel);
             this.groupBox2.Location = new Point(12, 63);
-            this.groupBox2.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41184);
+            this.groupBox2.Name = EncodedText.TextTable.Get(41184);
             this.groupBox2.Size = new Size(187, 47);
             this.groupBox2.TabIndex = 1;
             this.groupBox2.TabStop = false;
@@ -274,10 +274,10 @@ namespace com.YW.Forms
             this.btnOk.Image = Resources.ok;
             this.btnOk.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnOk.Location = new Point(32, 15);
-            this.btnOk.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41754);
+            this.btnOk.Name = EncodedText.TextTable.Get(41754);
             this.btnOk.Size = new Size(70, 23);
             this.btnOk.TabIndex = 3;
-            this.btnOk.Text = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41254);
+            this.btnOk.Text = EncodedText.TextTable.Get(41254);
             this.btnOk.TextAlign = ContentAlignment.MiddleRight;
             this.btnOk.UseVisualStyleBackColor = false;
             this.btnOk.Click += new EventHandler(this.btnOk_Click);
@@ -291,10 +291,10 @@ namespace com.YW.Forms
             this.btnCancel.Image = Resources.cancel;
             this.btnCancel.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnCancel.Location = new Point(108, 15);
-            this.btnCancel.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41732);
+            this.btnCancel.Name = EncodedText.TextTable.Get(41732);
             this.btnCancel.Size = new Size(70, 23);
             this.btnCancel.TabIndex = 4;
-            this.btnCancel.Text = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41224);
+            this.btnCancel.Text = EncodedText.TextTable.Get(41224);
             this.btnCancel.TextAlign = ContentAlignment.MiddleRight;
             this.btnCancel.UseVisualStyleBackColor = false;
             this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
@@ -308,12 +308,12 @@ namespace com.YW.Forms
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox1);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
-            this.Icon = (Icon)resources.GetObject(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41266));
+            this.Icon = (Icon)resources.GetObject(EncodedText.TextTable.Get(41266));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(46096);
+            this.Name = EncodedText.TextTable.Get(46096);
             this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(45748);
+            this.Text = EncodedText.TextTable.Get(45748);
             this.Load += new EventHandler(this.frmJieCun_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();

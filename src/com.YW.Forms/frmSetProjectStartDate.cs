@@ -46,13 +46,13 @@ namespace com.YW.Forms
         {
             try
             {
-                this.Text = TConst.ProgramName + kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(45572);
+                this.Text = TConst.ProgramName + EncodedText.TextTable.Get(45572);
 
                 CancelButton = this.btnCancel;
                 AcceptButton = this.btnOk;
                 DateTime now = DateTime.Parse(TDBDateTimeUtil.GetDBServerDate());
                 dateTimePicker1.Format = DateTimePickerFormat.Custom;
-                dateTimePicker1.CustomFormat = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(898);
+                dateTimePicker1.CustomFormat = EncodedText.TextTable.Get(898);
                 dateTimePicker1.Value = now;
             }
             catch (Exception ex)
@@ -136,18 +136,18 @@ namespace com.YW.Forms
             this.groupBox1.Controls.Add(this.dateTimePicker1);
             this.groupBox1.Controls.Add(this.label1);
             this.groupBox1.Location = new Point(12, 12);
-            this.groupBox1.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(40866);
+            this.groupBox1.Name = EncodedText.TextTable.Get(40866);
             this.groupBox1.Size = new Size(213, 49);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.TabStop = false;
-            this.groupBox1.Text = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(45642);
+            this.groupBox1.Text = EncodedText.TextTable.Get(45642);
             // 
             // dateTimePicker1
             // 
             this.dateTimePicker1.Enabled = false;
             this.dateTimePicker1.Format = DateTimePickerFormat.Custom;
             this.dateTimePicker1.Location = new Point(93, 18);
-            this.dateTimePicker1.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(45666);
+            this.dateTimePicker1.Name = EncodedText.TextTable.Get(45666);
             this.dateTimePicker1.Size = new Size(110, 21);
             this.dateTimePicker1.TabIndex = 1;
             // 
@@ -155,17 +155,17 @@ namespace com.YW.Forms
             // 
             this.label1.AutoSize = true;
             this.label1.Location = new Point(9, 24);
-            this.label1.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41158);
+            this.label1.Name = EncodedText.TextTable.Get(41158);
             this.label1.Size = new Size(89, 12);
             this.label1.TabIndex = 0;
-            this.label1.Text = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(45682);
+            this.label1.Text = EncodedText.TextTable.Get(45682);
             // 
             // groupBox2
             // 
             this.groupBox2.Controls.Add(this.btnOk);
             this.groupBox2.Controls.Add(this.btnCancel);
             this.groupBox2.Location = new Point(12, 63);
-            this.groupBox2.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41184);
+            this.groupBox2.Name = EncodedText.TextTable.Get(41184);
             this.groupBox2.Size = new Size(213, 47);
             this.groupBox2.TabIndex = 1;
             this.groupBox2.TabStop = false;
@@ -179,10 +179,10 @@ namespace com.YW.Forms
             this.btnOk.Image = Resources.ok;
             this.btnOk.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnOk.Location = new Point(57, 18);
-            this.btnOk.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41754);
+            this.btnOk.Name = EncodedText.TextTable.Get(41754);
             this.btnOk.Size = new Size(70, 23);
             this.btnOk.TabIndex = 3;
-            this.btnOk.Text = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41254);
+            this.btnOk.Text = EncodedText.TextTable.Get(41254);
             this.btnOk.TextAlign = ContentAlignment.MiddleRight;
             this.btnOk.UseVisualStyleBackColor = false;
             this.btnOk.Click += new EventHandler(this.btnOk_Click);
@@ -196,10 +196,10 @@ namespace com.YW.Forms
             this.btnCancel.Image = Resources.cancel;
             this.btnCancel.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnCancel.Location = new Point(133, 18);
-            this.btnCancel.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41732);
+            this.btnCancel.Name = EncodedText.TextTable.Get(41732);
             this.btnCancel.Size = new Size(70, 23);
             this.btnCancel.TabIndex = 4;
-            this.btnCancel.Text = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41224);
+            this.btnCancel.Text = EncodedText.TextTable.Get(41224);
             this.btnCancel.TextAlign = ContentAlignment.MiddleRight;
             this.btnCancel.UseVisualStyleBackColor = false;
             this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
@@ -213,12 +213,12 @@ namespace com.YW.Forms
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox1);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
-            this.Icon = (Icon)resources.GetObject(kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(41266));
+            this.Icon = (Icon)resources.GetObject(EncodedText.TextTable.Get(41266));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(45700);
+            this.Name = EncodedText.TextTable.Get(45700);
             this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = kjZpuN1fKW2tkfIX3H.R9HIlodut8NnStouL7.wosoiLAXly(45748);
+            this.Text = EncodedText.TextTable.Get(45748);
             this.Load += new EventHandler(this.frmSetProjectStartDate_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
