@@ -6,168 +6,168 @@ namespace com.YW.Models
 {
     public class TAccount
     {
-        private string j6MK15iUjj;
+        private string _dGuid;
 
         public string dGuid
         {
             get
             {
-                return j6MK15iUjj;
+                return _dGuid;
             }
 
             set
             {
-                j6MK15iUjj = value;
+                _dGuid = value;
             }
         }	//唯一编号
 
-        private string imtKcVEjgQ;
+        private string _dNO;
 
         public string dNO
         {
             get
             {
-                return imtKcVEjgQ;
+                return _dNO;
             }
 
             set
             {
-                imtKcVEjgQ = value;
+                _dNO = value;
             }
         }	//账户编号
 
-        private string gUYKuNPO5T;
+        private string _dName;
 
         public string dName
         {
             get
             {
-                return gUYKuNPO5T;
+                return _dName;
             }
 
             set
             {
-                gUYKuNPO5T = value;
+                _dName = value;
             }
         }	//账户名称
 
-        private decimal ao6KvpFjBu;
+        private decimal _dAccount;
 
         public decimal dAccount
         {
             get
             {
-                return ao6KvpFjBu;
+                return _dAccount;
             }
 
             set
             {
-                ao6KvpFjBu = value;
+                _dAccount = value;
             }
         }	//账户期初余额
 
-        private string yKVKzd762u;
+        private string _dAccountNumber;
 
         public string dAccountNumber
         {
             get
             {
-                return yKVKzd762u;
+                return _dAccountNumber;
             }
 
             set
             {
-                yKVKzd762u = value;
+                _dAccountNumber = value;
             }
         }	//账户信息
 
-        private string pLhYq8Sdgy;
+        private string _dMemo;
 
         public string dMemo
         {
             get
             {
-                return pLhYq8Sdgy;
+                return _dMemo;
             }
 
             set
             {
-                pLhYq8Sdgy = value;
+                _dMemo = value;
             }
         }	//备注
 
-        private string YfDYjspQ2l;
+        private string _dUpdateUser;
 
         public string dUpdateUser
         {
             get
             {
-                return YfDYjspQ2l;
+                return _dUpdateUser;
             }
 
             set
             {
-                YfDYjspQ2l = value;
+                _dUpdateUser = value;
             }
         }	//更新用户
 
-        private string m8BY77hVJE;
+        private string _dUpdateDate;
 
         public string dUpdateDate
         {
             get
             {
-                return m8BY77hVJE;
+                return _dUpdateDate;
             }
 
             set
             {
-                m8BY77hVJE = value;
+                _dUpdateDate = value;
             }
         }	//更新时间
 
-        private string PHIYFBgtR6;
+        private string _ProjectCode;
 
         public string ProjectCode
         {
             get
             {
-                return PHIYFBgtR6;
+                return _ProjectCode;
             }
 
             set
             {
-                PHIYFBgtR6 = value;
+                _ProjectCode = value;
             }
         }	//ProjectCode
 
-        private string gfyYCZ9E4f;
+        private string _CreateUser;
 
         public string CreateUser
         {
             get
             {
-                return gfyYCZ9E4f;
+                return _CreateUser;
             }
 
             set
             {
-                gfyYCZ9E4f = value;
+                _CreateUser = value;
             }
         }	//CreateUser
 
-        private string r3mY3N3FYJ;
+        private string _CreateDate;
 
         public string CreateDate
         {
             get
             {
-                return r3mY3N3FYJ;
+                return _CreateDate;
             }
 
             set
             {
-                r3mY3N3FYJ = value;
+                _CreateDate = value;
             }
         }	//CreateDate
 

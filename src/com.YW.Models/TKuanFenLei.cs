@@ -8,9 +8,9 @@ namespace com.YW.Models
 
     public class TKuanFenLei
     {
-        private string lFrYGiVCTP;
-        private string vArY9XUlHe;
-        private string zvjYKCGhgk;
+        private string _no;
+        private string _name;
+        private string _projectCode;
 
         private static string SqlText(string value)
         {
@@ -110,12 +110,12 @@ namespace com.YW.Models
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.lFrYGiVCTP;
+                return this._no;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this.lFrYGiVCTP = value;
+                this._no = value;
             }
         }
 
@@ -124,12 +124,12 @@ namespace com.YW.Models
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.vArY9XUlHe;
+                return this._name;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this.vArY9XUlHe = value;
+                this._name = value;
             }
         }
 
@@ -138,12 +138,12 @@ namespace com.YW.Models
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.zvjYKCGhgk;
+                return this._projectCode;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this.zvjYKCGhgk = value;
+                this._projectCode = value;
             }
         }
 

@@ -10,48 +10,48 @@ namespace com.YW.Models
     /// </summary>
     public class TKuanTag
     {
-        private string jduY5KNNlQ;
+        private string _no;
 
         public string No
         {
             get
             {
-                return jduY5KNNlQ;
+                return _no;
             }
 
             set
             {
-                jduY5KNNlQ = value;
+                _no = value;
             }
         }	//款项纪念编号
 
-        private string rMGYp53jcO;
+        private string _name;
 
         public string Name
         {
             get
             {
-                return rMGYp53jcO;
+                return _name;
             }
 
             set
             {
-                rMGYp53jcO = value;
+                _name = value;
             }
         }	//款项纪念类型名称
 
-        private string XPvYahnbvt;
+        private string _projectCode;
 
         public string ProjectCode
         {
             get
             {
-                return XPvYahnbvt;
+                return _projectCode;
             }
 
             set
             {
-                XPvYahnbvt = value;
+                _projectCode = value;
             }
         }	//ProjectCode
 

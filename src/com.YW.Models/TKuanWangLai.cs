@@ -8,9 +8,9 @@ namespace com.YW.Models
 
     public class TKuanWangLai
     {
-        private string qKrYY55nxe;
-        private string gUlY6hiaFJ;
-        private string bRnYis5VFC;
+        private string _no;
+        private string _name;
+        private string _projectCode;
 
         private static string SqlText(string value)
         {
@@ -110,12 +110,12 @@ namespace com.YW.Models
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.qKrYY55nxe;
+                return this._no;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this.qKrYY55nxe = value;
+                this._no = value;
             }
         }
 
@@ -124,12 +124,12 @@ namespace com.YW.Models
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.gUlY6hiaFJ;
+                return this._name;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this.gUlY6hiaFJ = value;
+                this._name = value;
             }
         }
 
@@ -138,12 +138,12 @@ namespace com.YW.Models
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.bRnYis5VFC;
+                return this._projectCode;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this.bRnYis5VFC = value;
+                this._projectCode = value;
             }
         }
     }

@@ -7,18 +7,18 @@ namespace com.YW.Models
 
     public class TProject
     {
-        private string GbPYHlwaiV;
-        private string MSJYenKq2H;
-        private string wkDY2tIMS2;
-        private string O4EYb4bTT5;
-        private string O8cYDKru0a;
-        private string dY2YEniHiK;
-        private string HPnY8WBZvO;
-        private string OaLYmrLfXH;
-        private string UbcYR9sZvi;
-        private string eItYluS1XB;
-        private decimal NMHYf2nOcF;
-        private string sbHYsEWZUS;
+        private string _PID;
+        private string _ProjectCode;
+        private string _ProjectName;
+        private string _ProjectMemo;
+        private string _CreateUser;
+        private string _CreateDate;
+        private string _UpdateUser;
+        private string _UpdateDate;
+        private string _ProjectStartDate;
+        private string _isNeedJieCun;
+        private decimal _shangqijieyu;
+        private string _isStartLog;
 
         private static string SqlText(string value)
         {
@@ -133,12 +133,12 @@ namespace com.YW.Models
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.GbPYHlwaiV;
+                return this._PID;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this.GbPYHlwaiV = value;
+                this._PID = value;
             }
         }
 
@@ -147,12 +147,12 @@ namespace com.YW.Models
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.MSJYenKq2H;
+                return this._ProjectCode;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this.MSJYenKq2H = value;
+                this._ProjectCode = value;
             }
         }
 
@@ -161,12 +161,12 @@ namespace com.YW.Models
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.wkDY2tIMS2;
+                return this._ProjectName;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this.wkDY2tIMS2 = value;
+                this._ProjectName = value;
             }
         }
 
@@ -175,12 +175,12 @@ namespace com.YW.Models
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.O4EYb4bTT5;
+                return this._ProjectMemo;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this.O4EYb4bTT5 = value;
+                this._ProjectMemo = value;
             }
         }
 
@@ -189,12 +189,12 @@ namespace com.YW.Models
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.O8cYDKru0a;
+                return this._CreateUser;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this.O8cYDKru0a = value;
+                this._CreateUser = value;
             }
         }
 
@@ -203,12 +203,12 @@ namespace com.YW.Models
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.dY2YEniHiK;
+                return this._CreateDate;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this.dY2YEniHiK = value;
+                this._CreateDate = value;
             }
         }
 
@@ -217,12 +217,12 @@ namespace com.YW.Models
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.HPnY8WBZvO;
+                return this._UpdateUser;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this.HPnY8WBZvO = value;
+                this._UpdateUser = value;
             }
         }
 
@@ -231,12 +231,12 @@ namespace com.YW.Models
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.OaLYmrLfXH;
+                return this._UpdateDate;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this.OaLYmrLfXH = value;
+                this._UpdateDate = value;
             }
         }
 
@@ -245,12 +245,12 @@ namespace com.YW.Models
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.UbcYR9sZvi;
+                return this._ProjectStartDate;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this.UbcYR9sZvi = value;
+                this._ProjectStartDate = value;
             }
         }
 
@@ -259,12 +259,12 @@ namespace com.YW.Models
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.eItYluS1XB;
+                return this._isNeedJieCun;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this.eItYluS1XB = value;
+                this._isNeedJieCun = value;
             }
         }
 
@@ -273,12 +273,12 @@ namespace com.YW.Models
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.NMHYf2nOcF;
+                return this._shangqijieyu;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this.NMHYf2nOcF = value;
+                this._shangqijieyu = value;
             }
         }
 
@@ -287,12 +287,12 @@ namespace com.YW.Models
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.sbHYsEWZUS;
+                return this._isStartLog;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this.sbHYsEWZUS = value;
+                this._isStartLog = value;
             }
         }
     }
