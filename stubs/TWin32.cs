@@ -1,5 +1,5 @@
 // Stand-in for com.PelraVo.TWin32, the user32 window calls (FindWindow, ShowWindow, ShowWindowAsync,
-// SwitchToThisWindow, SetForegroundWindow) that src/TSingleInstance.cs uses to bring an already
+// SwitchToThisWindow, SetForegroundWindow) that src/com.PelraVo.Common/TSingleInstance.cs uses to bring an already
 // running copy of the program to the front. Linux has no user32 and no such top-level windows to
 // find: FindWindow finds nothing (IntPtr.Zero) and the other calls do nothing and answer false.
 // Only the members TSingleInstance uses.
