@@ -32,7 +32,7 @@ namespace com.YW.Forms {
 
         private Panel topPanel;
 
-        private ImgWordDispV browserLbtn0;
+        private ImgWordDispV dailyLbtn;
 
         private ImgWordDispV homeLbtn;
 
@@ -52,15 +52,15 @@ namespace com.YW.Forms {
 
         private PictureBox maxPic;
 
-        private ImgWordDispV browserLbtn;
+        private ImgWordDispV userLbtn;
 
         private ImgWordDispV classLbtn;
 
         private ImgWordDispV accountLbtn;
 
-        private ImgWordDispV workLbtn;
+        private ImgWordDispV dailyAddLbtn;
 
-        private ImgWordDispV settingLbtn;
+        private ImgWordDispV projectLbtn;
 
         private ImgWordDispV quitLbtn;
 
@@ -70,9 +70,9 @@ namespace com.YW.Forms {
 
         private StatusStrip statusStrip;
 
-        private ImgWordDispV helpLbtn;
+        private ImgWordDispV customerLbtn;
 
-        private Label textLabel;
+        private Label titleLabel;
 
         private Panel settingPanel;
 
@@ -96,7 +96,7 @@ namespace com.YW.Forms {
 
         private ToolStripMenuItem backupMenuItem;
 
-        private PictureBox snowPic;
+        private PictureBox settingSmallPic;
 
         private ToolStripMenuItem jieCunMenuItem;
 
@@ -327,24 +327,24 @@ namespace com.YW.Forms {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void BindNavButtonHover() { 
 
-            this.browserLbtn0.U_MouserEnter += new EventHandler(this.NavButton_MouseEnter);
-            this.browserLbtn0.U_MouserLeave += new EventHandler(this.NavButton_MouseLeave);
+            this.dailyLbtn.U_MouserEnter += new EventHandler(this.NavButton_MouseEnter);
+            this.dailyLbtn.U_MouserLeave += new EventHandler(this.NavButton_MouseLeave);
             this.classLbtn.U_MouserEnter += new EventHandler(this.NavButton_MouseEnter);
             this.classLbtn.U_MouserLeave += new EventHandler(this.NavButton_MouseLeave);
-            this.helpLbtn.U_MouserEnter += new EventHandler(this.NavButton_MouseEnter);
-            this.helpLbtn.U_MouserLeave += new EventHandler(this.NavButton_MouseLeave);
+            this.customerLbtn.U_MouserEnter += new EventHandler(this.NavButton_MouseEnter);
+            this.customerLbtn.U_MouserLeave += new EventHandler(this.NavButton_MouseLeave);
             this.accountLbtn.U_MouserEnter += new EventHandler(this.NavButton_MouseEnter);
             this.accountLbtn.U_MouserLeave += new EventHandler(this.NavButton_MouseLeave);
-            this.workLbtn.U_MouserEnter += new EventHandler(this.NavButton_MouseEnter);
-            this.workLbtn.U_MouserLeave += new EventHandler(this.NavButton_MouseLeave);
-            this.settingLbtn.U_MouserEnter += new EventHandler(this.NavButton_MouseEnter);
-            this.settingLbtn.U_MouserLeave += new EventHandler(this.NavButton_MouseLeave);
+            this.dailyAddLbtn.U_MouserEnter += new EventHandler(this.NavButton_MouseEnter);
+            this.dailyAddLbtn.U_MouserLeave += new EventHandler(this.NavButton_MouseLeave);
+            this.projectLbtn.U_MouserEnter += new EventHandler(this.NavButton_MouseEnter);
+            this.projectLbtn.U_MouserLeave += new EventHandler(this.NavButton_MouseLeave);
             this.quitLbtn.U_MouserEnter += new EventHandler(this.NavButton_MouseEnter);
             this.quitLbtn.U_MouserLeave += new EventHandler(this.NavButton_MouseLeave);
             this.homeLbtn.U_MouserEnter += new EventHandler(this.NavButton_MouseEnter);
             this.homeLbtn.U_MouserLeave += new EventHandler(this.NavButton_MouseLeave);
-            this.browserLbtn.U_MouserEnter += new EventHandler(this.NavButton_MouseEnter);
-            this.browserLbtn.U_MouserLeave += new EventHandler(this.NavButton_MouseLeave);
+            this.userLbtn.U_MouserEnter += new EventHandler(this.NavButton_MouseEnter);
+            this.userLbtn.U_MouserLeave += new EventHandler(this.NavButton_MouseLeave);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -352,9 +352,9 @@ namespace com.YW.Forms {
 
             try {
                 this.RegisterUsbNotification();
-                this.snowPic.Visible = false;
+                this.settingSmallPic.Visible = false;
                 Text = TConst.ProgramName;
-                textLabel.Text = TConst.ProgramName;
+                titleLabel.Text = TConst.ProgramName;
                 this.BindNavButtonHover();
                 this.softwareNameStripLabel.Text = "欢迎您： " + TConst.ProgramName + " " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + TCNDate.GetChineseDateTime(DateTime.Now) + "   ";
                 string str = "";
@@ -491,7 +491,7 @@ namespace com.YW.Forms {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void textLabel_MouseMove(object sender, MouseEventArgs e) { 
+        private void titleLabel_MouseMove(object sender, MouseEventArgs e) { 
 
             if (this.isMouseDown) {
                 int num = e.X - this.mouseOffset.X;
@@ -501,14 +501,14 @@ namespace com.YW.Forms {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void textLabel_MouseUp(object sender, MouseEventArgs e) { 
+        private void titleLabel_MouseUp(object sender, MouseEventArgs e) { 
 
             if (e.Button == MouseButtons.Left)
                 this.isMouseDown = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void textLabel_MouseDown(object sender, MouseEventArgs e) { 
+        private void titleLabel_MouseDown(object sender, MouseEventArgs e) { 
 
             if (e.Button == MouseButtons.Left) {
                 this.isMouseDown = true;
@@ -697,7 +697,7 @@ namespace com.YW.Forms {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void browserLbtn0_Click(object sender, EventArgs e) { 
+        private void dailyLbtn_Click(object sender, EventArgs e) { 
 
             try {
                 if (!com.YW.Models.TRightDogManage.HasRight()) {
@@ -811,7 +811,7 @@ namespace com.YW.Forms {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void browserLbtn_Click(object sender, EventArgs e) { 
+        private void userLbtn_Click(object sender, EventArgs e) { 
 
             try {
                 if (!com.YW.Models.TRightDogManage.HasRight()) {
@@ -858,7 +858,7 @@ namespace com.YW.Forms {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void workLbtn_Click(object sender, EventArgs e) { 
+        private void dailyAddLbtn_Click(object sender, EventArgs e) { 
 
             try {
                 if (!com.YW.Models.TRightDogManage.HasRight()) {
@@ -932,7 +932,7 @@ namespace com.YW.Forms {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void settingLbtn_Click(object sender, EventArgs e) { 
+        private void projectLbtn_Click(object sender, EventArgs e) { 
 
             try {
                 if (!com.YW.Models.TRightDogManage.HasRight()) {
@@ -1031,7 +1031,7 @@ namespace com.YW.Forms {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void helpLbtn_Click(object sender, EventArgs e) { 
+        private void customerLbtn_Click(object sender, EventArgs e) { 
 
             try {
                 if (!com.YW.Models.TRightDogManage.HasRight()) {
@@ -1075,7 +1075,7 @@ namespace com.YW.Forms {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void frmMain_Resize(object sender, EventArgs e) { 
-            this.textLabel.Left = this.topPanel.Width / 2 - 135;
+            this.titleLabel.Left = this.topPanel.Width / 2 - 135;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1128,7 +1128,7 @@ namespace com.YW.Forms {
             this.mainTabControl.Visible = false;
             base.Width = 90;
             base.TopMost = false;
-            this.snowPic.Visible = true;
+            this.settingSmallPic.Visible = true;
             this.isAutoHide = true;
             this.rightHidePic.Visible = true;
         }
@@ -1140,7 +1140,7 @@ namespace com.YW.Forms {
             this.mainTabControl.Visible = true;
             base.TopMost = false;
             this.isAutoHide = false;
-            this.snowPic.Visible = false;
+            this.settingSmallPic.Visible = false;
             this.rightHidePic.Visible = false;
         }
 
@@ -1169,8 +1169,8 @@ namespace com.YW.Forms {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void snowPic_Click(object sender, EventArgs e) { 
-            this.settingMenuStrip.Show(this.snowPic, 0, 0 - this.snowPic.Height);
+        private void settingSmallPic_Click(object sender, EventArgs e) { 
+            this.settingMenuStrip.Show(this.settingSmallPic, 0, 0 - this.settingSmallPic.Height);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1304,7 +1304,7 @@ namespace com.YW.Forms {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void textLabel_DoubleClick(object sender, EventArgs e) { 
+        private void titleLabel_DoubleClick(object sender, EventArgs e) { 
 
             if (base.WindowState == FormWindowState.Maximized)
                 base.WindowState = FormWindowState.Normal;
@@ -1330,7 +1330,7 @@ namespace com.YW.Forms {
             this.logoLabel = new Label();
             this.topPanel = new Panel();
             this.settingPanel = new Panel();
-            this.textLabel = new Label();
+            this.titleLabel = new Label();
             this.minPanel = new Panel();
             this.maxPanel = new Panel();
             this.closePanel = new Panel();
@@ -1347,17 +1347,17 @@ namespace com.YW.Forms {
             this.minPic = new PictureBox();
             this.maxPic = new PictureBox();
             this.closePic = new PictureBox();
-            this.snowPic = new PictureBox();
+            this.settingSmallPic = new PictureBox();
             this.rightHidePic = new PictureBox();
-            this.helpLbtn = new ImgWordDispV();
+            this.customerLbtn = new ImgWordDispV();
             this.quitLbtn = new ImgWordDispV();
-            this.settingLbtn = new ImgWordDispV();
-            this.workLbtn = new ImgWordDispV();
+            this.projectLbtn = new ImgWordDispV();
+            this.dailyAddLbtn = new ImgWordDispV();
             this.accountLbtn = new ImgWordDispV();
             this.classLbtn = new ImgWordDispV();
             this.homeLbtn = new ImgWordDispV();
-            this.browserLbtn = new ImgWordDispV();
-            this.browserLbtn0 = new ImgWordDispV();
+            this.userLbtn = new ImgWordDispV();
+            this.dailyLbtn = new ImgWordDispV();
             this.sysSetMenuItem = new ToolStripMenuItem();
             this.monthJieCunMenuItem = new ToolStripMenuItem();
             this.backupMenuItem = new ToolStripMenuItem();
@@ -1381,22 +1381,22 @@ namespace com.YW.Forms {
             ((ISupportInitialize)this.minPic).BeginInit();
             ((ISupportInitialize)this.maxPic).BeginInit();
             ((ISupportInitialize)this.closePic).BeginInit();
-            ((ISupportInitialize)this.snowPic).BeginInit();
+            ((ISupportInitialize)this.settingSmallPic).BeginInit();
             ((ISupportInitialize)this.rightHidePic).BeginInit();
             this.SuspendLayout();
             this.leftPanel.BackColor = Color.FromArgb(64, 64, 64);
-            this.leftPanel.Controls.Add(this.snowPic);
+            this.leftPanel.Controls.Add(this.settingSmallPic);
             this.leftPanel.Controls.Add(this.rightHidePic);
-            this.leftPanel.Controls.Add(this.helpLbtn);
+            this.leftPanel.Controls.Add(this.customerLbtn);
             this.leftPanel.Controls.Add(this.quitLbtn);
-            this.leftPanel.Controls.Add(this.settingLbtn);
-            this.leftPanel.Controls.Add(this.workLbtn);
+            this.leftPanel.Controls.Add(this.projectLbtn);
+            this.leftPanel.Controls.Add(this.dailyAddLbtn);
             this.leftPanel.Controls.Add(this.accountLbtn);
             this.leftPanel.Controls.Add(this.classLbtn);
             this.leftPanel.Controls.Add(this.homeLbtn);
-            this.leftPanel.Controls.Add(this.browserLbtn);
+            this.leftPanel.Controls.Add(this.userLbtn);
             this.leftPanel.Controls.Add(this.logoLabel);
-            this.leftPanel.Controls.Add(this.browserLbtn0);
+            this.leftPanel.Controls.Add(this.dailyLbtn);
             this.leftPanel.Dock = DockStyle.Left;
             this.leftPanel.Location = new Point(0, 0);
             this.leftPanel.Name = "leftPanel";
@@ -1419,7 +1419,7 @@ namespace com.YW.Forms {
             this.topPanel.BackColor = SystemColors.Control;
             this.topPanel.Controls.Add(this.leftHidePic);
             this.topPanel.Controls.Add(this.settingPanel);
-            this.topPanel.Controls.Add(this.textLabel);
+            this.topPanel.Controls.Add(this.titleLabel);
             this.topPanel.Controls.Add(this.minPanel);
             this.topPanel.Controls.Add(this.maxPanel);
             this.topPanel.Controls.Add(this.closePanel);
@@ -1442,18 +1442,18 @@ namespace com.YW.Forms {
             this.settingPanel.Click += new EventHandler(this.settingPanel_Click);
             this.settingPanel.MouseEnter += new EventHandler(this.settingPanel_MouseEnter);
             this.settingPanel.MouseLeave += new EventHandler(this.settingPanel_MouseLeave);
-            this.textLabel.Anchor = AnchorStyles.Left;
-            this.textLabel.AutoSize = true;
-            this.textLabel.Font = new Font("微软雅黑", 13f, FontStyle.Bold);
-            this.textLabel.ForeColor = Color.FromArgb(100, 188, 89);
-            this.textLabel.Location = new Point(494, 6);
-            this.textLabel.Name = "textLabel";
-            this.textLabel.Size = new Size(0, 18);
-            this.textLabel.TabIndex = 6;
-            this.textLabel.DoubleClick += new EventHandler(this.textLabel_DoubleClick);
-            this.textLabel.MouseDown += new MouseEventHandler(this.textLabel_MouseDown);
-            this.textLabel.MouseMove += new MouseEventHandler(this.textLabel_MouseMove);
-            this.textLabel.MouseUp += new MouseEventHandler(this.textLabel_MouseUp);
+            this.titleLabel.Anchor = AnchorStyles.Left;
+            this.titleLabel.AutoSize = true;
+            this.titleLabel.Font = new Font("微软雅黑", 13f, FontStyle.Bold);
+            this.titleLabel.ForeColor = Color.FromArgb(100, 188, 89);
+            this.titleLabel.Location = new Point(494, 6);
+            this.titleLabel.Name = "textLabel";
+            this.titleLabel.Size = new Size(0, 18);
+            this.titleLabel.TabIndex = 6;
+            this.titleLabel.DoubleClick += new EventHandler(this.titleLabel_DoubleClick);
+            this.titleLabel.MouseDown += new MouseEventHandler(this.titleLabel_MouseDown);
+            this.titleLabel.MouseMove += new MouseEventHandler(this.titleLabel_MouseMove);
+            this.titleLabel.MouseUp += new MouseEventHandler(this.titleLabel_MouseUp);
             this.minPanel.Anchor = AnchorStyles.Right;
             this.minPanel.Controls.Add(this.minPic);
             this.minPanel.Location = new Point(1137, 2);
@@ -1590,16 +1590,16 @@ namespace com.YW.Forms {
             this.closePic.Click += new EventHandler(this.closePic_Click);
             this.closePic.MouseEnter += new EventHandler(this.closePic_MouseEnter);
             this.closePic.MouseLeave += new EventHandler(this.closePic_MouseLeave);
-            this.snowPic.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.snowPic.Cursor = Cursors.Hand;
-            this.snowPic.Image = (Image)componentResourceManager.GetObject("snowPic.Image");
-            this.snowPic.Location = new Point(0, 774);
-            this.snowPic.Name = "snowPic";
-            this.snowPic.Size = new Size(25, 25);
-            this.snowPic.SizeMode = PictureBoxSizeMode.StretchImage;
-            this.snowPic.TabIndex = 17;
-            this.snowPic.TabStop = false;
-            this.snowPic.Click += new EventHandler(this.snowPic_Click);
+            this.settingSmallPic.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.settingSmallPic.Cursor = Cursors.Hand;
+            this.settingSmallPic.Image = (Image)componentResourceManager.GetObject("snowPic.Image");
+            this.settingSmallPic.Location = new Point(0, 774);
+            this.settingSmallPic.Name = "snowPic";
+            this.settingSmallPic.Size = new Size(25, 25);
+            this.settingSmallPic.SizeMode = PictureBoxSizeMode.StretchImage;
+            this.settingSmallPic.TabIndex = 17;
+            this.settingSmallPic.TabStop = false;
+            this.settingSmallPic.Click += new EventHandler(this.settingSmallPic_Click);
             this.rightHidePic.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.rightHidePic.Cursor = Cursors.Hand;
             this.rightHidePic.Image = global::com.YW.Properties.Resources.right_hide;
@@ -1612,19 +1612,19 @@ namespace com.YW.Forms {
             this.toolTip.SetToolTip(this.rightHidePic, "关闭隐藏");
             this.rightHidePic.Visible = false;
             this.rightHidePic.Click += new EventHandler(this.rightHidePic_Click);
-            this.helpLbtn.BorderColor = Color.FromArgb(64, 64, 64);
-            this.helpLbtn.BorderWidth = 0f;
-            this.helpLbtn.Cursor = Cursors.Hand;
-            this.helpLbtn.DispBgColor = Color.FromArgb(64, 64, 64);
-            this.helpLbtn.DispFont = new Font("Microsoft YaHei Light", 9f, FontStyle.Bold, GraphicsUnit.Point, 134);
-            this.helpLbtn.DispForeColor = Color.White;
-            this.helpLbtn.DispImage = global::com.YW.Properties.Resources.customer;
-            this.helpLbtn.DispText = "客户";
-            this.helpLbtn.Location = new Point(0, 238);
-            this.helpLbtn.Name = "helpLbtn";
-            this.helpLbtn.Size = new Size(91, 70);
-            this.helpLbtn.TabIndex = 15;
-            this.helpLbtn.U_Click += new EventHandler(this.helpLbtn_Click);
+            this.customerLbtn.BorderColor = Color.FromArgb(64, 64, 64);
+            this.customerLbtn.BorderWidth = 0f;
+            this.customerLbtn.Cursor = Cursors.Hand;
+            this.customerLbtn.DispBgColor = Color.FromArgb(64, 64, 64);
+            this.customerLbtn.DispFont = new Font("Microsoft YaHei Light", 9f, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.customerLbtn.DispForeColor = Color.White;
+            this.customerLbtn.DispImage = global::com.YW.Properties.Resources.customer;
+            this.customerLbtn.DispText = "客户";
+            this.customerLbtn.Location = new Point(0, 238);
+            this.customerLbtn.Name = "helpLbtn";
+            this.customerLbtn.Size = new Size(91, 70);
+            this.customerLbtn.TabIndex = 15;
+            this.customerLbtn.U_Click += new EventHandler(this.customerLbtn_Click);
             this.quitLbtn.BorderColor = Color.FromArgb(64, 64, 64);
             this.quitLbtn.BorderWidth = 0f;
             this.quitLbtn.Cursor = Cursors.Hand;
@@ -1638,32 +1638,32 @@ namespace com.YW.Forms {
             this.quitLbtn.Size = new Size(91, 70);
             this.quitLbtn.TabIndex = 14;
             this.quitLbtn.U_Click += new EventHandler(this.quitLbtn_Click);
-            this.settingLbtn.BorderColor = Color.FromArgb(64, 64, 64);
-            this.settingLbtn.BorderWidth = 0f;
-            this.settingLbtn.Cursor = Cursors.Hand;
-            this.settingLbtn.DispBgColor = Color.FromArgb(64, 64, 64);
-            this.settingLbtn.DispFont = new Font("Microsoft YaHei Light", 9f, FontStyle.Bold, GraphicsUnit.Point, 134);
-            this.settingLbtn.DispForeColor = Color.White;
-            this.settingLbtn.DispImage = global::com.YW.Properties.Resources.project;
-            this.settingLbtn.DispText = "数据维护";
-            this.settingLbtn.Location = new Point(-1, 524);
-            this.settingLbtn.Name = "settingLbtn";
-            this.settingLbtn.Size = new Size(91, 70);
-            this.settingLbtn.TabIndex = 13;
-            this.settingLbtn.U_Click += new EventHandler(this.settingLbtn_Click);
-            this.workLbtn.BorderColor = Color.FromArgb(64, 64, 64);
-            this.workLbtn.BorderWidth = 0f;
-            this.workLbtn.Cursor = Cursors.Hand;
-            this.workLbtn.DispBgColor = Color.FromArgb(64, 64, 64);
-            this.workLbtn.DispFont = new Font("Microsoft YaHei Light", 9f, FontStyle.Bold, GraphicsUnit.Point, 134);
-            this.workLbtn.DispForeColor = Color.White;
-            this.workLbtn.DispImage = global::com.YW.Properties.Resources.work;
-            this.workLbtn.DispText = "完工报表";
-            this.workLbtn.Location = new Point(0, 100);
-            this.workLbtn.Name = "workLbtn";
-            this.workLbtn.Size = new Size(91, 70);
-            this.workLbtn.TabIndex = 12;
-            this.workLbtn.U_Click += new EventHandler(this.workLbtn_Click);
+            this.projectLbtn.BorderColor = Color.FromArgb(64, 64, 64);
+            this.projectLbtn.BorderWidth = 0f;
+            this.projectLbtn.Cursor = Cursors.Hand;
+            this.projectLbtn.DispBgColor = Color.FromArgb(64, 64, 64);
+            this.projectLbtn.DispFont = new Font("Microsoft YaHei Light", 9f, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.projectLbtn.DispForeColor = Color.White;
+            this.projectLbtn.DispImage = global::com.YW.Properties.Resources.project;
+            this.projectLbtn.DispText = "数据维护";
+            this.projectLbtn.Location = new Point(-1, 524);
+            this.projectLbtn.Name = "settingLbtn";
+            this.projectLbtn.Size = new Size(91, 70);
+            this.projectLbtn.TabIndex = 13;
+            this.projectLbtn.U_Click += new EventHandler(this.projectLbtn_Click);
+            this.dailyAddLbtn.BorderColor = Color.FromArgb(64, 64, 64);
+            this.dailyAddLbtn.BorderWidth = 0f;
+            this.dailyAddLbtn.Cursor = Cursors.Hand;
+            this.dailyAddLbtn.DispBgColor = Color.FromArgb(64, 64, 64);
+            this.dailyAddLbtn.DispFont = new Font("Microsoft YaHei Light", 9f, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.dailyAddLbtn.DispForeColor = Color.White;
+            this.dailyAddLbtn.DispImage = global::com.YW.Properties.Resources.work;
+            this.dailyAddLbtn.DispText = "完工报表";
+            this.dailyAddLbtn.Location = new Point(0, 100);
+            this.dailyAddLbtn.Name = "workLbtn";
+            this.dailyAddLbtn.Size = new Size(91, 70);
+            this.dailyAddLbtn.TabIndex = 12;
+            this.dailyAddLbtn.U_Click += new EventHandler(this.dailyAddLbtn_Click);
             this.accountLbtn.BorderColor = Color.FromArgb(64, 64, 64);
             this.accountLbtn.BorderWidth = 0f;
             this.accountLbtn.Cursor = Cursors.Hand;
@@ -1703,32 +1703,32 @@ namespace com.YW.Forms {
             this.homeLbtn.Size = new Size(91, 70);
             this.homeLbtn.TabIndex = 4;
             this.homeLbtn.U_Click += new EventHandler(this.homeLbtn_Click);
-            this.browserLbtn.BorderColor = Color.FromArgb(64, 64, 64);
-            this.browserLbtn.BorderWidth = 0f;
-            this.browserLbtn.Cursor = Cursors.Hand;
-            this.browserLbtn.DispBgColor = Color.FromArgb(64, 64, 64);
-            this.browserLbtn.DispFont = new Font("Microsoft YaHei Light", 9f, FontStyle.Bold, GraphicsUnit.Point, 134);
-            this.browserLbtn.DispForeColor = Color.White;
-            this.browserLbtn.DispImage = global::com.YW.Properties.Resources.user;
-            this.browserLbtn.DispText = "用户管理";
-            this.browserLbtn.Location = new Point(0, 453);
-            this.browserLbtn.Name = "browserLbtn";
-            this.browserLbtn.Size = new Size(91, 70);
-            this.browserLbtn.TabIndex = 9;
-            this.browserLbtn.U_Click += new EventHandler(this.browserLbtn_Click);
-            this.browserLbtn0.BorderColor = Color.FromArgb(64, 64, 64);
-            this.browserLbtn0.BorderWidth = 0f;
-            this.browserLbtn0.Cursor = Cursors.Hand;
-            this.browserLbtn0.DispBgColor = Color.FromArgb(64, 64, 64);
-            this.browserLbtn0.DispFont = new Font("Microsoft YaHei Light", 9f, FontStyle.Bold, GraphicsUnit.Point, 134);
-            this.browserLbtn0.DispForeColor = Color.White;
-            this.browserLbtn0.DispImage = global::com.YW.Properties.Resources.info;
-            this.browserLbtn0.DispText = "项目月结";
-            this.browserLbtn0.Location = new Point(0, 169);
-            this.browserLbtn0.Name = "browserLbtn0";
-            this.browserLbtn0.Size = new Size(91, 70);
-            this.browserLbtn0.TabIndex = 0;
-            this.browserLbtn0.U_Click += new EventHandler(this.browserLbtn0_Click);
+            this.userLbtn.BorderColor = Color.FromArgb(64, 64, 64);
+            this.userLbtn.BorderWidth = 0f;
+            this.userLbtn.Cursor = Cursors.Hand;
+            this.userLbtn.DispBgColor = Color.FromArgb(64, 64, 64);
+            this.userLbtn.DispFont = new Font("Microsoft YaHei Light", 9f, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.userLbtn.DispForeColor = Color.White;
+            this.userLbtn.DispImage = global::com.YW.Properties.Resources.user;
+            this.userLbtn.DispText = "用户管理";
+            this.userLbtn.Location = new Point(0, 453);
+            this.userLbtn.Name = "browserLbtn";
+            this.userLbtn.Size = new Size(91, 70);
+            this.userLbtn.TabIndex = 9;
+            this.userLbtn.U_Click += new EventHandler(this.userLbtn_Click);
+            this.dailyLbtn.BorderColor = Color.FromArgb(64, 64, 64);
+            this.dailyLbtn.BorderWidth = 0f;
+            this.dailyLbtn.Cursor = Cursors.Hand;
+            this.dailyLbtn.DispBgColor = Color.FromArgb(64, 64, 64);
+            this.dailyLbtn.DispFont = new Font("Microsoft YaHei Light", 9f, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.dailyLbtn.DispForeColor = Color.White;
+            this.dailyLbtn.DispImage = global::com.YW.Properties.Resources.info;
+            this.dailyLbtn.DispText = "项目月结";
+            this.dailyLbtn.Location = new Point(0, 169);
+            this.dailyLbtn.Name = "browserLbtn0";
+            this.dailyLbtn.Size = new Size(91, 70);
+            this.dailyLbtn.TabIndex = 0;
+            this.dailyLbtn.U_Click += new EventHandler(this.dailyLbtn_Click);
             this.sysSetMenuItem.Image = global::com.YW.Properties.Resources.setting_normal;
             this.sysSetMenuItem.Name = "系统设置";
             this.sysSetMenuItem.Size = new Size(178, 28);
@@ -1813,7 +1813,7 @@ namespace com.YW.Forms {
             ((ISupportInitialize)this.minPic).EndInit();
             ((ISupportInitialize)this.maxPic).EndInit();
             ((ISupportInitialize)this.closePic).EndInit();
-            ((ISupportInitialize)this.snowPic).EndInit();
+            ((ISupportInitialize)this.settingSmallPic).EndInit();
             ((ISupportInitialize)this.rightHidePic).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
