@@ -12,7 +12,7 @@ namespace com.YW.Forms
     public partial class frmHome : Form
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void BtnJiLianStatistics_Click(object sender, EventArgs e)
+        private void BtnFenLei_Click(object sender, EventArgs e)
         {
             try
             {
@@ -192,7 +192,7 @@ namespace com.YW.Forms
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void BtnName_Click(object sender, EventArgs e)
+        private void BtnJingBanRen_Click(object sender, EventArgs e)
         {
             try
             {

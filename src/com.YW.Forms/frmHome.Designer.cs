@@ -70,16 +70,16 @@ namespace com.YW.Forms
             this.dateTimePickerListStart = new global::System.Windows.Forms.DateTimePicker();
             this.labelListTo = new global::System.Windows.Forms.Label();
             this.dateTimePickerListEnd = new global::System.Windows.Forms.DateTimePicker();
-            this.buttonListQuery = new global::System.Windows.Forms.Button();
-            this.buttonListPreset1 = new global::System.Windows.Forms.Button();
-            this.buttonListPreset2 = new global::System.Windows.Forms.Button();
-            this.buttonListPreset3 = new global::System.Windows.Forms.Button();
+            this.buttonListWangLai = new global::System.Windows.Forms.Button();
+            this.buttonListFenLei = new global::System.Windows.Forms.Button();
+            this.buttonListTag = new global::System.Windows.Forms.Button();
+            this.buttonListJingBanRen = new global::System.Windows.Forms.Button();
             this.numericUpDownListYear = new global::System.Windows.Forms.NumericUpDown();
             this.buttonListByYear = new global::System.Windows.Forms.Button();
-            this.buttonListExtra1 = new global::System.Windows.Forms.Button();
-            this.buttonListExtra2 = new global::System.Windows.Forms.Button();
-            this.buttonListExtra3 = new global::System.Windows.Forms.Button();
-            this.buttonListExtra4 = new global::System.Windows.Forms.Button();
+            this.buttonListWangLaiYear = new global::System.Windows.Forms.Button();
+            this.buttonListFenLeiYear = new global::System.Windows.Forms.Button();
+            this.buttonListTagYear = new global::System.Windows.Forms.Button();
+            this.buttonListJingBanRenYear = new global::System.Windows.Forms.Button();
             this.tabPageChart = new global::System.Windows.Forms.TabPage();
             this.chartMain = new global::System.Windows.Forms.DataVisualization.Charting.Chart();
             this.flowLayoutPanelChart = new global::System.Windows.Forms.FlowLayoutPanel();
@@ -87,10 +87,10 @@ namespace com.YW.Forms
             this.dateTimePickerChartStart = new global::System.Windows.Forms.DateTimePicker();
             this.labelChartTo = new global::System.Windows.Forms.Label();
             this.dateTimePickerChartEnd = new global::System.Windows.Forms.DateTimePicker();
-            this.buttonChartQuery = new global::System.Windows.Forms.Button();
-            this.buttonChartPreset1 = new global::System.Windows.Forms.Button();
-            this.buttonChartPreset2 = new global::System.Windows.Forms.Button();
-            this.buttonChartPreset3 = new global::System.Windows.Forms.Button();
+            this.buttonChartWangLai = new global::System.Windows.Forms.Button();
+            this.buttonChartFenLei = new global::System.Windows.Forms.Button();
+            this.buttonChartTag = new global::System.Windows.Forms.Button();
+            this.buttonChartJingBanRen = new global::System.Windows.Forms.Button();
             this.numericUpDownChartYear = new global::System.Windows.Forms.NumericUpDown();
             this.buttonChartByYear = new global::System.Windows.Forms.Button();
             this.imageListTabs = new global::System.Windows.Forms.ImageList(this.components);
@@ -558,7 +558,7 @@ namespace com.YW.Forms
             this.cardPanel1.Radius = 8;
             this.cardPanel1.Size = new global::System.Drawing.Size(188, 117);
             this.cardPanel1.TabIndex = 1;
-            this.cardPanel1.Paint += new global::System.Windows.Forms.PaintEventHandler(this.frmHome_Paint);
+            this.cardPanel1.Paint += new global::System.Windows.Forms.PaintEventHandler(this.cardPanel1_Paint);
             // 
             // labelCard1Value3
             // 
@@ -676,9 +676,9 @@ namespace com.YW.Forms
             this.dataGridViewList.RowTemplate.Height = 23;
             this.dataGridViewList.Size = new global::System.Drawing.Size(1191, 429);
             this.dataGridViewList.TabIndex = 1;
-            this.dataGridViewList.DataBindingComplete += new global::System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dg1_DataBindingComplete);
-            this.dataGridViewList.RowStateChanged += new global::System.Windows.Forms.DataGridViewRowStateChangedEventHandler(this.dg1_RowStateChanged);
-            this.dataGridViewList.MouseDoubleClick += new global::System.Windows.Forms.MouseEventHandler(this.dataGridView1_MouseDoubleClick);
+            this.dataGridViewList.DataBindingComplete += new global::System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dataGridViewList_DataBindingComplete);
+            this.dataGridViewList.RowStateChanged += new global::System.Windows.Forms.DataGridViewRowStateChangedEventHandler(this.dataGridViewList_RowStateChanged);
+            this.dataGridViewList.MouseDoubleClick += new global::System.Windows.Forms.MouseEventHandler(this.dataGridViewList_MouseDoubleClick);
             // 
             // panelListToolbar
             // 
@@ -696,16 +696,16 @@ namespace com.YW.Forms
             this.flowLayoutPanelList.Controls.Add(this.dateTimePickerListStart);
             this.flowLayoutPanelList.Controls.Add(this.labelListTo);
             this.flowLayoutPanelList.Controls.Add(this.dateTimePickerListEnd);
-            this.flowLayoutPanelList.Controls.Add(this.buttonListQuery);
-            this.flowLayoutPanelList.Controls.Add(this.buttonListPreset1);
-            this.flowLayoutPanelList.Controls.Add(this.buttonListPreset2);
-            this.flowLayoutPanelList.Controls.Add(this.buttonListPreset3);
+            this.flowLayoutPanelList.Controls.Add(this.buttonListWangLai);
+            this.flowLayoutPanelList.Controls.Add(this.buttonListFenLei);
+            this.flowLayoutPanelList.Controls.Add(this.buttonListTag);
+            this.flowLayoutPanelList.Controls.Add(this.buttonListJingBanRen);
             this.flowLayoutPanelList.Controls.Add(this.numericUpDownListYear);
             this.flowLayoutPanelList.Controls.Add(this.buttonListByYear);
-            this.flowLayoutPanelList.Controls.Add(this.buttonListExtra1);
-            this.flowLayoutPanelList.Controls.Add(this.buttonListExtra2);
-            this.flowLayoutPanelList.Controls.Add(this.buttonListExtra3);
-            this.flowLayoutPanelList.Controls.Add(this.buttonListExtra4);
+            this.flowLayoutPanelList.Controls.Add(this.buttonListWangLaiYear);
+            this.flowLayoutPanelList.Controls.Add(this.buttonListFenLeiYear);
+            this.flowLayoutPanelList.Controls.Add(this.buttonListTagYear);
+            this.flowLayoutPanelList.Controls.Add(this.buttonListJingBanRenYear);
             this.flowLayoutPanelList.Dock = global::System.Windows.Forms.DockStyle.Fill;
             this.flowLayoutPanelList.Location = new global::System.Drawing.Point(0, 0);
             this.flowLayoutPanelList.Name = global::EncodedText.TextTable.Get(54732);
@@ -750,61 +750,61 @@ namespace com.YW.Forms
             this.dateTimePickerListEnd.Size = new global::System.Drawing.Size(97, 21);
             this.dateTimePickerListEnd.TabIndex = 8;
             // 
-            // buttonListQuery
+            // buttonListWangLai
             // 
-            this.buttonListQuery.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
-            this.buttonListQuery.FlatAppearance.BorderSize = 0;
-            this.buttonListQuery.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
-            this.buttonListQuery.ForeColor = global::System.Drawing.Color.White;
-            this.buttonListQuery.Location = new global::System.Drawing.Point(289, 3);
-            this.buttonListQuery.Name = global::EncodedText.TextTable.Get(54798);
-            this.buttonListQuery.Size = new global::System.Drawing.Size(73, 23);
-            this.buttonListQuery.TabIndex = 2;
-            this.buttonListQuery.Text = global::EncodedText.TextTable.Get(54830);
-            this.buttonListQuery.UseVisualStyleBackColor = false;
-            this.buttonListQuery.Click += new global::System.EventHandler(this.btnLsQuery_Click);
+            this.buttonListWangLai.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
+            this.buttonListWangLai.FlatAppearance.BorderSize = 0;
+            this.buttonListWangLai.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
+            this.buttonListWangLai.ForeColor = global::System.Drawing.Color.White;
+            this.buttonListWangLai.Location = new global::System.Drawing.Point(289, 3);
+            this.buttonListWangLai.Name = global::EncodedText.TextTable.Get(54798);
+            this.buttonListWangLai.Size = new global::System.Drawing.Size(73, 23);
+            this.buttonListWangLai.TabIndex = 2;
+            this.buttonListWangLai.Text = global::EncodedText.TextTable.Get(54830);
+            this.buttonListWangLai.UseVisualStyleBackColor = false;
+            this.buttonListWangLai.Click += new global::System.EventHandler(this.btnLsQuery_Click);
             // 
-            // buttonListPreset1
+            // buttonListFenLei
             // 
-            this.buttonListPreset1.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
-            this.buttonListPreset1.FlatAppearance.BorderSize = 0;
-            this.buttonListPreset1.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
-            this.buttonListPreset1.ForeColor = global::System.Drawing.Color.White;
-            this.buttonListPreset1.Location = new global::System.Drawing.Point(368, 3);
-            this.buttonListPreset1.Name = global::EncodedText.TextTable.Get(54844);
-            this.buttonListPreset1.Size = new global::System.Drawing.Size(64, 23);
-            this.buttonListPreset1.TabIndex = 0;
-            this.buttonListPreset1.Text = global::EncodedText.TextTable.Get(54866);
-            this.buttonListPreset1.UseVisualStyleBackColor = false;
-            this.buttonListPreset1.Click += new global::System.EventHandler(this.BtnJiLianStatistics_Click);
+            this.buttonListFenLei.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
+            this.buttonListFenLei.FlatAppearance.BorderSize = 0;
+            this.buttonListFenLei.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
+            this.buttonListFenLei.ForeColor = global::System.Drawing.Color.White;
+            this.buttonListFenLei.Location = new global::System.Drawing.Point(368, 3);
+            this.buttonListFenLei.Name = global::EncodedText.TextTable.Get(54844);
+            this.buttonListFenLei.Size = new global::System.Drawing.Size(64, 23);
+            this.buttonListFenLei.TabIndex = 0;
+            this.buttonListFenLei.Text = global::EncodedText.TextTable.Get(54866);
+            this.buttonListFenLei.UseVisualStyleBackColor = false;
+            this.buttonListFenLei.Click += new global::System.EventHandler(this.BtnFenLei_Click);
             // 
-            // buttonListPreset2
+            // buttonListTag
             // 
-            this.buttonListPreset2.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
-            this.buttonListPreset2.FlatAppearance.BorderSize = 0;
-            this.buttonListPreset2.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
-            this.buttonListPreset2.ForeColor = global::System.Drawing.Color.White;
-            this.buttonListPreset2.Location = new global::System.Drawing.Point(438, 3);
-            this.buttonListPreset2.Name = global::EncodedText.TextTable.Get(54878);
-            this.buttonListPreset2.Size = new global::System.Drawing.Size(64, 23);
-            this.buttonListPreset2.TabIndex = 1;
-            this.buttonListPreset2.Text = global::EncodedText.TextTable.Get(54894);
-            this.buttonListPreset2.UseVisualStyleBackColor = false;
-            this.buttonListPreset2.Click += new global::System.EventHandler(this.BtnTag_Click);
+            this.buttonListTag.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
+            this.buttonListTag.FlatAppearance.BorderSize = 0;
+            this.buttonListTag.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
+            this.buttonListTag.ForeColor = global::System.Drawing.Color.White;
+            this.buttonListTag.Location = new global::System.Drawing.Point(438, 3);
+            this.buttonListTag.Name = global::EncodedText.TextTable.Get(54878);
+            this.buttonListTag.Size = new global::System.Drawing.Size(64, 23);
+            this.buttonListTag.TabIndex = 1;
+            this.buttonListTag.Text = global::EncodedText.TextTable.Get(54894);
+            this.buttonListTag.UseVisualStyleBackColor = false;
+            this.buttonListTag.Click += new global::System.EventHandler(this.BtnTag_Click);
             // 
-            // buttonListPreset3
+            // buttonListJingBanRen
             // 
-            this.buttonListPreset3.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
-            this.buttonListPreset3.FlatAppearance.BorderSize = 0;
-            this.buttonListPreset3.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
-            this.buttonListPreset3.ForeColor = global::System.Drawing.Color.White;
-            this.buttonListPreset3.Location = new global::System.Drawing.Point(508, 3);
-            this.buttonListPreset3.Name = global::EncodedText.TextTable.Get(54906);
-            this.buttonListPreset3.Size = new global::System.Drawing.Size(64, 23);
-            this.buttonListPreset3.TabIndex = 3;
-            this.buttonListPreset3.Text = global::EncodedText.TextTable.Get(54924);
-            this.buttonListPreset3.UseVisualStyleBackColor = false;
-            this.buttonListPreset3.Click += new global::System.EventHandler(this.BtnName_Click);
+            this.buttonListJingBanRen.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
+            this.buttonListJingBanRen.FlatAppearance.BorderSize = 0;
+            this.buttonListJingBanRen.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
+            this.buttonListJingBanRen.ForeColor = global::System.Drawing.Color.White;
+            this.buttonListJingBanRen.Location = new global::System.Drawing.Point(508, 3);
+            this.buttonListJingBanRen.Name = global::EncodedText.TextTable.Get(54906);
+            this.buttonListJingBanRen.Size = new global::System.Drawing.Size(64, 23);
+            this.buttonListJingBanRen.TabIndex = 3;
+            this.buttonListJingBanRen.Text = global::EncodedText.TextTable.Get(54924);
+            this.buttonListJingBanRen.UseVisualStyleBackColor = false;
+            this.buttonListJingBanRen.Click += new global::System.EventHandler(this.BtnJingBanRen_Click);
             // 
             // numericUpDownListYear
             // 
@@ -842,61 +842,61 @@ namespace com.YW.Forms
             this.buttonListByYear.UseVisualStyleBackColor = false;
             this.buttonListByYear.Click += new global::System.EventHandler(this.cmdFlowByMonth_Click);
             // 
-            // buttonListExtra1
+            // buttonListWangLaiYear
             // 
-            this.buttonListExtra1.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
-            this.buttonListExtra1.FlatAppearance.BorderSize = 0;
-            this.buttonListExtra1.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
-            this.buttonListExtra1.ForeColor = global::System.Drawing.Color.White;
-            this.buttonListExtra1.Location = new global::System.Drawing.Point(711, 3);
-            this.buttonListExtra1.Name = global::EncodedText.TextTable.Get(54990);
-            this.buttonListExtra1.Size = new global::System.Drawing.Size(98, 23);
-            this.buttonListExtra1.TabIndex = 12;
-            this.buttonListExtra1.Text = global::EncodedText.TextTable.Get(55024);
-            this.buttonListExtra1.UseVisualStyleBackColor = false;
-            this.buttonListExtra1.Click += new global::System.EventHandler(this.BtnWangLai_Click);
+            this.buttonListWangLaiYear.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
+            this.buttonListWangLaiYear.FlatAppearance.BorderSize = 0;
+            this.buttonListWangLaiYear.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
+            this.buttonListWangLaiYear.ForeColor = global::System.Drawing.Color.White;
+            this.buttonListWangLaiYear.Location = new global::System.Drawing.Point(711, 3);
+            this.buttonListWangLaiYear.Name = global::EncodedText.TextTable.Get(54990);
+            this.buttonListWangLaiYear.Size = new global::System.Drawing.Size(98, 23);
+            this.buttonListWangLaiYear.TabIndex = 12;
+            this.buttonListWangLaiYear.Text = global::EncodedText.TextTable.Get(55024);
+            this.buttonListWangLaiYear.UseVisualStyleBackColor = false;
+            this.buttonListWangLaiYear.Click += new global::System.EventHandler(this.BtnWangLai_Click);
             // 
-            // buttonListExtra2
+            // buttonListFenLeiYear
             // 
-            this.buttonListExtra2.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
-            this.buttonListExtra2.FlatAppearance.BorderSize = 0;
-            this.buttonListExtra2.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
-            this.buttonListExtra2.ForeColor = global::System.Drawing.Color.White;
-            this.buttonListExtra2.Location = new global::System.Drawing.Point(815, 3);
-            this.buttonListExtra2.Name = global::EncodedText.TextTable.Get(55042);
-            this.buttonListExtra2.Size = new global::System.Drawing.Size(86, 23);
-            this.buttonListExtra2.TabIndex = 10;
-            this.buttonListExtra2.Text = global::EncodedText.TextTable.Get(55074);
-            this.buttonListExtra2.UseVisualStyleBackColor = false;
-            this.buttonListExtra2.Click += new global::System.EventHandler(this.ybtnFlhtj_Click);
+            this.buttonListFenLeiYear.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
+            this.buttonListFenLeiYear.FlatAppearance.BorderSize = 0;
+            this.buttonListFenLeiYear.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
+            this.buttonListFenLeiYear.ForeColor = global::System.Drawing.Color.White;
+            this.buttonListFenLeiYear.Location = new global::System.Drawing.Point(815, 3);
+            this.buttonListFenLeiYear.Name = global::EncodedText.TextTable.Get(55042);
+            this.buttonListFenLeiYear.Size = new global::System.Drawing.Size(86, 23);
+            this.buttonListFenLeiYear.TabIndex = 10;
+            this.buttonListFenLeiYear.Text = global::EncodedText.TextTable.Get(55074);
+            this.buttonListFenLeiYear.UseVisualStyleBackColor = false;
+            this.buttonListFenLeiYear.Click += new global::System.EventHandler(this.BtnFenLeiYear_Click);
             // 
-            // buttonListExtra3
+            // buttonListTagYear
             // 
-            this.buttonListExtra3.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
-            this.buttonListExtra3.FlatAppearance.BorderSize = 0;
-            this.buttonListExtra3.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
-            this.buttonListExtra3.ForeColor = global::System.Drawing.Color.White;
-            this.buttonListExtra3.Location = new global::System.Drawing.Point(907, 3);
-            this.buttonListExtra3.Name = global::EncodedText.TextTable.Get(55090);
-            this.buttonListExtra3.Size = new global::System.Drawing.Size(87, 23);
-            this.buttonListExtra3.TabIndex = 11;
-            this.buttonListExtra3.Text = global::EncodedText.TextTable.Get(55116);
-            this.buttonListExtra3.UseVisualStyleBackColor = false;
-            this.buttonListExtra3.Click += new global::System.EventHandler(this.btnSearch_Click);
+            this.buttonListTagYear.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
+            this.buttonListTagYear.FlatAppearance.BorderSize = 0;
+            this.buttonListTagYear.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
+            this.buttonListTagYear.ForeColor = global::System.Drawing.Color.White;
+            this.buttonListTagYear.Location = new global::System.Drawing.Point(907, 3);
+            this.buttonListTagYear.Name = global::EncodedText.TextTable.Get(55090);
+            this.buttonListTagYear.Size = new global::System.Drawing.Size(87, 23);
+            this.buttonListTagYear.TabIndex = 11;
+            this.buttonListTagYear.Text = global::EncodedText.TextTable.Get(55116);
+            this.buttonListTagYear.UseVisualStyleBackColor = false;
+            this.buttonListTagYear.Click += new global::System.EventHandler(this.BtnTagYear_Click);
             // 
-            // buttonListExtra4
+            // buttonListJingBanRenYear
             // 
-            this.buttonListExtra4.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
-            this.buttonListExtra4.FlatAppearance.BorderSize = 0;
-            this.buttonListExtra4.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
-            this.buttonListExtra4.ForeColor = global::System.Drawing.Color.White;
-            this.buttonListExtra4.Location = new global::System.Drawing.Point(1000, 3);
-            this.buttonListExtra4.Name = global::EncodedText.TextTable.Get(55132);
-            this.buttonListExtra4.Size = new global::System.Drawing.Size(86, 23);
-            this.buttonListExtra4.TabIndex = 13;
-            this.buttonListExtra4.Text = global::EncodedText.TextTable.Get(55160);
-            this.buttonListExtra4.UseVisualStyleBackColor = false;
-            this.buttonListExtra4.Click += new global::System.EventHandler(this.cmdFlowByRen_Click);
+            this.buttonListJingBanRenYear.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
+            this.buttonListJingBanRenYear.FlatAppearance.BorderSize = 0;
+            this.buttonListJingBanRenYear.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
+            this.buttonListJingBanRenYear.ForeColor = global::System.Drawing.Color.White;
+            this.buttonListJingBanRenYear.Location = new global::System.Drawing.Point(1000, 3);
+            this.buttonListJingBanRenYear.Name = global::EncodedText.TextTable.Get(55132);
+            this.buttonListJingBanRenYear.Size = new global::System.Drawing.Size(86, 23);
+            this.buttonListJingBanRenYear.TabIndex = 13;
+            this.buttonListJingBanRenYear.Text = global::EncodedText.TextTable.Get(55160);
+            this.buttonListJingBanRenYear.UseVisualStyleBackColor = false;
+            this.buttonListJingBanRenYear.Click += new global::System.EventHandler(this.cmdFlowByRen_Click);
             // 
             // tabPageChart
             // 
@@ -945,10 +945,10 @@ namespace com.YW.Forms
             this.flowLayoutPanelChart.Controls.Add(this.dateTimePickerChartStart);
             this.flowLayoutPanelChart.Controls.Add(this.labelChartTo);
             this.flowLayoutPanelChart.Controls.Add(this.dateTimePickerChartEnd);
-            this.flowLayoutPanelChart.Controls.Add(this.buttonChartQuery);
-            this.flowLayoutPanelChart.Controls.Add(this.buttonChartPreset1);
-            this.flowLayoutPanelChart.Controls.Add(this.buttonChartPreset2);
-            this.flowLayoutPanelChart.Controls.Add(this.buttonChartPreset3);
+            this.flowLayoutPanelChart.Controls.Add(this.buttonChartWangLai);
+            this.flowLayoutPanelChart.Controls.Add(this.buttonChartFenLei);
+            this.flowLayoutPanelChart.Controls.Add(this.buttonChartTag);
+            this.flowLayoutPanelChart.Controls.Add(this.buttonChartJingBanRen);
             this.flowLayoutPanelChart.Controls.Add(this.numericUpDownChartYear);
             this.flowLayoutPanelChart.Controls.Add(this.buttonChartByYear);
             this.flowLayoutPanelChart.Dock = global::System.Windows.Forms.DockStyle.Top;
@@ -995,61 +995,61 @@ namespace com.YW.Forms
             this.dateTimePickerChartEnd.Size = new global::System.Drawing.Size(97, 21);
             this.dateTimePickerChartEnd.TabIndex = 8;
             // 
-            // buttonChartQuery
+            // buttonChartWangLai
             // 
-            this.buttonChartQuery.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
-            this.buttonChartQuery.FlatAppearance.BorderSize = 0;
-            this.buttonChartQuery.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
-            this.buttonChartQuery.ForeColor = global::System.Drawing.Color.White;
-            this.buttonChartQuery.Location = new global::System.Drawing.Point(289, 3);
-            this.buttonChartQuery.Name = global::EncodedText.TextTable.Get(41236);
-            this.buttonChartQuery.Size = new global::System.Drawing.Size(73, 23);
-            this.buttonChartQuery.TabIndex = 2;
-            this.buttonChartQuery.Text = global::EncodedText.TextTable.Get(54830);
-            this.buttonChartQuery.UseVisualStyleBackColor = false;
-            this.buttonChartQuery.Click += new global::System.EventHandler(this.cmdFlowByDes_Click);
+            this.buttonChartWangLai.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
+            this.buttonChartWangLai.FlatAppearance.BorderSize = 0;
+            this.buttonChartWangLai.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
+            this.buttonChartWangLai.ForeColor = global::System.Drawing.Color.White;
+            this.buttonChartWangLai.Location = new global::System.Drawing.Point(289, 3);
+            this.buttonChartWangLai.Name = global::EncodedText.TextTable.Get(41236);
+            this.buttonChartWangLai.Size = new global::System.Drawing.Size(73, 23);
+            this.buttonChartWangLai.TabIndex = 2;
+            this.buttonChartWangLai.Text = global::EncodedText.TextTable.Get(54830);
+            this.buttonChartWangLai.UseVisualStyleBackColor = false;
+            this.buttonChartWangLai.Click += new global::System.EventHandler(this.ShowWangLaiChart);
             // 
-            // buttonChartPreset1
+            // buttonChartFenLei
             // 
-            this.buttonChartPreset1.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
-            this.buttonChartPreset1.FlatAppearance.BorderSize = 0;
-            this.buttonChartPreset1.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
-            this.buttonChartPreset1.ForeColor = global::System.Drawing.Color.White;
-            this.buttonChartPreset1.Location = new global::System.Drawing.Point(368, 3);
-            this.buttonChartPreset1.Name = global::EncodedText.TextTable.Get(41206);
-            this.buttonChartPreset1.Size = new global::System.Drawing.Size(64, 23);
-            this.buttonChartPreset1.TabIndex = 0;
-            this.buttonChartPreset1.Text = global::EncodedText.TextTable.Get(54866);
-            this.buttonChartPreset1.UseVisualStyleBackColor = false;
-            this.buttonChartPreset1.Click += new global::System.EventHandler(this.ShowFenLeiChart);
+            this.buttonChartFenLei.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
+            this.buttonChartFenLei.FlatAppearance.BorderSize = 0;
+            this.buttonChartFenLei.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
+            this.buttonChartFenLei.ForeColor = global::System.Drawing.Color.White;
+            this.buttonChartFenLei.Location = new global::System.Drawing.Point(368, 3);
+            this.buttonChartFenLei.Name = global::EncodedText.TextTable.Get(41206);
+            this.buttonChartFenLei.Size = new global::System.Drawing.Size(64, 23);
+            this.buttonChartFenLei.TabIndex = 0;
+            this.buttonChartFenLei.Text = global::EncodedText.TextTable.Get(54866);
+            this.buttonChartFenLei.UseVisualStyleBackColor = false;
+            this.buttonChartFenLei.Click += new global::System.EventHandler(this.ShowFenLeiChart);
             // 
-            // buttonChartPreset2
+            // buttonChartTag
             // 
-            this.buttonChartPreset2.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
-            this.buttonChartPreset2.FlatAppearance.BorderSize = 0;
-            this.buttonChartPreset2.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
-            this.buttonChartPreset2.ForeColor = global::System.Drawing.Color.White;
-            this.buttonChartPreset2.Location = new global::System.Drawing.Point(438, 3);
-            this.buttonChartPreset2.Name = global::EncodedText.TextTable.Get(47184);
-            this.buttonChartPreset2.Size = new global::System.Drawing.Size(64, 23);
-            this.buttonChartPreset2.TabIndex = 1;
-            this.buttonChartPreset2.Text = global::EncodedText.TextTable.Get(54894);
-            this.buttonChartPreset2.UseVisualStyleBackColor = false;
-            this.buttonChartPreset2.Click += new global::System.EventHandler(this.ShowTagChart);
+            this.buttonChartTag.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
+            this.buttonChartTag.FlatAppearance.BorderSize = 0;
+            this.buttonChartTag.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
+            this.buttonChartTag.ForeColor = global::System.Drawing.Color.White;
+            this.buttonChartTag.Location = new global::System.Drawing.Point(438, 3);
+            this.buttonChartTag.Name = global::EncodedText.TextTable.Get(47184);
+            this.buttonChartTag.Size = new global::System.Drawing.Size(64, 23);
+            this.buttonChartTag.TabIndex = 1;
+            this.buttonChartTag.Text = global::EncodedText.TextTable.Get(54894);
+            this.buttonChartTag.UseVisualStyleBackColor = false;
+            this.buttonChartTag.Click += new global::System.EventHandler(this.ShowTagChart);
             // 
-            // buttonChartPreset3
+            // buttonChartJingBanRen
             // 
-            this.buttonChartPreset3.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
-            this.buttonChartPreset3.FlatAppearance.BorderSize = 0;
-            this.buttonChartPreset3.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
-            this.buttonChartPreset3.ForeColor = global::System.Drawing.Color.White;
-            this.buttonChartPreset3.Location = new global::System.Drawing.Point(508, 3);
-            this.buttonChartPreset3.Name = global::EncodedText.TextTable.Get(47166);
-            this.buttonChartPreset3.Size = new global::System.Drawing.Size(64, 23);
-            this.buttonChartPreset3.TabIndex = 3;
-            this.buttonChartPreset3.Text = global::EncodedText.TextTable.Get(54924);
-            this.buttonChartPreset3.UseVisualStyleBackColor = false;
-            this.buttonChartPreset3.Click += new global::System.EventHandler(this.ShowJingBanRenChart);
+            this.buttonChartJingBanRen.BackColor = global::System.Drawing.Color.FromArgb(100, 188, 89);
+            this.buttonChartJingBanRen.FlatAppearance.BorderSize = 0;
+            this.buttonChartJingBanRen.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
+            this.buttonChartJingBanRen.ForeColor = global::System.Drawing.Color.White;
+            this.buttonChartJingBanRen.Location = new global::System.Drawing.Point(508, 3);
+            this.buttonChartJingBanRen.Name = global::EncodedText.TextTable.Get(47166);
+            this.buttonChartJingBanRen.Size = new global::System.Drawing.Size(64, 23);
+            this.buttonChartJingBanRen.TabIndex = 3;
+            this.buttonChartJingBanRen.Text = global::EncodedText.TextTable.Get(54924);
+            this.buttonChartJingBanRen.UseVisualStyleBackColor = false;
+            this.buttonChartJingBanRen.Click += new global::System.EventHandler(this.ShowJingBanRenChart);
             // 
             // numericUpDownChartYear
             // 

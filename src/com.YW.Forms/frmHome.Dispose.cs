@@ -3,7 +3,7 @@ namespace com.YW.Forms
 	public partial class frmHome : System.Windows.Forms.Form
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void frmHome_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
+		private void cardPanel1_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
 		}
 

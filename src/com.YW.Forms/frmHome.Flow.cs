@@ -327,7 +327,7 @@ namespace com.YW.Forms
 		/// <summary>
 		/// 绘制往来方收支图表
 		/// </summary>
-		private void cmdFlowByDes_Click(object sender, System.EventArgs e)
+		private void ShowWangLaiChart(object sender, System.EventArgs e)
 		{
 			try
 			{

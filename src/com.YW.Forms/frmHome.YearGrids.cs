@@ -10,7 +10,7 @@ namespace com.YW.Forms
 {
     public partial class frmHome : Form
     {
-        private void ybtnLnfxh_Click(object sender, EventArgs e)
+        private void WangLaiYearGrid(object sender, EventArgs e)
         {
             try
             {
@@ -155,7 +155,7 @@ namespace com.YW.Forms
             }
         }
 
-        private void ybtnFlhtj_Click(object sender, EventArgs e)
+        private void BtnFenLeiYear_Click(object sender, EventArgs e)
         {
             try
             {

@@ -10,7 +10,7 @@ namespace com.YW.Forms
 {
     public partial class frmHome : Form
     {
-        private void btnSearch_Click(object sender, EventArgs e)
+        private void BtnTagYear_Click(object sender, EventArgs e)
         {
             try
             {
@@ -196,7 +196,7 @@ namespace com.YW.Forms
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void JingBanRenYearGrid(object sender, EventArgs e)
         {
             try
             {
@@ -380,7 +380,7 @@ namespace com.YW.Forms
             }
         }
 
-        private void dataGridView1_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void dataGridViewList_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             try
             {

@@ -463,7 +463,7 @@ namespace com.YW.Forms
         /// <param name="sender"></param>
         /// <param name="e"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void dg1_DataBindingComplete(object sender,
+        private void dataGridViewList_DataBindingComplete(object sender,
             DataGridViewBindingCompleteEventArgs e)
         {
             TFormUtil.AutoSizeColumn(dataGridViewList);
@@ -475,7 +475,7 @@ namespace com.YW.Forms
         /// <param name="sender"></param>
         /// <param name="e"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void dg1_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
+        private void dataGridViewList_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
             try
             {

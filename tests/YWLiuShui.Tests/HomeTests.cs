@@ -170,30 +170,30 @@ namespace YWLiuShui.Tests
             // the chart tab's range must not be read by the list tab
             F<DateTimePicker>("dateTimePickerChartStart").Value = new DateTime(2023, 4, 1);
 
-            Click("buttonListQuery");
+            Click("buttonListWangLai");
             Assert.Equal("乙公司: 本日流入=500 本日流出=-300 累计收入=200\n合计：: 本日流入=1,500 本日流出=-500 累计收入=1,000\n"
                 + "甲公司: 本日流入=1,000 本日流出=-200 累计收入=800", GridText());
-            Click("buttonListPreset1");
+            Click("buttonListFenLei");
             Assert.Equal("合计: 收款=1500.00 付款=-500.00 合计=1000.00\n工资: 付款=-200.00 合计=-200.00\n采购: 付款=-300.00 合计=-300.00\n"
                 + "销售: 收款=1500.00 合计=1500.00", GridText());
-            Click("buttonListPreset2");
+            Click("buttonListTag");
             Assert.Equal("合计: 收款=1500.00 付款=-500.00 合计=1000.00\n现金: 收款=1000.00 付款=-200.00 合计=800.00\n"
                 + "转账: 收款=500.00 付款=-300.00 合计=200.00", GridText());
-            Click("buttonListPreset3");
+            Click("buttonListJingBanRen");
             Assert.Equal("合计: 收款=1500.00 付款=-500.00 合计=1000.00\n张三: 收款=1500.00 合计=1500.00\n李四: 付款=-500.00 合计=-500.00", GridText());
             Click("buttonListByYear");
             Assert.Equal("2023支出: 三月=-300.00 四月=-200.00 合计=-500.00\n2023收入: 三月=1000.00 四月=500.00 合计=1500.00\n"
                 + "2023月合计: 三月=700.00 四月=300.00 合计=1000.00", GridText());
-            Click("buttonListExtra1");
+            Click("buttonListWangLaiYear");
             Assert.Equal("乙公司: 3月=-300.00 4月=500.00 合计=200.00\n合计: 3月=700.00 4月=300.00 合计=1000.00\n"
                 + "甲公司: 3月=1000.00 4月=-200.00 合计=800.00", GridText());
-            Click("buttonListExtra2");
+            Click("buttonListFenLeiYear");
             Assert.Equal("合计: Mar=700.00 Apr=300.00 Sum=1000.00\n工资: Apr=-200.00 Sum=-200.00\n采购: Mar=-300.00 Sum=-300.00\n"
                 + "销售: Mar=1000.00 Apr=500.00 Sum=1500.00", GridText());
-            Click("buttonListExtra3");
+            Click("buttonListTagYear");
             Assert.Equal("合计(元): 3月份=700.00 4月份=300.00 合计(元)=1,000.00\n现金: 3月份=1,000.00 4月份=-200.00 合计(元)=800.00\n"
                 + "转账: 3月份=-300.00 4月份=500.00 合计(元)=200.00", GridText());
-            Click("buttonListExtra4");
+            Click("buttonListJingBanRenYear");
             Assert.Equal("合计: 三月=700.00 四月=300.00 合计=1000.00\n张三: 三月=1000.00 四月=500.00 合计=1500.00\n"
                 + "李四: 三月=-300.00 四月=-200.00 合计=-500.00", GridText());
             Assert.Empty(dialogs);
@@ -211,10 +211,10 @@ namespace YWLiuShui.Tests
             Chart chart = F<Chart>("chartMain");
 
             var expected = new Dictionary<string, string> {
-                { "buttonChartQuery", "往来方 收入(2): 甲公司=1000 乙公司=500; 支出(2): 甲公司=200 乙公司=300" },
-                { "buttonChartPreset1", "分类 收入(3): 销售=1500; 支出(3): 采购=300 工资=200" },
-                { "buttonChartPreset2", "标签 收入(2): 现金=1000 转账=500; 支出(2): 现金=200 转账=300" },
-                { "buttonChartPreset3", "经办人 收入(2): 张三=1500; 支出(2): 李四=500" },
+                { "buttonChartWangLai", "往来方 收入(2): 甲公司=1000 乙公司=500; 支出(2): 甲公司=200 乙公司=300" },
+                { "buttonChartFenLei", "分类 收入(3): 销售=1500; 支出(3): 采购=300 工资=200" },
+                { "buttonChartTag", "标签 收入(2): 现金=1000 转账=500; 支出(2): 现金=200 转账=300" },
+                { "buttonChartJingBanRen", "经办人 收入(2): 张三=1500; 支出(2): 李四=500" },
                 { "buttonChartByYear", "月份 收入(12): 三月=1000 四月=500; 支出(12): 三月=300 四月=200" } };
             foreach (var e in expected)
             {
@@ -227,7 +227,7 @@ namespace YWLiuShui.Tests
             // A range with no entries clears the last chart and says so.
             F<DateTimePicker>("dateTimePickerChartStart").Value = new DateTime(2020, 1, 1);
             F<DateTimePicker>("dateTimePickerChartEnd").Value = new DateTime(2020, 12, 31);
-            foreach (string b in new[] { "buttonChartQuery", "buttonChartPreset1", "buttonChartPreset2", "buttonChartPreset3" })
+            foreach (string b in new[] { "buttonChartWangLai", "buttonChartFenLei", "buttonChartTag", "buttonChartJingBanRen" })
             {
                 Click("buttonChartByYear");
                 Click(b);
@@ -244,10 +244,10 @@ namespace YWLiuShui.Tests
             F<NumericUpDown>("numericUpDownListYear").Value = 2023;
             DataGridView grid = F<DataGridView>("dataGridViewList");
             var expected = new Dictionary<string, string> {
-                { "buttonListExtra1", "frmChartShow 进出账往来分析【甲公司】2023 收入(12): 三月=1000; 支出(12): 四月=200" },
-                { "buttonListExtra2", "frmChartShow 进出账类型分析【销售】2023 收入(12): 三月=1000 四月=500; 支出(12):" },
-                { "buttonListExtra3", "frmChartShow 进出账标签分析【现金】2023 收入(12): 三月=1000; 支出(12): 四月=200" },
-                { "buttonListExtra4", "frmChartShow 进出账经手人分析【李四】2023 收入(12):; 支出(12): 三月=300 四月=200" } };
+                { "buttonListWangLaiYear", "frmChartShow 进出账往来分析【甲公司】2023 收入(12): 三月=1000; 支出(12): 四月=200" },
+                { "buttonListFenLeiYear", "frmChartShow 进出账类型分析【销售】2023 收入(12): 三月=1000 四月=500; 支出(12):" },
+                { "buttonListTagYear", "frmChartShow 进出账标签分析【现金】2023 收入(12): 三月=1000; 支出(12): 四月=200" },
+                { "buttonListJingBanRenYear", "frmChartShow 进出账经手人分析【李四】2023 收入(12):; 支出(12): 三月=300 四月=200" } };
             string[] names = { "甲公司", "销售", "现金", "李四" };
             int k = 0;
             foreach (var e in expected)
