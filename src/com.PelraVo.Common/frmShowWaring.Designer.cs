@@ -21,14 +21,14 @@ namespace com.PelraVo.Common
             this.components = new System.ComponentModel.Container();
             this.btnOK = new System.Windows.Forms.Button();
             this.panelTitle = new System.Windows.Forms.Panel();
-            this.panel3 = new System.Windows.Forms.Panel();
+            this.panelClose = new System.Windows.Forms.Panel();
             this.pic_close = new System.Windows.Forms.PictureBox();
             this.labCaption = new System.Windows.Forms.Label();
             this.labChMsg = new LabelEx();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.picIcon = new System.Windows.Forms.PictureBox();
             this.panelTitle.SuspendLayout();
-            this.panel3.SuspendLayout();
+            this.panelClose.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pic_close)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picIcon)).BeginInit();
             this.SuspendLayout();
@@ -50,27 +50,27 @@ namespace com.PelraVo.Common
             // panelTitle
             // 
             this.panelTitle.BackColor = System.Drawing.Color.FromArgb(45, 45, 44);
-            this.panelTitle.Controls.Add(this.panel3);
+            this.panelTitle.Controls.Add(this.panelClose);
             this.panelTitle.Controls.Add(this.labCaption);
             this.panelTitle.Location = new System.Drawing.Point(1, 0);
             this.panelTitle.Name = "panelTitle";
             this.panelTitle.Size = new System.Drawing.Size(371, 28);
             this.panelTitle.TabIndex = 2;
-            this.panelTitle.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picBox_MouseDown);
-            this.panelTitle.MouseMove += new System.Windows.Forms.MouseEventHandler(this.picBox_MouseMove);
-            this.panelTitle.MouseUp += new System.Windows.Forms.MouseEventHandler(this.picBox_MouseUp);
+            this.panelTitle.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panelTitle_MouseDown);
+            this.panelTitle.MouseMove += new System.Windows.Forms.MouseEventHandler(this.panelTitle_MouseMove);
+            this.panelTitle.MouseUp += new System.Windows.Forms.MouseEventHandler(this.panelTitle_MouseUp);
             // 
-            // panel3
+            // panelClose
             // 
-            this.panel3.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.panel3.Controls.Add(this.pic_close);
-            this.panel3.Location = new System.Drawing.Point(344, 2);
-            this.panel3.Name = "panel3";
-            this.panel3.Size = new System.Drawing.Size(25, 25);
-            this.panel3.TabIndex = 9;
-            this.panel3.Click += new System.EventHandler(this.btnCancelPanel_Click);
-            this.panel3.MouseEnter += new System.EventHandler(this.btnCancelPanel_MouseEnter);
-            this.panel3.MouseLeave += new System.EventHandler(this.btnCancelPanel_MouseLeave);
+            this.panelClose.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.panelClose.Controls.Add(this.pic_close);
+            this.panelClose.Location = new System.Drawing.Point(344, 2);
+            this.panelClose.Name = "panel3";
+            this.panelClose.Size = new System.Drawing.Size(25, 25);
+            this.panelClose.TabIndex = 9;
+            this.panelClose.Click += new System.EventHandler(this.panelClose_Click);
+            this.panelClose.MouseEnter += new System.EventHandler(this.panelClose_MouseEnter);
+            this.panelClose.MouseLeave += new System.EventHandler(this.panelClose_MouseLeave);
             // 
             // pic_close
             // 
@@ -82,8 +82,8 @@ namespace com.PelraVo.Common
             this.pic_close.TabIndex = 0;
             this.pic_close.TabStop = false;
             this.pic_close.Click += new System.EventHandler(this.pic_close_Click);
-            this.pic_close.MouseEnter += new System.EventHandler(this.btn_cancel_MouseEnter);
-            this.pic_close.MouseLeave += new System.EventHandler(this.btn_cancel_MouseLeave);
+            this.pic_close.MouseEnter += new System.EventHandler(this.pic_close_MouseEnter);
+            this.pic_close.MouseLeave += new System.EventHandler(this.pic_close_MouseLeave);
             // 
             // labCaption
             // 
@@ -136,7 +136,7 @@ namespace com.PelraVo.Common
             this.Load += new System.EventHandler(this.frmShowWaring_Load);
             this.panelTitle.ResumeLayout(false);
             this.panelTitle.PerformLayout();
-            this.panel3.ResumeLayout(false);
+            this.panelClose.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pic_close)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.picIcon)).EndInit();
             this.ResumeLayout(false);
@@ -152,7 +152,7 @@ namespace com.PelraVo.Common
         private System.Windows.Forms.Label labCaption;
         private LabelEx labChMsg;
         private System.Windows.Forms.ToolTip toolTip1;
-        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.Panel panelClose;
         private System.Windows.Forms.PictureBox pic_close;
     }
 }

@@ -126,7 +126,7 @@ namespace com.PelraVo.Common
         {
             this.Close();
         }
-        private void picBox_MouseDown(object sender, MouseEventArgs e)
+        private void panelTitle_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -135,7 +135,7 @@ namespace com.PelraVo.Common
             }
         }
 
-        private void picBox_MouseMove(object sender, MouseEventArgs e)
+        private void panelTitle_MouseMove(object sender, MouseEventArgs e)
         {
             if (pMoveing)
             {
@@ -145,7 +145,7 @@ namespace com.PelraVo.Common
             }
         }
 
-        private void picBox_MouseUp(object sender, MouseEventArgs e)
+        private void panelTitle_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -181,25 +181,25 @@ namespace com.PelraVo.Common
             }
         }
 
-        private void btnCancelPanel_MouseEnter(object sender, EventArgs e)
+        private void panelClose_MouseEnter(object sender, EventArgs e)
         {
-            this.panel3.BackColor = Color.FromArgb(255, 73, 36);
+            this.panelClose.BackColor = Color.FromArgb(255, 73, 36);
         }
 
-        private void btnCancelPanel_MouseLeave(object sender, EventArgs e)
+        private void panelClose_MouseLeave(object sender, EventArgs e)
         {
 
-            this.panel3.BackColor = Color.FromArgb(45, 48, 48);
+            this.panelClose.BackColor = Color.FromArgb(45, 48, 48);
         }
 
-        private void btn_cancel_MouseEnter(object sender, EventArgs e)
+        private void pic_close_MouseEnter(object sender, EventArgs e)
         {
-            this.panel3.BackColor = Color.FromArgb(255, 73, 36);
+            this.panelClose.BackColor = Color.FromArgb(255, 73, 36);
         }
 
-        private void btn_cancel_MouseLeave(object sender, EventArgs e)
+        private void pic_close_MouseLeave(object sender, EventArgs e)
         {
-            this.panel3.BackColor = Color.FromArgb(45, 48, 48);
+            this.panelClose.BackColor = Color.FromArgb(45, 48, 48);
         }
 
         private void pic_close_Click(object sender, EventArgs e)
@@ -207,7 +207,7 @@ namespace com.PelraVo.Common
             this.Close();
         }
 
-        private void btnCancelPanel_Click(object sender, EventArgs e)
+        private void panelClose_Click(object sender, EventArgs e)
         {
             this.Close();
         }

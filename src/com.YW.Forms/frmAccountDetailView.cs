@@ -100,7 +100,7 @@ namespace com.YW.Forms
             this.dateTo = _DateTo;
         }
 
-        private void frmLog01T1View_Load(object sender, EventArgs e)
+        private void frmAccountDetailView_Load(object sender, EventArgs e)
         {
             try
             {
@@ -146,7 +146,7 @@ namespace com.YW.Forms
             }
         }
 
-        private void dgv1_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void dgv_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             // 类型 1 自动调整列宽
             var dummy = 0;
@@ -169,7 +169,7 @@ namespace com.YW.Forms
             }
         }
 
-        private void dgv1_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void dgv_MouseDoubleClick(object sender, MouseEventArgs e)
         {
         }
 
@@ -177,7 +177,7 @@ namespace com.YW.Forms
         {
         }
 
-        private void dgv1_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
+        private void dgv_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
             try
             {
@@ -245,9 +245,9 @@ namespace com.YW.Forms
             this.dgv.RowTemplate.Height = 23;
             this.dgv.Size = new System.Drawing.Size(769, 406);
             this.dgv.TabIndex = 0;
-            this.dgv.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgv1_DataBindingComplete);
-            this.dgv.RowStateChanged += new System.Windows.Forms.DataGridViewRowStateChangedEventHandler(this.dgv1_RowStateChanged);
-            this.dgv.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.dgv1_MouseDoubleClick);
+            this.dgv.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgv_DataBindingComplete);
+            this.dgv.RowStateChanged += new System.Windows.Forms.DataGridViewRowStateChangedEventHandler(this.dgv_RowStateChanged);
+            this.dgv.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.dgv_MouseDoubleClick);
             // 
             // frmAccountDetailView
             // 
@@ -259,7 +259,7 @@ namespace com.YW.Forms
             this.MinimizeBox = false;
             this.Name = "frmAccountDetailView";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Load += new System.EventHandler(this.frmLog01T1View_Load);
+            this.Load += new System.EventHandler(this.frmAccountDetailView_Load);
             this.gb_dgv.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgv)).EndInit();
             this.ResumeLayout(false);

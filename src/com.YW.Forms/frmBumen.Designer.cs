@@ -58,7 +58,7 @@ namespace com.YW.Forms
             this.dgvInfo.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvInfo_DataBindingComplete);
             this.dgvInfo.RowStateChanged += new System.Windows.Forms.DataGridViewRowStateChangedEventHandler(this.dgvInfo_RowStateChanged);
             this.dgvInfo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmBumen_KeyDown);
-            this.dgvInfo.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.dgvWr_MouseDoubleClick);
+            this.dgvInfo.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.dgvInfo_MouseDoubleClick);
             // 
             // flowLayoutPanel1
             // 

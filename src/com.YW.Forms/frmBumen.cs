@@ -206,7 +206,7 @@ namespace com.YW.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void dgvWr_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void dgvInfo_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             try
             {

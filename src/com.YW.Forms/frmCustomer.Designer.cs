@@ -49,18 +49,18 @@ namespace com.YW.Forms
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.tsLabelPageCount = new System.Windows.Forms.ToolStripLabel();
             this.ilBTNImage = new System.Windows.Forms.ImageList(this.components);
-            this.timePanel = new System.Windows.Forms.FlowLayoutPanel();
+            this.buttonPanel = new System.Windows.Forms.FlowLayoutPanel();
             this.btnAdd = new System.Windows.Forms.Button();
             this.btnEdit = new System.Windows.Forms.Button();
             this.btnDel = new System.Windows.Forms.Button();
             this.btnFlush = new System.Windows.Forms.Button();
-            this.licenceLabel = new System.Windows.Forms.Label();
-            this.tbDLenTextBox = new YWControl.DLenTextBox();
+            this.supplierNameLabel = new System.Windows.Forms.Label();
+            this.txtSupplierName = new YWControl.DLenTextBox();
             this.btnSearch = new System.Windows.Forms.Button();
             this.gbConditionSearch.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvData)).BeginInit();
             this.ConditionsearchToolStrip.SuspendLayout();
-            this.timePanel.SuspendLayout();
+            this.buttonPanel.SuspendLayout();
             this.SuspendLayout();
             // 
             // gbConditionSearch
@@ -207,20 +207,20 @@ namespace com.YW.Forms
             this.ilBTNImage.TransparentColor = System.Drawing.Color.Transparent;
             this.ilBTNImage.Images.SetKeyName(0, "search.png");
             // 
-            // timePanel
+            // buttonPanel
             // 
-            this.timePanel.Controls.Add(this.btnAdd);
-            this.timePanel.Controls.Add(this.btnEdit);
-            this.timePanel.Controls.Add(this.btnDel);
-            this.timePanel.Controls.Add(this.btnFlush);
-            this.timePanel.Controls.Add(this.licenceLabel);
-            this.timePanel.Controls.Add(this.tbDLenTextBox);
-            this.timePanel.Controls.Add(this.btnSearch);
-            this.timePanel.Dock = System.Windows.Forms.DockStyle.Top;
-            this.timePanel.Location = new System.Drawing.Point(0, 0);
-            this.timePanel.Name = "timePanel";
-            this.timePanel.Size = new System.Drawing.Size(953, 33);
-            this.timePanel.TabIndex = 6;
+            this.buttonPanel.Controls.Add(this.btnAdd);
+            this.buttonPanel.Controls.Add(this.btnEdit);
+            this.buttonPanel.Controls.Add(this.btnDel);
+            this.buttonPanel.Controls.Add(this.btnFlush);
+            this.buttonPanel.Controls.Add(this.supplierNameLabel);
+            this.buttonPanel.Controls.Add(this.txtSupplierName);
+            this.buttonPanel.Controls.Add(this.btnSearch);
+            this.buttonPanel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.buttonPanel.Location = new System.Drawing.Point(0, 0);
+            this.buttonPanel.Name = "timePanel";
+            this.buttonPanel.Size = new System.Drawing.Size(953, 33);
+            this.buttonPanel.TabIndex = 6;
             // 
             // btnAdd
             // 
@@ -290,24 +290,24 @@ namespace com.YW.Forms
             this.btnFlush.UseVisualStyleBackColor = false;
             this.btnFlush.Click += new System.EventHandler(this.FlushBTNClick);
             // 
-            // licenceLabel
+            // supplierNameLabel
             // 
-            this.licenceLabel.AutoSize = true;
-            this.licenceLabel.Location = new System.Drawing.Point(257, 10);
-            this.licenceLabel.Margin = new System.Windows.Forms.Padding(3, 10, 3, 0);
-            this.licenceLabel.Name = "licenceLabel";
-            this.licenceLabel.Size = new System.Drawing.Size(77, 12);
-            this.licenceLabel.TabIndex = 5;
-            this.licenceLabel.Text = "供应商名称:";
+            this.supplierNameLabel.AutoSize = true;
+            this.supplierNameLabel.Location = new System.Drawing.Point(257, 10);
+            this.supplierNameLabel.Margin = new System.Windows.Forms.Padding(3, 10, 3, 0);
+            this.supplierNameLabel.Name = "licenceLabel";
+            this.supplierNameLabel.Size = new System.Drawing.Size(77, 12);
+            this.supplierNameLabel.TabIndex = 5;
+            this.supplierNameLabel.Text = "供应商名称:";
             // 
-            // tbDLenTextBox
+            // txtSupplierName
             // 
-            this.tbDLenTextBox.BorderColor = System.Drawing.Color.Black;
-            this.tbDLenTextBox.Location = new System.Drawing.Point(340, 6);
-            this.tbDLenTextBox.Margin = new System.Windows.Forms.Padding(3, 6, 3, 3);
-            this.tbDLenTextBox.Name = "tbDLenTextBox";
-            this.tbDLenTextBox.Size = new System.Drawing.Size(100, 21);
-            this.tbDLenTextBox.TabIndex = 6;
+            this.txtSupplierName.BorderColor = System.Drawing.Color.Black;
+            this.txtSupplierName.Location = new System.Drawing.Point(340, 6);
+            this.txtSupplierName.Margin = new System.Windows.Forms.Padding(3, 6, 3, 3);
+            this.txtSupplierName.Name = "tbDLenTextBox";
+            this.txtSupplierName.Size = new System.Drawing.Size(100, 21);
+            this.txtSupplierName.TabIndex = 6;
             // 
             // btnSearch
             // 
@@ -333,7 +333,7 @@ namespace com.YW.Forms
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(953, 520);
             this.Controls.Add(this.gbConditionSearch);
-            this.Controls.Add(this.timePanel);
+            this.Controls.Add(this.buttonPanel);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MinimizeBox = false;
             this.Name = "frmCustomer";
@@ -344,8 +344,8 @@ namespace com.YW.Forms
             ((System.ComponentModel.ISupportInitialize)(this.dgvData)).EndInit();
             this.ConditionsearchToolStrip.ResumeLayout(false);
             this.ConditionsearchToolStrip.PerformLayout();
-            this.timePanel.ResumeLayout(false);
-            this.timePanel.PerformLayout();
+            this.buttonPanel.ResumeLayout(false);
+            this.buttonPanel.PerformLayout();
             this.ResumeLayout(false);
 
         }
@@ -368,13 +368,13 @@ namespace com.YW.Forms
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripLabel tsLabelPageCount;
         private System.Windows.Forms.ImageList ilBTNImage;
-        private System.Windows.Forms.FlowLayoutPanel timePanel;
+        private System.Windows.Forms.FlowLayoutPanel buttonPanel;
         private System.Windows.Forms.Button btnAdd;
         private System.Windows.Forms.Button btnEdit;
         private System.Windows.Forms.Button btnDel;
         private System.Windows.Forms.Button btnFlush;
-        private System.Windows.Forms.Label licenceLabel;
-        private DLenTextBox tbDLenTextBox;
+        private System.Windows.Forms.Label supplierNameLabel;
+        private DLenTextBox txtSupplierName;
         private System.Windows.Forms.Button btnSearch;
     }
 }

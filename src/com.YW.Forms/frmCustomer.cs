@@ -575,7 +575,7 @@ namespace com.YW.Forms
         {
             try
             {
-                String sSearch = tbDLenTextBox.Text.Trim();
+                String sSearch = txtSupplierName.Text.Trim();
 
                 if (sSearch == "")
                 {

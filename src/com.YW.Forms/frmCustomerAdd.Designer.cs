@@ -297,7 +297,7 @@ namespace com.YW.Forms
             this.Name = "frmCustomerAdd";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "";
-            this.Load += new System.EventHandler(this.FrmProductAdd_Load);
+            this.Load += new System.EventHandler(this.frmCustomerAdd_Load);
             this.infoGroupBox.ResumeLayout(false);
             this.infoGroupBox.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudShangQiJieYu)).EndInit();

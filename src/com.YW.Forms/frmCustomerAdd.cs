@@ -139,7 +139,7 @@ namespace com.YW.Forms
             }
         }
 
-        private void FrmProductAdd_Load(object sender, EventArgs e)
+        private void frmCustomerAdd_Load(object sender, EventArgs e)
         {
             try
             {

@@ -11,7 +11,7 @@ namespace com.YW.Forms
     {
         private IContainer components;
         private GroupBox gbDetail;
-        private DataGridView dgvProjectList;
+        private DataGridView dgvCustomerList;
         private ToolStrip tsMain;
         private ToolStripTextBox txtShortName;
         private ToolStripLabel toolStripLabel2;
@@ -37,7 +37,7 @@ namespace com.YW.Forms
         {
             ComponentResourceManager manager = new ComponentResourceManager(typeof(frmCustomerSelect));
             this.gbDetail = new GroupBox();
-            this.dgvProjectList = new DataGridView();
+            this.dgvCustomerList = new DataGridView();
             this.tsMain = new ToolStrip();
             this.toolStripLabel1 = new ToolStripLabel();
             this.txtShortName = new ToolStripTextBox();
@@ -49,10 +49,10 @@ namespace com.YW.Forms
             this.toolStripSeparator2 = new ToolStripSeparator();
             this.tsbAdd = new ToolStripButton();
             this.gbDetail.SuspendLayout();
-            ((ISupportInitialize) this.dgvProjectList).BeginInit();
+            ((ISupportInitialize) this.dgvCustomerList).BeginInit();
             this.tsMain.SuspendLayout();
             base.SuspendLayout();
-            this.gbDetail.Controls.Add(this.dgvProjectList);
+            this.gbDetail.Controls.Add(this.dgvCustomerList);
             this.gbDetail.Dock = DockStyle.Fill;
             this.gbDetail.Location = new Point(0, 0x20);
             this.gbDetail.Name = "gbDetail";
@@ -60,17 +60,17 @@ namespace com.YW.Forms
             this.gbDetail.TabIndex = 3;
             this.gbDetail.TabStop = false;
             this.gbDetail.Text = "选择客户";
-            this.dgvProjectList.BackgroundColor = SystemColors.Control;
-            this.dgvProjectList.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgvProjectList.Dock = DockStyle.Fill;
-            this.dgvProjectList.Location = new Point(3, 0x11);
-            this.dgvProjectList.Name = "dgvProjectList";
-            this.dgvProjectList.RowTemplate.Height = 0x17;
-            this.dgvProjectList.Size = new Size(0x1b3, 0x170);
-            this.dgvProjectList.TabIndex = 0;
-            this.dgvProjectList.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dgvProjectList_DataBindingComplete);
-            this.dgvProjectList.RowStateChanged += new DataGridViewRowStateChangedEventHandler(this.dgvProjectList_RowStateChanged);
-            this.dgvProjectList.MouseDoubleClick += new MouseEventHandler(this.dgvProjectList_MouseDoubleClick);
+            this.dgvCustomerList.BackgroundColor = SystemColors.Control;
+            this.dgvCustomerList.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvCustomerList.Dock = DockStyle.Fill;
+            this.dgvCustomerList.Location = new Point(3, 0x11);
+            this.dgvCustomerList.Name = "dgvProjectList";
+            this.dgvCustomerList.RowTemplate.Height = 0x17;
+            this.dgvCustomerList.Size = new Size(0x1b3, 0x170);
+            this.dgvCustomerList.TabIndex = 0;
+            this.dgvCustomerList.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dgvCustomerList_DataBindingComplete);
+            this.dgvCustomerList.RowStateChanged += new DataGridViewRowStateChangedEventHandler(this.dgvCustomerList_RowStateChanged);
+            this.dgvCustomerList.MouseDoubleClick += new MouseEventHandler(this.dgvCustomerList_MouseDoubleClick);
             this.tsMain.ImageScalingSize = new Size(0x19, 0x19);
             this.tsMain.Items.AddRange(new ToolStripItem[] { this.toolStripLabel1, this.txtShortName, this.toolStripSeparator1, this.toolStripLabel2, this.txtCustomer, this.toolStripSeparator3, this.tsbRefresh, this.toolStripSeparator2, this.tsbAdd });
             this.tsMain.Location = new Point(0, 0);
@@ -85,7 +85,7 @@ namespace com.YW.Forms
             this.txtShortName.MaxLength = 0x20;
             this.txtShortName.Name = "txtShortName";
             this.txtShortName.Size = new Size(50, 0x20);
-            this.txtShortName.Click += new EventHandler(this.txtEmployeeName_Click);
+            this.txtShortName.Click += new EventHandler(this.txtShortName_Click);
             this.txtShortName.TextChanged += new EventHandler(this.txtShortName_TextChanged);
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new Size(6, 0x20);
@@ -129,9 +129,9 @@ namespace com.YW.Forms
             base.MinimizeBox = false;
             base.Name = "frmCustomerSelect";
             base.StartPosition = FormStartPosition.CenterScreen;
-            base.Load += new EventHandler(this.frmCustomerManage_Load);
+            base.Load += new EventHandler(this.frmCustomerSelect_Load);
             this.gbDetail.ResumeLayout(false);
-            ((ISupportInitialize) this.dgvProjectList).EndInit();
+            ((ISupportInitialize) this.dgvCustomerList).EndInit();
             this.tsMain.ResumeLayout(false);
             this.tsMain.PerformLayout();
             base.ResumeLayout(false);

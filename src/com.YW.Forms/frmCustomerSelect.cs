@@ -27,13 +27,13 @@ namespace com.YW.Forms
             this.InitializeComponent();
         }
 
-        private void frmCustomerManage_Load(object sender, EventArgs e)
+        private void frmCustomerSelect_Load(object sender, EventArgs e)
         {
             try
             {
                 this.Text = TConst.ProgramName + "-选择客户";
-                TFormUtil.FormatDataGridView(this.dgvProjectList, this.tFile, false, true, true, true);
-                this.materialInfo(this.tProject.ProjectCode);
+                TFormUtil.FormatDataGridView(this.dgvCustomerList, this.tFile, false, true, true, true);
+                this.LoadCustomerData(this.tProject.ProjectCode);
             }
             catch (Exception exception)
             {
@@ -46,15 +46,15 @@ namespace com.YW.Forms
             }
         }
 
-        private void dgvProjectList_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void dgvCustomerList_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             try
             {
-                if (this.dgvProjectList.Rows.Count > 0)
+                if (this.dgvCustomerList.Rows.Count > 0)
                 {
-                    if (this.isGetStatus && (this.dgvProjectList.Rows.Count > 0))
+                    if (this.isGetStatus && (this.dgvCustomerList.Rows.Count > 0))
                     {
-                        string str = this.dgvProjectList.Rows[this.dgvProjectList.CurrentRow.Index].Cells[1].Value.ToString();
+                        string str = this.dgvCustomerList.Rows[this.dgvCustomerList.CurrentRow.Index].Cells[1].Value.ToString();
                         this.TransfEvent(str);
                         base.DialogResult = DialogResult.OK;
                         this.Close();
@@ -76,12 +76,12 @@ namespace com.YW.Forms
             }
         }
 
-        private void dgvProjectList_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void dgvCustomerList_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
-            this.dgvProjectList.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgvCustomerList.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
         }
 
-        private void dgvProjectList_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
+        private void dgvCustomerList_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
             try
             {
@@ -98,15 +98,15 @@ namespace com.YW.Forms
             }
         }
 
-        private void materialInfo(string projct)
+        private void LoadCustomerData(string projectCode)
         {
             try
             {
                 TCustomerManage manage = new TCustomerManage();
-                this.dtSource = manage.GetCustomerDataForSelectForDGV(projct);
+                this.dtSource = manage.GetCustomerDataForSelectForDGV(projectCode);
                 DataTable table = this.dtSource.Copy();
                 table.Columns.RemoveAt(2);
-                this.dgvProjectList.DataSource = table;
+                this.dgvCustomerList.DataSource = table;
             }
             catch (Exception exception)
             {
@@ -126,7 +126,7 @@ namespace com.YW.Forms
                 add.SetProjectInfo(this.tProject);
                 if (add.ShowDialog() == DialogResult.OK)
                 {
-                    this.materialInfo(this.tProject.ProjectCode);
+                    this.LoadCustomerData(this.tProject.ProjectCode);
                 }
             }
             catch (Exception exception)
@@ -154,7 +154,7 @@ namespace com.YW.Forms
                     {
                         DataTable all = this.dtSource.Copy();
                         all.Columns.RemoveAt(2);
-                        this.dgvProjectList.DataSource = all;
+                        this.dgvCustomerList.DataSource = all;
                         return;
                     }
                     DataTable table = this.dtSource.Clone();
@@ -164,14 +164,14 @@ namespace com.YW.Forms
                         table.ImportRow(rowArray[i]);
                     }
                     table.Columns.RemoveAt(2);
-                    this.dgvProjectList.DataSource = table;
+                    this.dgvCustomerList.DataSource = table;
                 }
                 else
                 {
                     TCustomerManage manage = new TCustomerManage();
                     DataTable table2 = manage.GetCustomerDataByShortNameForSelectForDGV(TUtil.ReplaceSQLSpecialChar(this.txtShortName.Text.Trim()), this.tProject.ProjectCode);
                     table2.Columns.RemoveAt(2);
-                    this.dgvProjectList.DataSource = table2;
+                    this.dgvCustomerList.DataSource = table2;
                 }
             }
             catch (Exception exception)
@@ -185,7 +185,7 @@ namespace com.YW.Forms
             }
         }
 
-        private void txtEmployeeName_Click(object sender, EventArgs e)
+        private void txtShortName_Click(object sender, EventArgs e)
         {
         }
 
@@ -203,7 +203,7 @@ namespace com.YW.Forms
                     {
                         DataTable all = this.dtSource.Copy();
                         all.Columns.RemoveAt(2);
-                        this.dgvProjectList.DataSource = all;
+                        this.dgvCustomerList.DataSource = all;
                         return;
                     }
                     DataTable table = this.dtSource.Clone();
@@ -213,14 +213,14 @@ namespace com.YW.Forms
                         table.ImportRow(rowArray[i]);
                     }
                     table.Columns.RemoveAt(2);
-                    this.dgvProjectList.DataSource = table;
+                    this.dgvCustomerList.DataSource = table;
                 }
                 else
                 {
                     TCustomerManage manage = new TCustomerManage();
                     DataTable table2 = manage.GetCustomerDataForSelectForDGV(TUtil.ReplaceSQLSpecialChar(this.txtCustomer.Text.Trim()), this.tProject.ProjectCode);
                     table2.Columns.RemoveAt(2);
-                    this.dgvProjectList.DataSource = table2;
+                    this.dgvCustomerList.DataSource = table2;
                 }
             }
             catch (Exception exception)
@@ -260,7 +260,7 @@ namespace com.YW.Forms
         {
             try
             {
-                this.materialInfo(this.tProject.ProjectCode);
+                this.LoadCustomerData(this.tProject.ProjectCode);
             }
             catch (Exception exception)
             {

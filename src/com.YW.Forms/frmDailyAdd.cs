@@ -12,11 +12,11 @@ namespace com.YW.Forms
 {
     public class frmDailyAdd : Form
     {
-        private decimal old;
+        private decimal oldZong;
 
-        private string oldkuanfangshi;
+        private string oldAccountNo;
 
-        private ArrayList ALController;
+        private ArrayList accountNos;
 
         private bool isadd;
 
@@ -100,7 +100,7 @@ namespace com.YW.Forms
         public frmDailyAdd()
         {
             this.InitializeComponent();
-            this.ALController = new ArrayList();
+            this.accountNos = new ArrayList();
             this.UserInfo = new TUser();
             this.PInfo = new TProject();
             this.dailyInfo = new TDaily();
@@ -268,7 +268,7 @@ namespace com.YW.Forms
                                                     }
                                                 }
                                                 this.dailyInfo.yZong = num;
-                                                this.dailyInfo.AccountNo = this.ALController[this.cmbAccount.SelectedIndex].ToString();
+                                                this.dailyInfo.AccountNo = this.accountNos[this.cmbAccount.SelectedIndex].ToString();
                                                 this.dailyInfo.yType = TUtil.ReplaceSQLSpecialChar(this.cmbType.Text.Trim());
                                                 this.dailyInfo.yJingBanUser = this.cmbJingBanUser.Text.Trim();
                                                 this.dailyInfo.yShuoMing = TUtil.ReplaceSQLSpecialChar(this.cmbShuoMing.Text.Trim());
@@ -326,7 +326,7 @@ namespace com.YW.Forms
                 base.CancelButton = this.btnCancel;
                 this.nZong.Maximum = 10000000000m;
                 this.nZong.Minimum = 0m;
-                TFormUtil.FillAccountComboBox(this.cmbAccount, ref this.ALController, this.PInfo.ProjectCode);
+                TFormUtil.FillAccountComboBox(this.cmbAccount, ref this.accountNos, this.PInfo.ProjectCode);
                 DataTable kuanTag = TDictionaryDataManage.GetKuanTag();
                 int rowCount = kuanTag.Rows.Count;
                 int i;
@@ -408,11 +408,11 @@ namespace com.YW.Forms
                         this.cmbJingBanUser.Items.Add(this.dailyInfo.yJingBanUser);
                     }
                     this.cmbAccount.Text = this.dailyInfo.AccountName;
-                    this.old = this.nZong.Value;
+                    this.oldZong = this.nZong.Value;
                     bool flag8 = this.cmbAccount.SelectedIndex >= 0;
                     if (flag8)
                     {
-                        this.oldkuanfangshi = this.ALController[this.cmbAccount.SelectedIndex].ToString();
+                        this.oldAccountNo = this.accountNos[this.cmbAccount.SelectedIndex].ToString();
                     }
                     this.isadd = false;
                     this.btnaddandcancel.Visible = false;
@@ -459,7 +459,7 @@ namespace com.YW.Forms
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void u_TransfEvent(string param)
+        private void OnCustomerSelected(string param)
         {
             this.cmbCustomer.Text = param;
         }
@@ -474,7 +474,7 @@ namespace com.YW.Forms
                 frmCustomerSelect.SetUserInfo(this.UserInfo);
                 frmCustomerSelect.SetGetStatus(true);
                 frmCustomerSelect.SetProjectInfo(this.PInfo);
-                frmCustomerSelect.TransfEvent += new frmCustomerSelect.TransfDelegate(this.u_TransfEvent);
+                frmCustomerSelect.TransfEvent += new frmCustomerSelect.TransfDelegate(this.OnCustomerSelected);
                 frmCustomerSelect.ShowDialog();
             }
             catch (Exception ex)
@@ -632,7 +632,7 @@ namespace com.YW.Forms
                                                     }
                                                 }
                                                 this.dailyInfo.yZong = num;
-                                                this.dailyInfo.AccountNo = this.ALController[this.cmbAccount.SelectedIndex].ToString();
+                                                this.dailyInfo.AccountNo = this.accountNos[this.cmbAccount.SelectedIndex].ToString();
                                                 this.dailyInfo.yType = TUtil.ReplaceSQLSpecialChar(this.cmbType.Text.Trim());
                                                 this.dailyInfo.yJingBanUser = this.cmbJingBanUser.Text.Trim();
                                                 this.dailyInfo.yShuoMing = TUtil.ReplaceSQLSpecialChar(this.cmbShuoMing.Text.Trim());

@@ -230,8 +230,8 @@ namespace com.YW.Forms
             this.dgvDictionData.RowTemplate.Height = 23;
             this.dgvDictionData.Size = new System.Drawing.Size(580, 522);
             this.dgvDictionData.TabIndex = 0;
-            this.dgvDictionData.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvSysParam_DataBindingComplete);
-            this.dgvDictionData.RowStateChanged += new System.Windows.Forms.DataGridViewRowStateChangedEventHandler(this.dgvSysParam_RowStateChanged);
+            this.dgvDictionData.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvDictionData_DataBindingComplete);
+            this.dgvDictionData.RowStateChanged += new System.Windows.Forms.DataGridViewRowStateChangedEventHandler(this.dgvDictionData_RowStateChanged);
             this.dgvDictionData.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.dgvDictionData_MouseDoubleClick);
             // 
             // gbDataButtons
@@ -257,7 +257,7 @@ namespace com.YW.Forms
             this.lbTypeParent.Size = new System.Drawing.Size(0, 12);
             this.lbTypeParent.TabIndex = 4;
             this.lbTypeParent.Click += new System.EventHandler(this.lbTypeParent_Click);
-            this.lbTypeParent.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.LableTypeParent_MouseDoubleClick);
+            this.lbTypeParent.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lbTypeParent_MouseDoubleClick);
             // 
             // btnDictionAddMore
             // 

@@ -676,7 +676,7 @@ namespace com.YW.Forms
         /// <summary>
         /// 自动调整列宽
         /// </summary>
-        private void dgvSysParam_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void dgvDictionData_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             TFormUtil.AutoSizeColumn(dgvDictionData);
         }
@@ -684,7 +684,7 @@ namespace com.YW.Forms
         /// <summary>
         /// 设置列头行号
         /// </summary>
-        private void dgvSysParam_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
+        private void dgvDictionData_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
             try
             {
@@ -816,7 +816,7 @@ namespace com.YW.Forms
         /// <summary>
         /// 复制当前分类的编号
         /// </summary>
-        private void LableTypeParent_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void lbTypeParent_MouseDoubleClick(object sender, MouseEventArgs e)
         {
 
             try

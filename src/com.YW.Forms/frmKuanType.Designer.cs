@@ -145,8 +145,8 @@ namespace com.YW.Forms
             this.Name = "frmKuanType";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "款式类型";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmBankSet_FormClosing);
-            this.Load += new System.EventHandler(this.frmBankSet_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmKuanType_FormClosing);
+            this.Load += new System.EventHandler(this.frmKuanType_Load);
             this.groupBox1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgvData)).EndInit();
             this.flowLayoutPanel1.ResumeLayout(false);

@@ -54,7 +54,7 @@ namespace com.YW.Forms
             }
         }
 
-        private void frmBankSet_Load(object sender, EventArgs e)
+        private void frmKuanType_Load(object sender, EventArgs e)
         {
             try
             {
@@ -187,7 +187,7 @@ namespace com.YW.Forms
             }
         }
 
-        private void frmBankSet_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmKuanType_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (this.IsGetStatus)
             {

@@ -120,7 +120,7 @@ namespace com.YW.Forms
             this.myDataGridView.Size = new System.Drawing.Size(595, 391);
             this.myDataGridView.TabIndex = 0;
             this.myDataGridView.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.myDataGridView_DataBindingComplete);
-            this.myDataGridView.RowStateChanged += new System.Windows.Forms.DataGridViewRowStateChangedEventHandler(this.Menber_LineNum_RowStateChanged);
+            this.myDataGridView.RowStateChanged += new System.Windows.Forms.DataGridViewRowStateChangedEventHandler(this.myDataGridView_RowStateChanged);
             this.myDataGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.myDataGridView_KeyDown);
             this.myDataGridView.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.myDataGridView_MouseDoubleClick);
             // 

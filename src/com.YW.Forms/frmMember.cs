@@ -531,7 +531,7 @@ namespace com.YW.Forms
                 t.ErrorLog();
             }
         }
-        private void Menber_LineNum_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
+        private void myDataGridView_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
             try
             {

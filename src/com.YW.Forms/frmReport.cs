@@ -134,7 +134,7 @@ namespace com.YW.Forms
 
               if( reportType == TReportType.DailyShouFu)
                 {
-                    NewMethod();
+                    ShowDailyShouFuReport();
                 }
                 else
                 {
@@ -163,7 +163,7 @@ namespace com.YW.Forms
         }
 
         //显示退款收费报表
-        private  void NewMethod()
+        private  void ShowDailyShouFuReport()
         {
             this.Text = this.Text + htData["TITLE"].ToString();
             if (htData["YSHOUZHI"].ToString() == "1")

@@ -1713,7 +1713,7 @@ namespace com.YW.Forms
             this.Name = "main";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "main";
-            this.Load += new System.EventHandler(this.frmInitSet_Load);
+            this.Load += new System.EventHandler(this.frmSysSet_Load);
             this.gbManageView.ResumeLayout(false);
             this.gbManageView.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudManagePageSize)).EndInit();

@@ -33,7 +33,7 @@ namespace com.YW.Forms
             tProject = _tp;
         }
 
-        private void frmInitSet_Load(object sender, EventArgs e)
+        private void frmSysSet_Load(object sender, EventArgs e)
         {
             try
             {

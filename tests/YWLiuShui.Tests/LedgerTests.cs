@@ -164,9 +164,9 @@ namespace YWLiuShui.Tests
                 ("frmDailyAdd", f => Click(f, "btnSelectDanWei")),
                 ("frmCustomerSelect", f =>
                 {
-                    DataGridView g = Grid(f, "dgvProjectList");
+                    DataGridView g = Grid(f, "dgvCustomerList");
                     g.CurrentCell = g.Rows[Array.IndexOf(Column(g, 1), "乙公司")].Cells[1];
-                    f.GetType().GetMethod("dgvProjectList_MouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { g, null });
+                    f.GetType().GetMethod("dgvCustomerList_MouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { g, null });
                 }),
                 Fill(null, 30, false, "btnaddandcancel"),
                 ("frmDailyAdd", f => Click(f, "btnCancel")));

@@ -75,7 +75,7 @@ namespace YWLiuShui.Tests
                 Assert.Equal("丙厂", g.Rows[1].Cells[1].Value.ToString());
                 Assert.Equal("139", One("select sPhone from TCustomer where sSupplyName='丙厂'"));
 
-                Set(f, "tbDLenTextBox", "丙");
+                Set(f, "txtSupplierName", "丙");
                 Click(f, "btnSearch");
                 Assert.Equal(new[] { "丙厂" }, Col(g, 1));
                 Click(f, "btnFlush");
@@ -99,7 +99,7 @@ namespace YWLiuShui.Tests
                 string chosen = null;
                 f.SetGetStatus(true);
                 f.TransfEvent += v => chosen = v;
-                DataGridView g = F<DataGridView>(f, "dgvProjectList");
+                DataGridView g = F<DataGridView>(f, "dgvCustomerList");
                 d.Then(Customer("乙厂", "Y"));
                 F<ToolStripButton>(f, "tsbAdd").PerformClick();
                 Assert.Equal(new[] { "Acme", "乙厂" }, Col(g, 1));
