@@ -136,116 +136,99 @@ namespace com.YW.Forms
                 }
                 else
                 {
-                    string text2 = this.cmbCustomer.Text.Trim();
-                    bool flag = text2 == "";
-                    if (flag)
+                    string customerName = this.cmbCustomer.Text.Trim();
+                    if (customerName == "")
                     {
                         TMsgBox.showMsg("对象不能为空!");
                     }
                     else
                     {
-                        bool flag2 = this.nZong.Value == 0m;
-                        if (flag2)
+                        if (this.nZong.Value == 0m)
                         {
                             TMsgBox.showMsg("总数不能为0!");
                         }
                         else
                         {
-                            bool flag3 = this.cmbAccount.Text.Trim() == "";
-                            if (flag3)
+                            if (this.cmbAccount.Text.Trim() == "")
                             {
                                 TMsgBox.showMsg("项目科目不能为空!");
                             }
                             else
                             {
-                                string text3 = this.cmbType.Text.Trim();
-                                bool flag4 = text3 == "";
-                                if (flag4)
+                                string kuanType = this.cmbType.Text.Trim();
+                                if (kuanType == "")
                                 {
                                     TMsgBox.showMsg("款项方式不能为空!");
                                 }
                                 else
                                 {
-                                    string text4 = this.cmbJingBanUser.Text.Trim();
-                                    bool flag5 = text4 == "";
-                                    if (flag5)
+                                    string jingBanRen = this.cmbJingBanUser.Text.Trim();
+                                    if (jingBanRen == "")
                                     {
                                         TMsgBox.showMsg("款项经办人不能为空!");
                                     }
                                     else
                                     {
-                                        string text5 = this.cmbShuoMing.Text.Trim();
-                                        bool flag6 = text5 == "";
-                                        if (flag6)
+                                        string tag = this.cmbShuoMing.Text.Trim();
+                                        if (tag == "")
                                         {
                                             TMsgBox.showMsg("收支摘要不能为空!");
                                         }
                                         else
                                         {
-                                            string text6 = this.cmbleibie.Text.Trim();
-                                            bool flag7 = text6 == "";
-                                            if (flag7)
+                                            string fenLei = this.cmbleibie.Text.Trim();
+                                            if (fenLei == "")
                                             {
                                                 TMsgBox.showMsg("款项分类不能为空!");
                                             }
                                             else
                                             {
                                                 TLoadingHelper.ShowLoadingScreen();
-                                                bool flag8 = text2 != "";
-                                                if (flag8)
+                                                if (customerName != "")
                                                 {
-                                                    text2 = TUtil.ReplaceSQLSpecialChar(text2);
-                                                    bool flag9 = !TCustomerManage.Exists(text2, this.PInfo.ProjectCode);
-                                                    if (flag9)
+                                                    customerName = TUtil.ReplaceSQLSpecialChar(customerName);
+                                                    if (!TCustomerManage.Exists(customerName, this.PInfo.ProjectCode))
                                                     {
                                                         TCustomerManage tCustomerManage = new TCustomerManage();
                                                         new TCustomer
                                                         {
                                                             sNO = tCustomerManage.CreateCode(),
-                                                            sSupplyName = text2,
+                                                            sSupplyName = customerName,
                                                             sShangQiJieYu = 0m,
                                                             ProjectCode = this.PInfo.ProjectCode
                                                         }.Add();
                                                     }
                                                 }
-                                                bool flag10 = text3 != "";
-                                                if (flag10)
+                                                if (kuanType != "")
                                                 {
-                                                    text3 = TUtil.ReplaceSQLSpecialChar(text3);
-                                                    bool flag11 = !TDictionaryDataManage.ExistsKuanFangShiValue(text3);
-                                                    if (flag11)
+                                                    kuanType = TUtil.ReplaceSQLSpecialChar(kuanType);
+                                                    if (!TDictionaryDataManage.ExistsKuanFangShiValue(kuanType))
                                                     {
-                                                        TDictionaryDataManage.AddKuanFangShiValue(text3);
+                                                        TDictionaryDataManage.AddKuanFangShiValue(kuanType);
                                                     }
                                                 }
-                                                bool flag12 = text4 != "";
-                                                if (flag12)
+                                                if (jingBanRen != "")
                                                 {
-                                                    text4 = TUtil.ReplaceSQLSpecialChar(text4);
-                                                    bool flag13 = !TDictionaryDataManage.ExistsKuanJingBanRenValue(text4);
-                                                    if (flag13)
+                                                    jingBanRen = TUtil.ReplaceSQLSpecialChar(jingBanRen);
+                                                    if (!TDictionaryDataManage.ExistsKuanJingBanRenValue(jingBanRen))
                                                     {
-                                                        TDictionaryDataManage.AddKuanJingBanRenValue(text4);
+                                                        TDictionaryDataManage.AddKuanJingBanRenValue(jingBanRen);
                                                     }
                                                 }
-                                                bool flag14 = text5 != "";
-                                                if (flag14)
+                                                if (tag != "")
                                                 {
-                                                    text5 = TUtil.ReplaceSQLSpecialChar(text5);
-                                                    bool flag15 = !TDictionaryDataManage.ExistsKuanTagValue(text5);
-                                                    if (flag15)
+                                                    tag = TUtil.ReplaceSQLSpecialChar(tag);
+                                                    if (!TDictionaryDataManage.ExistsKuanTagValue(tag))
                                                     {
-                                                        TDictionaryDataManage.AddKuanTagValue(text5);
+                                                        TDictionaryDataManage.AddKuanTagValue(tag);
                                                     }
                                                 }
-                                                bool flag16 = text6 != "";
-                                                if (flag16)
+                                                if (fenLei != "")
                                                 {
-                                                    text6 = TUtil.ReplaceSQLSpecialChar(text6);
-                                                    bool flag17 = !TDictionaryDataManage.ExistsKuanFenLeiValue(text6);
-                                                    if (flag17)
+                                                    fenLei = TUtil.ReplaceSQLSpecialChar(fenLei);
+                                                    if (!TDictionaryDataManage.ExistsKuanFenLeiValue(fenLei))
                                                     {
-                                                        TDictionaryDataManage.AddKuanFenLeiValue(text6);
+                                                        TDictionaryDataManage.AddKuanFenLeiValue(fenLei);
                                                     }
                                                 }
                                                 this.dailyInfo = new TDaily();
@@ -254,15 +237,13 @@ namespace com.YW.Forms
                                                 this.dailyInfo.yDate = this.dtpDate.Value.ToString("yyyy-MM-dd");
                                                 this.dailyInfo.yName = TUtil.ReplaceSQLSpecialChar(this.cmbCustomer.Text.Trim());
                                                 decimal num = this.nZong.Value;
-                                                bool isChecked = this.rbtXiaoFei.Checked;
-                                                if (isChecked)
+                                                if (this.rbtXiaoFei.Checked)
                                                 {
                                                     num = 0m - num;
                                                 }
                                                 else
                                                 {
-                                                    bool isChecked2 = this.rbtShouRu.Checked;
-                                                    if (isChecked2)
+                                                    if (this.rbtShouRu.Checked)
                                                     {
                                                         num = 0m + num;
                                                     }
@@ -277,8 +258,7 @@ namespace com.YW.Forms
                                                 this.dailyInfo.yUpdateDate = TDate.getNowDateTime();
                                                 this.dailyInfo.yUpdateUser = this.UserInfo.username;
                                                 this.dailyInfo.ProjectCode = this.PInfo.ProjectCode;
-                                                bool flag18 = this.isadd;
-                                                if (flag18)
+                                                if (this.isadd)
                                                 {
                                                     this.dailyInfo.Add();
                                                 }
@@ -358,16 +338,14 @@ namespace com.YW.Forms
                 {
                     this.cmbCustomer.Items.Add(kuanTag.Rows[i][1].ToString());
                 }
-                bool flag = this.dailyInfo != null;
-                if (flag)
+                if (this.dailyInfo != null)
                 {
                     this.txtDailyCode.Text = this.dailyInfo.yCode;
                     this.txtshenheUser.Text = this.dailyInfo.yShenHeUser;
                     this.txtMemo.Text = this.dailyInfo.yMemo;
                     decimal yZong = this.dailyInfo.yZong;
                     this.nZong.Value = Math.Abs(yZong);
-                    bool flag2 = yZong < 0m;
-                    if (flag2)
+                    if (yZong < 0m)
                     {
                         this.rbtXiaoFei.Checked = true;
                     }
@@ -378,39 +356,33 @@ namespace com.YW.Forms
                     this.rbtShouRu.Enabled = (this.rbtXiaoFei.Enabled = false);
                     this.dtpDate.Value = DateTime.Parse(this.dailyInfo.yDate);
                     this.cmbCustomer.Text = this.dailyInfo.yName;
-                    bool flag3 = !this.cmbCustomer.Items.Contains(this.dailyInfo.yName);
-                    if (flag3)
+                    if (!this.cmbCustomer.Items.Contains(this.dailyInfo.yName))
                     {
                         this.cmbCustomer.Items.Add(this.dailyInfo.yName);
                     }
                     this.cmbType.Text = this.dailyInfo.yType;
-                    bool flag4 = !this.cmbType.Items.Contains(this.dailyInfo.yType);
-                    if (flag4)
+                    if (!this.cmbType.Items.Contains(this.dailyInfo.yType))
                     {
                         this.cmbType.Items.Add(this.dailyInfo.yType);
                     }
                     this.cmbShuoMing.Text = this.dailyInfo.yShuoMing;
-                    bool flag5 = !this.cmbShuoMing.Items.Contains(this.dailyInfo.yShuoMing);
-                    if (flag5)
+                    if (!this.cmbShuoMing.Items.Contains(this.dailyInfo.yShuoMing))
                     {
                         this.cmbShuoMing.Items.Add(this.dailyInfo.yShuoMing);
                     }
                     this.cmbleibie.Text = this.dailyInfo.yleibie;
-                    bool flag6 = !this.cmbleibie.Items.Contains(this.dailyInfo.yleibie);
-                    if (flag6)
+                    if (!this.cmbleibie.Items.Contains(this.dailyInfo.yleibie))
                     {
                         this.cmbleibie.Items.Add(this.dailyInfo.yleibie);
                     }
                     this.cmbJingBanUser.Text = this.dailyInfo.yJingBanUser;
-                    bool flag7 = !this.cmbJingBanUser.Items.Contains(this.dailyInfo.yJingBanUser);
-                    if (flag7)
+                    if (!this.cmbJingBanUser.Items.Contains(this.dailyInfo.yJingBanUser))
                     {
                         this.cmbJingBanUser.Items.Add(this.dailyInfo.yJingBanUser);
                     }
                     this.cmbAccount.Text = this.dailyInfo.AccountName;
                     this.oldZong = this.nZong.Value;
-                    bool flag8 = this.cmbAccount.SelectedIndex >= 0;
-                    if (flag8)
+                    if (this.cmbAccount.SelectedIndex >= 0)
                     {
                         this.oldAccountNo = this.accountNos[this.cmbAccount.SelectedIndex].ToString();
                     }
@@ -423,8 +395,7 @@ namespace com.YW.Forms
                     this.txtDailyCode.Text = tDailyManage.CreateCode();
                     this.btnaddandcancel.Visible = true;
                     this.isadd = true;
-                    bool flag9 = this.UserInfo.userRealName != "";
-                    if (flag9)
+                    if (this.UserInfo.userRealName != "")
                     {
                         this.cmbJingBanUser.Text = this.UserInfo.userRealName;
                     }
@@ -444,8 +415,7 @@ namespace com.YW.Forms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            bool flag = this.count > 0;
-            if (flag)
+            if (this.count > 0)
             {
                 base.DialogResult = DialogResult.OK;
             }
@@ -500,116 +470,99 @@ namespace com.YW.Forms
                 }
                 else
                 {
-                    string text2 = this.cmbCustomer.Text.Trim();
-                    bool flag = text2 == "";
-                    if (flag)
+                    string customerName = this.cmbCustomer.Text.Trim();
+                    if (customerName == "")
                     {
                         TMsgBox.showMsg("对象不能为空!");
                     }
                     else
                     {
-                        bool flag2 = this.nZong.Value == 0m;
-                        if (flag2)
+                        if (this.nZong.Value == 0m)
                         {
                             TMsgBox.showMsg("总数不能为0!");
                         }
                         else
                         {
-                            bool flag3 = this.cmbAccount.Text.Trim() == "";
-                            if (flag3)
+                            if (this.cmbAccount.Text.Trim() == "")
                             {
                                 TMsgBox.showMsg("项目科目不能为空!");
                             }
                             else
                             {
-                                string text3 = this.cmbType.Text.Trim();
-                                bool flag4 = text3 == "";
-                                if (flag4)
+                                string kuanType = this.cmbType.Text.Trim();
+                                if (kuanType == "")
                                 {
                                     TMsgBox.showMsg("款项方式不能为空!");
                                 }
                                 else
                                 {
-                                    string text4 = this.cmbJingBanUser.Text.Trim();
-                                    bool flag5 = text4 == "";
-                                    if (flag5)
+                                    string jingBanRen = this.cmbJingBanUser.Text.Trim();
+                                    if (jingBanRen == "")
                                     {
                                         TMsgBox.showMsg("款项经办人不能为空!");
                                     }
                                     else
                                     {
-                                        string text5 = this.cmbShuoMing.Text.Trim();
-                                        bool flag6 = text5 == "";
-                                        if (flag6)
+                                        string tag = this.cmbShuoMing.Text.Trim();
+                                        if (tag == "")
                                         {
                                             TMsgBox.showMsg("收支摘要不能为空!");
                                         }
                                         else
                                         {
-                                            string text6 = this.cmbleibie.Text.Trim();
-                                            bool flag7 = text6 == "";
-                                            if (flag7)
+                                            string fenLei = this.cmbleibie.Text.Trim();
+                                            if (fenLei == "")
                                             {
                                                 TMsgBox.showMsg("款项分类不能为空!");
                                             }
                                             else
                                             {
                                                 TLoadingHelper.ShowLoadingScreen();
-                                                bool flag8 = text2 != "";
-                                                if (flag8)
+                                                if (customerName != "")
                                                 {
-                                                    text2 = TUtil.ReplaceSQLSpecialChar(text2);
-                                                    bool flag9 = !TCustomerManage.Exists(text2, this.PInfo.ProjectCode);
-                                                    if (flag9)
+                                                    customerName = TUtil.ReplaceSQLSpecialChar(customerName);
+                                                    if (!TCustomerManage.Exists(customerName, this.PInfo.ProjectCode))
                                                     {
                                                         string sNO = new TCustomerManage().CreateCode();
                                                         new TCustomer
                                                         {
                                                             sNO = sNO,
-                                                            sSupplyName = text2,
+                                                            sSupplyName = customerName,
                                                             sShangQiJieYu = 0m,
                                                             ProjectCode = this.PInfo.ProjectCode
                                                         }.Add();
                                                     }
                                                 }
-                                                bool flag10 = text3 != "";
-                                                if (flag10)
+                                                if (kuanType != "")
                                                 {
-                                                    text3 = TUtil.ReplaceSQLSpecialChar(text3);
-                                                    bool flag11 = !TDictionaryDataManage.ExistsKuanFangShiValue(text3);
-                                                    if (flag11)
+                                                    kuanType = TUtil.ReplaceSQLSpecialChar(kuanType);
+                                                    if (!TDictionaryDataManage.ExistsKuanFangShiValue(kuanType))
                                                     {
-                                                        TDictionaryDataManage.AddKuanFangShiValue(text3);
+                                                        TDictionaryDataManage.AddKuanFangShiValue(kuanType);
                                                     }
                                                 }
-                                                bool flag12 = text4 != "";
-                                                if (flag12)
+                                                if (jingBanRen != "")
                                                 {
-                                                    text4 = TUtil.ReplaceSQLSpecialChar(text4);
-                                                    bool flag13 = !TDictionaryDataManage.ExistsKuanJingBanRenValue(text4);
-                                                    if (flag13)
+                                                    jingBanRen = TUtil.ReplaceSQLSpecialChar(jingBanRen);
+                                                    if (!TDictionaryDataManage.ExistsKuanJingBanRenValue(jingBanRen))
                                                     {
-                                                        TDictionaryDataManage.AddKuanJingBanRenValue(text4);
+                                                        TDictionaryDataManage.AddKuanJingBanRenValue(jingBanRen);
                                                     }
                                                 }
-                                                bool flag14 = text5 != "";
-                                                if (flag14)
+                                                if (tag != "")
                                                 {
-                                                    text5 = TUtil.ReplaceSQLSpecialChar(text5);
-                                                    bool flag15 = !TDictionaryDataManage.ExistsKuanTagValue(text5);
-                                                    if (flag15)
+                                                    tag = TUtil.ReplaceSQLSpecialChar(tag);
+                                                    if (!TDictionaryDataManage.ExistsKuanTagValue(tag))
                                                     {
-                                                        TDictionaryDataManage.AddKuanTagValue(text5);
+                                                        TDictionaryDataManage.AddKuanTagValue(tag);
                                                     }
                                                 }
-                                                bool flag16 = text6 != "";
-                                                if (flag16)
+                                                if (fenLei != "")
                                                 {
-                                                    text6 = TUtil.ReplaceSQLSpecialChar(text6);
-                                                    bool flag17 = !TDictionaryDataManage.ExistsKuanFenLeiValue(text6);
-                                                    if (flag17)
+                                                    fenLei = TUtil.ReplaceSQLSpecialChar(fenLei);
+                                                    if (!TDictionaryDataManage.ExistsKuanFenLeiValue(fenLei))
                                                     {
-                                                        TDictionaryDataManage.AddKuanFenLeiValue(text6);
+                                                        TDictionaryDataManage.AddKuanFenLeiValue(fenLei);
                                                     }
                                                 }
                                                 this.dailyInfo = new TDaily();
@@ -618,15 +571,13 @@ namespace com.YW.Forms
                                                 this.dailyInfo.yDate = this.dtpDate.Value.ToString("yyyy-MM-dd");
                                                 this.dailyInfo.yName = TUtil.ReplaceSQLSpecialChar(this.cmbCustomer.Text.Trim());
                                                 decimal num = this.nZong.Value;
-                                                bool isChecked = this.rbtXiaoFei.Checked;
-                                                if (isChecked)
+                                                if (this.rbtXiaoFei.Checked)
                                                 {
                                                     num = 0m - num;
                                                 }
                                                 else
                                                 {
-                                                    bool isChecked2 = this.rbtShouRu.Checked;
-                                                    if (isChecked2)
+                                                    if (this.rbtShouRu.Checked)
                                                     {
                                                         num = 0m + num;
                                                     }
@@ -641,8 +592,7 @@ namespace com.YW.Forms
                                                 this.dailyInfo.yUpdateDate = TDate.getNowDateTime();
                                                 this.dailyInfo.yUpdateUser = this.UserInfo.username;
                                                 this.dailyInfo.ProjectCode = this.PInfo.ProjectCode;
-                                                bool flag18 = this.isadd;
-                                                if (flag18)
+                                                if (this.isadd)
                                                 {
                                                     this.dailyInfo.Add();
                                                 }
@@ -689,8 +639,7 @@ namespace com.YW.Forms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing && this.components != null;
-            if (flag)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }
