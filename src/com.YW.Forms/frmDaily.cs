@@ -856,9 +856,9 @@ namespace com.YW.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnExportDate_Click(object sender, EventArgs e)
         {
-            string text = TDialog.ShowSaveFileDialogs(TextTable.Get(60818), TConst.CSVDefaultExt, TConst.CSVFileFilter);
+            string fileName = TDialog.ShowSaveFileDialogs(TextTable.Get(60818), TConst.CSVDefaultExt, TConst.CSVFileFilter);
 
-            if (text != "")
+            if (fileName != "")
             {
                 FileStream fileStream = null;
                 StreamWriter streamWriter = null;
@@ -867,25 +867,25 @@ namespace com.YW.Forms
                 {
                     TLoadingHelper.ShowLoadingScreen();
 
-                    string text2 = dtpStart.Value.ToString();
+                    string dateFrom = dtpStart.Value.ToString();
 
-                    string text3 = dtpEnd.Value.ToString();
+                    string dateTo = dtpEnd.Value.ToString();
 
-                    DateTime dateTime = DateTime.Parse(text2);
+                    DateTime dateTime = DateTime.Parse(dateFrom);
 
-                    text2 = dateTime.ToString(TextTable.Get(898));
+                    dateFrom = dateTime.ToString(TextTable.Get(898));
 
-                    dateTime = DateTime.Parse(text3);
+                    dateTime = DateTime.Parse(dateTo);
 
-                    text3 = dateTime.ToString(TextTable.Get(898));
+                    dateTo = dateTime.ToString(TextTable.Get(898));
 
                     TDailyManage tDailyManage = new TDailyManage();
 
-                    DataTable dailyDataForSearchForDgv = tDailyManage.GetDailyDataForSearchForDGV(text2, text3,
+                    DataTable dailyDataForSearchForDgv = tDailyManage.GetDailyDataForSearchForDGV(dateFrom, dateTo,
                         chkOption.Checked, currentProject.ProjectCode);
 
                     fileStream =
-                        new FileStream(text, FileMode.Create, FileAccess.Write);
+                        new FileStream(fileName, FileMode.Create, FileAccess.Write);
 
                     streamWriter = new StreamWriter(fileStream, TConst.OutputEncoding);
 
@@ -1064,9 +1064,9 @@ namespace com.YW.Forms
                 return;
             }
 
-            string text = TDialog.ShowSaveFileDialogs(TextTable.Get(60818), TConst.CSVDefaultExt, TConst.CSVFileFilter);
+            string fileName = TDialog.ShowSaveFileDialogs(TextTable.Get(60818), TConst.CSVDefaultExt, TConst.CSVFileFilter);
 
-            if (text != "")
+            if (fileName != "")
             {
                 FileStream fileStream = null;
                 StreamWriter streamWriter = null;
@@ -1075,24 +1075,24 @@ namespace com.YW.Forms
                 {
                     TLoadingHelper.ShowLoadingScreen();
 
-                    string text2 = dtpStart.Value.ToString();
+                    string dateFrom = dtpStart.Value.ToString();
 
-                    string text3 = dtpEnd.Value.ToString();
+                    string dateTo = dtpEnd.Value.ToString();
 
-                    DateTime dateTime = DateTime.Parse(text2);
+                    DateTime dateTime = DateTime.Parse(dateFrom);
 
-                    text2 = dateTime.ToString(TextTable.Get(898));
+                    dateFrom = dateTime.ToString(TextTable.Get(898));
 
-                    dateTime = DateTime.Parse(text3);
+                    dateTime = DateTime.Parse(dateTo);
 
-                    text3 = dateTime.ToString(TextTable.Get(898));
+                    dateTo = dateTime.ToString(TextTable.Get(898));
 
                     TDailyManage tDailyManage = new TDailyManage();
 
-                    DataTable dailyDataForSearchForDgv = tDailyManage.GetDailyDataForSearchForDGV(searchName, text2, text3, chkOption.Checked, chkNameOption.Checked, currentProject.ProjectCode);
+                    DataTable dailyDataForSearchForDgv = tDailyManage.GetDailyDataForSearchForDGV(searchName, dateFrom, dateTo, chkOption.Checked, chkNameOption.Checked, currentProject.ProjectCode);
 
                     fileStream =
-                        new FileStream(text, FileMode.Create, FileAccess.Write);
+                        new FileStream(fileName, FileMode.Create, FileAccess.Write);
 
                     streamWriter =
                         new StreamWriter(fileStream, TConst.OutputEncoding);
@@ -1135,27 +1135,27 @@ namespace com.YW.Forms
             {
                 TLoadingHelper.ShowLoadingScreen();
 
-                string text = dtpStart.Value.ToString();
+                string dateFrom = dtpStart.Value.ToString();
 
-                string text2 = dtpEnd.Value.ToString();
+                string dateTo = dtpEnd.Value.ToString();
 
-                DateTime dateTime = DateTime.Parse(text);
-                text = dateTime.ToString(TextTable.Get(898));
+                DateTime dateTime = DateTime.Parse(dateFrom);
+                dateFrom = dateTime.ToString(TextTable.Get(898));
 
-                dateTime = DateTime.Parse(text2);
-                text2 = dateTime.ToString(TextTable.Get(898));
+                dateTime = DateTime.Parse(dateTo);
+                dateTo = dateTime.ToString(TextTable.Get(898));
 
                 TDailyManage tDailyManage = new TDailyManage();
 
-                DataTable dailyDataForSearchForDgv = tDailyManage.GetDailyDataForSearchForDGV(text, text2, chkOption.Checked, currentProject.ProjectCode);
+                DataTable dailyDataForSearchForDgv = tDailyManage.GetDailyDataForSearchForDGV(dateFrom, dateTo, chkOption.Checked, currentProject.ProjectCode);
 
                 if (dailyDataForSearchForDgv.Rows.Count > 0)
                 {
                     Hashtable hashtable = new Hashtable();
 
-                    hashtable.Add(TextTable.Get(60880), text);
+                    hashtable.Add(TextTable.Get(60880), dateFrom);
 
-                    hashtable.Add(TextTable.Get(60900), text2);
+                    hashtable.Add(TextTable.Get(60900), dateTo);
 
                     if (chkOption.Checked)
                     {
@@ -1215,29 +1215,29 @@ namespace com.YW.Forms
             {
                 TLoadingHelper.ShowLoadingScreen();
 
-                string text = dtpStart.Value.ToString();
+                string dateFrom = dtpStart.Value.ToString();
 
-                string text2 = dtpEnd.Value.ToString();
+                string dateTo = dtpEnd.Value.ToString();
 
-                DateTime dateTime = DateTime.Parse(text);
+                DateTime dateTime = DateTime.Parse(dateFrom);
 
-                text = dateTime.ToString(TextTable.Get(898));
+                dateFrom = dateTime.ToString(TextTable.Get(898));
 
-                dateTime = DateTime.Parse(text2);
+                dateTime = DateTime.Parse(dateTo);
 
-                text2 = dateTime.ToString(TextTable.Get(898));
+                dateTo = dateTime.ToString(TextTable.Get(898));
 
                 TDailyManage tDailyManage = new TDailyManage();
 
-                DataTable dailyDataForSearchForDgv = tDailyManage.GetDailyDataForSearchForDGV(searchName, text, text2, chkOption.Checked, chkNameOption.Checked, currentProject.ProjectCode);
+                DataTable dailyDataForSearchForDgv = tDailyManage.GetDailyDataForSearchForDGV(searchName, dateFrom, dateTo, chkOption.Checked, chkNameOption.Checked, currentProject.ProjectCode);
 
                 if (dailyDataForSearchForDgv.Rows.Count > 0)
                 {
                     Hashtable hashtable = new Hashtable();
 
-                    hashtable.Add(TextTable.Get(60880), text);
+                    hashtable.Add(TextTable.Get(60880), dateFrom);
 
-                    hashtable.Add(TextTable.Get(60900), text2);
+                    hashtable.Add(TextTable.Get(60900), dateTo);
 
                     if (chkOption.Checked)
                     {
