@@ -20,9 +20,9 @@ namespace com.YW.Forms
 
                 string fStart = dateTimePickerListStart.Value.ToString("yyyy-MM-dd");
                 string fStop = dateTimePickerListEnd.Value.ToString("yyyy-MM-dd");
-                TDailyManage dbContext = new TDailyManage();
+                TDailyManage dailyManage = new TDailyManage();
 
-                ArrayList names = dbContext.GetFenLeis(CurrentProject.ProjectCode);
+                ArrayList names = dailyManage.GetFenLeis(CurrentProject.ProjectCode);
 
                 if (names.Count > 0)
                 {
@@ -34,7 +34,7 @@ namespace com.YW.Forms
                         infos[i].zhi = 0;
                     }
 
-                    DataTable ds = dbContext.GetDailyData(fStart, fStop, CurrentProject.ProjectCode, true);
+                    DataTable ds = dailyManage.GetDailyData(fStart, fStop, CurrentProject.ProjectCode, true);
                     int cnt = ds.Rows.Count;
                     for (int i = 0; i < cnt; i++)
                     {
@@ -110,9 +110,9 @@ namespace com.YW.Forms
 
                 string fStart = dateTimePickerListStart.Value.ToString("yyyy-MM-dd");
                 string fStop = dateTimePickerListEnd.Value.ToString("yyyy-MM-dd");
-                TDailyManage dbContext = new TDailyManage();
+                TDailyManage dailyManage = new TDailyManage();
 
-                ArrayList names = dbContext.GetTags(CurrentProject.ProjectCode);
+                ArrayList names = dailyManage.GetTags(CurrentProject.ProjectCode);
 
                 if (names.Count > 0)
                 {
@@ -124,7 +124,7 @@ namespace com.YW.Forms
                         infos[i].zhi = 0;
                     }
 
-                    DataTable ds = dbContext.GetDailyData(fStart, fStop, CurrentProject.ProjectCode, true);
+                    DataTable ds = dailyManage.GetDailyData(fStart, fStop, CurrentProject.ProjectCode, true);
                     int cnt = ds.Rows.Count;
                     for (int i = 0; i < cnt; i++)
                     {
@@ -200,9 +200,9 @@ namespace com.YW.Forms
 
                 string fStart = dateTimePickerListStart.Value.ToString("yyyy-MM-dd");
                 string fStop = dateTimePickerListEnd.Value.ToString("yyyy-MM-dd");
-                TDailyManage dbContext = new TDailyManage();
+                TDailyManage dailyManage = new TDailyManage();
 
-                ArrayList names = dbContext.GetJingBanRens(CurrentProject.ProjectCode);
+                ArrayList names = dailyManage.GetJingBanRens(CurrentProject.ProjectCode);
 
                 if (names.Count > 0)
                 {
@@ -214,7 +214,7 @@ namespace com.YW.Forms
                         infos[i].zhi = 0;
                     }
 
-                    DataTable ds = dbContext.GetDailyData(fStart, fStop, CurrentProject.ProjectCode, true);
+                    DataTable ds = dailyManage.GetDailyData(fStart, fStop, CurrentProject.ProjectCode, true);
                     int cnt = ds.Rows.Count;
                     for (int i = 0; i < cnt; i++)
                     {
@@ -290,9 +290,9 @@ namespace com.YW.Forms
 
                 string fStart = numericUpDownListYear.Value.ToString() + "-01-01";
                 string fStop = numericUpDownListYear.Value.ToString() + "-12-31";
-                TDailyManage dbContext = new TDailyManage();
+                TDailyManage dailyManage = new TDailyManage();
 
-                ArrayList names = dbContext.GetWangLaiFangs(CurrentProject.ProjectCode);
+                ArrayList names = dailyManage.GetWangLaiFangs(CurrentProject.ProjectCode);
 
                 if (names.Count > 0)
                 {
@@ -315,7 +315,7 @@ namespace com.YW.Forms
                     }
 
                     decimal[] monthsum = new decimal[12];
-                    DataTable ds = dbContext.GetDailyData(fStart, fStop, CurrentProject.ProjectCode, true);
+                    DataTable ds = dailyManage.GetDailyData(fStart, fStop, CurrentProject.ProjectCode, true);
                     int cnt = ds.Rows.Count;
                     for (int i = 0; i < cnt; i++)
                     {

@@ -19,10 +19,10 @@ namespace com.YW.Forms
                 string d1 = numericUpDownListYear.Value.ToString() + "-01-01";
                 string d2 = numericUpDownListYear.Value.ToString() + "-12-31";
 
-                TDailyManage zlib = new TDailyManage();
+                TDailyManage dailyManage = new TDailyManage();
 
 
-                ArrayList list = zlib.GetTags(CurrentProject.ProjectCode);
+                ArrayList list = dailyManage.GetTags(CurrentProject.ProjectCode);
 
 
                 if (list.Count > 0)
@@ -48,7 +48,7 @@ namespace com.YW.Forms
 
                     decimal[] month = new decimal[12];
 
-                    DataTable table = zlib.GetDailyData(d1, d2, CurrentProject.ProjectCode, true);
+                    DataTable table = dailyManage.GetDailyData(d1, d2, CurrentProject.ProjectCode, true);
 
                     for (int i = 0; i < table.Rows.Count; i++)
                     {
@@ -151,33 +151,33 @@ namespace com.YW.Forms
                         years += last[j];
                     }
             
-                    DataTable dt_week = new DataTable();
-                    dt_week.Columns.Add("科目", typeof(String));
-                    dt_week.Columns.Add("1月份", typeof(String));
-                    dt_week.Columns.Add("2月份", typeof(String));
-                    dt_week.Columns.Add("3月份", typeof(String));
-                    dt_week.Columns.Add("4月份", typeof(String));
-                    dt_week.Columns.Add("5月份", typeof(String));
-                    dt_week.Columns.Add("6月份", typeof(String));
-                    dt_week.Columns.Add("7月份", typeof(String));
-                    dt_week.Columns.Add("8月份", typeof(String));
-                    dt_week.Columns.Add("9月份", typeof(String));
-                    dt_week.Columns.Add("10月份", typeof(String));
-                    dt_week.Columns.Add("11月份", typeof(String));
-                    dt_week.Columns.Add("12月份", typeof(String));
-                    dt_week.Columns.Add("合计(元)", typeof(String));
+                    DataTable dtMonths = new DataTable();
+                    dtMonths.Columns.Add("科目", typeof(String));
+                    dtMonths.Columns.Add("1月份", typeof(String));
+                    dtMonths.Columns.Add("2月份", typeof(String));
+                    dtMonths.Columns.Add("3月份", typeof(String));
+                    dtMonths.Columns.Add("4月份", typeof(String));
+                    dtMonths.Columns.Add("5月份", typeof(String));
+                    dtMonths.Columns.Add("6月份", typeof(String));
+                    dtMonths.Columns.Add("7月份", typeof(String));
+                    dtMonths.Columns.Add("8月份", typeof(String));
+                    dtMonths.Columns.Add("9月份", typeof(String));
+                    dtMonths.Columns.Add("10月份", typeof(String));
+                    dtMonths.Columns.Add("11月份", typeof(String));
+                    dtMonths.Columns.Add("12月份", typeof(String));
+                    dtMonths.Columns.Add("合计(元)", typeof(String));
                     for (int j = 0; j < data.Length; j++)
                     {
-                        dt_week.Rows.Add(new object[] {data[j].name,data[j].Jan.ToString("N2"),data[j].Feb.ToString("N2"),data[j].Mar.ToString("N2"),data[j].Apr.ToString("N2")
+                        dtMonths.Rows.Add(new object[] {data[j].name,data[j].Jan.ToString("N2"),data[j].Feb.ToString("N2"),data[j].Mar.ToString("N2"),data[j].Apr.ToString("N2")
                             , data[j].May.ToString("N2"),data[j].June.ToString("N2"),data[j].July.ToString("N2"),data[j].Aug.ToString("N2"),data[j].Sep.ToString("N2")
                             ,data[j].Oct.ToString("N2"),data[j].Nov.ToString("N2"),data[j].Dec.ToString("N2"),last[j].ToString("N2")});
                     }
 
-                    dt_week.Rows.Add(new object[] { "合计(元)", month[0].ToString("N2"), month[1].ToString("N2"), month[2].ToString("N2"), month[3].ToString("N2")
+                    dtMonths.Rows.Add(new object[] { "合计(元)", month[0].ToString("N2"), month[1].ToString("N2"), month[2].ToString("N2"), month[3].ToString("N2")
                             , month[4].ToString("N2"),month[5].ToString("N2"),month[6].ToString("N2"),month[7].ToString("N2"),month[8].ToString("N2"),month[9].ToString("N2")
                             ,month[10].ToString("N2"),month[11].ToString("N2"),years.ToString("N2")});
 
-                    dataGridViewList.DataSource = dt_week;
+                    dataGridViewList.DataSource = dtMonths;
                     CurrentChart = ChartType.tag;
                 }
                 else
@@ -205,9 +205,9 @@ namespace com.YW.Forms
                 string d1 = numericUpDownListYear.Value.ToString() + "-01-01";
                 string d2 = numericUpDownListYear.Value.ToString() + "-12-31";
 
-                TDailyManage zlib = new TDailyManage();
+                TDailyManage dailyManage = new TDailyManage();
 
-                ArrayList list = zlib.GetJingBanRens(CurrentProject.ProjectCode);
+                ArrayList list = dailyManage.GetJingBanRens(CurrentProject.ProjectCode);
 
                 if (list.Count > 0)
                 {
@@ -232,7 +232,7 @@ namespace com.YW.Forms
 
                     decimal[] month = new decimal[12];
 
-                    DataTable table = zlib.GetDailyData(d1, d2, CurrentProject.ProjectCode,true);
+                    DataTable table = dailyManage.GetDailyData(d1, d2, CurrentProject.ProjectCode,true);
 
                     for (int i = 0; i < table.Rows.Count; i++)
                     {
@@ -335,33 +335,33 @@ namespace com.YW.Forms
                         years += last[j];
                     }
 
-                    DataTable dt_week = new DataTable();
-                    dt_week.Columns.Add("经手人", typeof(String));
-                    dt_week.Columns.Add("1月份", typeof(String));
-                    dt_week.Columns.Add("2月份", typeof(String));
-                    dt_week.Columns.Add("3月份", typeof(String));
-                    dt_week.Columns.Add("4月份", typeof(String));
-                    dt_week.Columns.Add("5月份", typeof(String));
-                    dt_week.Columns.Add("6月份", typeof(String));
-                    dt_week.Columns.Add("7月份", typeof(String));
-                    dt_week.Columns.Add("8月份", typeof(String));
-                    dt_week.Columns.Add("9月份", typeof(String));
-                    dt_week.Columns.Add("10月份", typeof(String));
-                    dt_week.Columns.Add("11月份", typeof(String));
-                    dt_week.Columns.Add("12月份", typeof(String));
-                    dt_week.Columns.Add("合计(元)", typeof(String));
+                    DataTable dtMonths = new DataTable();
+                    dtMonths.Columns.Add("经手人", typeof(String));
+                    dtMonths.Columns.Add("1月份", typeof(String));
+                    dtMonths.Columns.Add("2月份", typeof(String));
+                    dtMonths.Columns.Add("3月份", typeof(String));
+                    dtMonths.Columns.Add("4月份", typeof(String));
+                    dtMonths.Columns.Add("5月份", typeof(String));
+                    dtMonths.Columns.Add("6月份", typeof(String));
+                    dtMonths.Columns.Add("7月份", typeof(String));
+                    dtMonths.Columns.Add("8月份", typeof(String));
+                    dtMonths.Columns.Add("9月份", typeof(String));
+                    dtMonths.Columns.Add("10月份", typeof(String));
+                    dtMonths.Columns.Add("11月份", typeof(String));
+                    dtMonths.Columns.Add("12月份", typeof(String));
+                    dtMonths.Columns.Add("合计(元)", typeof(String));
                     for (int j = 0; j < data.Length; j++)
                     {
-                        dt_week.Rows.Add(new object[] {data[j].name,data[j].Jan.ToString("N2"),data[j].Feb.ToString("N2"),data[j].Mar.ToString("N2"),data[j].Apr.ToString("N2")
+                        dtMonths.Rows.Add(new object[] {data[j].name,data[j].Jan.ToString("N2"),data[j].Feb.ToString("N2"),data[j].Mar.ToString("N2"),data[j].Apr.ToString("N2")
                             , data[j].May.ToString("N2"),data[j].June.ToString("N2"),data[j].July.ToString("N2"),data[j].Aug.ToString("N2"),data[j].Sep.ToString("N2")
                             ,data[j].Oct.ToString("N2"),data[j].Nov.ToString("N2"),data[j].Dec.ToString("N2"),last[j].ToString("N2")});
                     }
 
-                    dt_week.Rows.Add(new object[] { "合计(元)", month[0].ToString("N2"), month[1].ToString("N2"), month[2].ToString("N2"), month[3].ToString("N2")
+                    dtMonths.Rows.Add(new object[] { "合计(元)", month[0].ToString("N2"), month[1].ToString("N2"), month[2].ToString("N2"), month[3].ToString("N2")
                             , month[4].ToString("N2"),month[5].ToString("N2"),month[6].ToString("N2"),month[7].ToString("N2"),month[8].ToString("N2"),month[9].ToString("N2")
                             ,month[10].ToString("N2"),month[11].ToString("N2"),years.ToString("N2")});
 
-                    dataGridViewList.DataSource = dt_week;
+                    dataGridViewList.DataSource = dtMonths;
                     CurrentChart = ChartType.jingbanren;
                 }
                 else
@@ -396,7 +396,7 @@ namespace com.YW.Forms
                 string d1 = numericUpDownListYear.Value.ToString() + "-01-01";
                 string d2 = numericUpDownListYear.Value.ToString() + "-12-31";
 
-                TDailyManage zlib = new TDailyManage();
+                TDailyManage dailyManage = new TDailyManage();
 
                 TLoadingHelper.ShowLoadingScreen();
 
@@ -409,22 +409,22 @@ namespace com.YW.Forms
 
                 if (CurrentChart == ChartType.fenlei)
                 {
-                    dt = zlib.GetDailyDataByFenLei(d1, d2, CurrentProject.ProjectCode, name);
+                    dt = dailyManage.GetDailyDataByFenLei(d1, d2, CurrentProject.ProjectCode, name);
                     title = "进出账类型分析【" + name + "】" + numericUpDownListYear.Value.ToString();
                 }
                 else if (CurrentChart == ChartType.wanglai)
                 {                    
-                    dt = zlib.GetDailyDataByWangLai(d1, d2, CurrentProject.ProjectCode, name);
+                    dt = dailyManage.GetDailyDataByWangLai(d1, d2, CurrentProject.ProjectCode, name);
                     title = "进出账往来分析【" + name + "】" + numericUpDownListYear.Value.ToString();
                 }
                 else if (CurrentChart == ChartType.tag)
                 {                    
-                    dt = zlib.GetDailyDataByTag(d1, d2, CurrentProject.ProjectCode, name);
+                    dt = dailyManage.GetDailyDataByTag(d1, d2, CurrentProject.ProjectCode, name);
                     title = "进出账标签分析【" + name + "】" + numericUpDownListYear.Value.ToString();
                 }
                 else if (CurrentChart == ChartType.jingbanren)
                 {
-                    dt = zlib.GetDailyDataByJingBanRen(d1, d2, CurrentProject.ProjectCode, name);
+                    dt = dailyManage.GetDailyDataByJingBanRen(d1, d2, CurrentProject.ProjectCode, name);
                     title = "进出账经手人分析【" + name + "】" + numericUpDownListYear.Value.ToString();
                 }
 

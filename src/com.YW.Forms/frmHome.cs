@@ -86,10 +86,10 @@ namespace com.YW.Forms
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void LoadYearData(string _sy, string _sm)
+        private void LoadYearData(string year, string projectCode)
         {
-            string _sy0 = _sy + "-01-01";
-            string _sy1 = _sy + "-12-31";
+            string yearStart = year + "-01-01";
+            string yearEnd = year + "-12-31";
             TDailyManage m_DM = new TDailyManage();
 
             // 首先，初始化数据
@@ -102,7 +102,7 @@ namespace com.YW.Forms
                 s_In[k].zhi = 0;
             }
 
-            DataTable dt = m_DM.GetDailyData(_sy0, _sy1, _sm, true);
+            DataTable dt = m_DM.GetDailyData(yearStart, yearEnd, projectCode, true);
             int iNum = dt.Rows.Count;
             for (int i = 0; i < iNum; i++)
             {
