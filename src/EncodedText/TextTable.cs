@@ -18,7 +18,7 @@ namespace EncodedText
             { 728, "{0:000}" },  // frmDaily.cs:1013
             { 880, "yyyy-MM" },  // frmJieCun.cs:52 dateTimePicker1.CustomFormat
             { 898, "yyyy-MM-dd" },  // frmSetProjectStartDate.cs:55 dateTimePicker1.CustomFormat
-            { 1092, "宋体" },  // FrmHome.Designer.cs:719
+            { 1092, "宋体" },  // frmHome.Designer.cs:719
             { 2642, ")" },  // TDictionaryType.cs:137
             { 2648, " values (" },  // TDictionaryType.cs:138
             { 2670, "," },  // frmDictionaryDataAddBatch.cs:113
@@ -61,17 +61,17 @@ namespace EncodedText
             { 40866, "groupBox1" },  // frmJieCun.cs:234 groupBox1.Name
             { 40908, "btnSelect" },  // frmDictionaryDataAddBatch.cs:340 btnSelectType.Name
             { 40930, "选择字典类型" },  // frmDictionaryDataAddBatch.cs:343 btnSelectType.Text
-            { 40962, "label5" },  // FrmHome.Designer.cs:741 labelListTo.Name
-            { 41028, "label4" },  // FrmHome.Designer.cs:606 labelCard1Caption2.Name
-            { 41080, "label3" },  // FrmHome.Designer.cs:616 labelCard1Caption1.Name
+            { 40962, "label5" },  // frmHome.Designer.cs:741 labelListTo.Name
+            { 41028, "label4" },  // frmHome.Designer.cs:606 labelCard1Caption2.Name
+            { 41080, "label3" },  // frmHome.Designer.cs:616 labelCard1Caption1.Name
             { 41096, "字典类型：" },  // frmDictionaryDataAddBatch.cs:394 lblDicType.Text
             { 41110, "txtName" },  // frmUserAdd.cs:278 txtUserName.Name
-            { 41128, "label2" },  // FrmHome.Designer.cs:626 labelCard1Title.Name
+            { 41128, "label2" },  // frmHome.Designer.cs:626 labelCard1Title.Name
             { 41158, "label1" },  // frmJieCun.cs:253 label1.Name
             { 41184, "groupBox2" },  // frmJieCun.cs:263 groupBox2.Name
-            { 41206, "button1" },  // FrmHome.Designer.cs:1020 buttonChartPreset1.Name
+            { 41206, "button1" },  // frmHome.Designer.cs:1020 buttonChartFenLei.Name
             { 41224, "&C取消" },  // frmJieCun.cs:297 btnCancel.Text
-            { 41236, "button2" },  // FrmHome.Designer.cs:1006 buttonChartQuery.Name
+            { 41236, "button2" },  // frmHome.Designer.cs:1006 buttonChartWangLai.Name
             { 41254, "&O确定" },  // frmJieCun.cs:280 btnOk.Text
             { 41266, "$this.Icon" },  // frmJieCun.cs:311
             { 41362, " - 批量新增字典数据" },  // frmDictionaryDataAddBatch.cs:78
@@ -95,8 +95,8 @@ namespace EncodedText
             { 41980, "txtDicData" },  // frmDictionaryDataAddBatch.cs:400 txtData.Name
             { 42004, "frmDictionaryDataAddBatch" },  // frmDictionaryDataAddBatch.cs:413 Name
             { 42058, "字典数据批量新增" },  // frmDictionaryDataAddBatch.cs:416 Text
-            { 42556, "label6" },  // FrmHome.Designer.cs:438 labelCard4Caption2.Name
-            { 42592, "label7" },  // FrmHome.Designer.cs:541 labelCard3Title.Name
+            { 42556, "label6" },  // frmHome.Designer.cs:438 labelCard4Caption2.Name
+            { 42592, "label7" },  // frmHome.Designer.cs:541 labelCard3Title.Name
             { 42952, "pictureBox1" },  // frmUserAdd.cs:346 picBanner.Name
             { 43094, "shouru" },  // frmHome.cs:47 shou
             { 43110, "zhichu" },  // frmHome.cs:48 zhi
@@ -115,12 +115,12 @@ namespace EncodedText
             { 43226, "金额" },  // frmHome.cs:64 taKsuv1Cex.ChartAreas[0].AxisY.Title
             { 43234, "收入" },  // frmHome.cs:65 taKsuv1Cex.Series[shou].Name
             { 43242, "支出" },  // frmHome.cs:66 taKsuv1Cex.Series[zhi].Name
-            { 43250, "ChartArea1" },  // FrmHome.Designer.cs:919 chartArea1.Name
-            { 43274, "Legend1" },  // FrmHome.Designer.cs:922 legend1.Name
-            { 43292, "chartMain" },  // FrmHome.Designer.cs:925 chartMain.Name
-            { 43314, "Series1" },  // FrmHome.Designer.cs:932 series1.Name
-            { 43332, "Series2" },  // FrmHome.Designer.cs:935 series2.Name
-            { 43350, "chart1" },  // FrmHome.Designer.cs:940 chartMain.Text
+            { 43250, "ChartArea1" },  // frmHome.Designer.cs:919 chartArea1.Name
+            { 43274, "Legend1" },  // frmHome.Designer.cs:922 legend1.Name
+            { 43292, "chartMain" },  // frmHome.Designer.cs:925 chartMain.Name
+            { 43314, "Series1" },  // frmHome.Designer.cs:932 series1.Name
+            { 43332, "Series2" },  // frmHome.Designer.cs:935 series2.Name
+            { 43350, "chart1" },  // frmHome.Designer.cs:940 chartMain.Text
             { 43394, "共检索到: " },  // frmDaily.cs:97 tslRecordCount.Text
             { 43490, "款项分类" },  // frmDaily.cs:181
             { 43710, "dgvDetail" },  // frmDaily.cs:1358 dgvDaily.Name
@@ -147,8 +147,8 @@ namespace EncodedText
             { 44196, "toolStripLabel3" },  // frmDaily.cs:1450 tslGoTo.Name
             { 44230, "页" },  // frmDaily.cs:1452 tslGoTo.Text
             { 44278, "tsInfo" },  // frmDaily.cs:1478 tslRecordCount.Name
-            { 44294, "imageList1.ImageStream" },  // FrmHome.Designer.cs:1093
-            { 44382, "flowLayoutPanel1" },  // FrmHome.Designer.cs:957 flowLayoutPanelChart.Name
+            { 44294, "imageList1.ImageStream" },  // frmHome.Designer.cs:1093
+            { 44382, "flowLayoutPanel1" },  // frmHome.Designer.cs:957 flowLayoutPanelChart.Name
             { 44418, "btnAdd" },  // frmDaily.cs:1518 btnAdd.Name
             { 44434, "新增" },  // frmDaily.cs:1521 btnAdd.Text
             { 44442, "btnEdit" },  // frmDaily.cs:1535 btnEdit.Name
@@ -158,9 +158,9 @@ namespace EncodedText
             { 44498, "btnRefresh" },  // frmDaily.cs:1569 btnRefresh.Name
             { 44522, "刷新" },  // frmDaily.cs:1572 btnRefresh.Text
             { 44704, "*" },  // frmUserAdd.cs:235 lblRequiredConfirm.Text
-            { 44746, "label8" },  // FrmHome.Designer.cs:521 labelCard3Caption2.Name
-            { 44792, "label9" },  // FrmHome.Designer.cs:967 labelChartDate.Name
-            { 44888, "label10" },  // FrmHome.Designer.cs:986 labelChartTo.Name
+            { 44746, "label8" },  // frmHome.Designer.cs:521 labelCard3Caption2.Name
+            { 44792, "label9" },  // frmHome.Designer.cs:967 labelChartDate.Name
+            { 44888, "label10" },  // frmHome.Designer.cs:986 labelChartTo.Name
             { 44998, "label11" },  // frmUserAdd.cs:296 lblPassword.Name
             { 45572, " - 设置项目启用日期" },  // frmSetProjectStartDate.cs:49
             { 45642, "请选择项目的启用日期" },  // frmSetProjectStartDate.cs:143 groupBox1.Text
@@ -175,29 +175,29 @@ namespace EncodedText
             { 46058, "请确认需要结存的月份" },  // frmJieCun.cs:238 groupBox1.Text
             { 46082, "结存月份：" },  // frmJieCun.cs:256 label1.Text
             { 46096, "frmJieCun" },  // frmJieCun.cs:314 Name
-            { 46662, "label12" },  // FrmHome.Designer.cs:189 labelCard2Caption2.Name
-            { 46742, "label13" },  // FrmHome.Designer.cs:199 labelCard2Caption1.Name
-            { 46822, "label14" },  // FrmHome.Designer.cs:272 labelCard6Caption2.Name
-            { 46974, "label15" },  // FrmHome.Designer.cs:365 labelCard5Caption1.Name
-            { 47166, "button4" },  // FrmHome.Designer.cs:1048 buttonChartPreset3.Name
-            { 47184, "button3" },  // FrmHome.Designer.cs:1034 buttonChartPreset2.Name
-            { 47304, "label16" },  // FrmHome.Designer.cs:578 labelCard1Caption3.Name
-            { 47344, "button5" },  // FrmHome.Designer.cs:1084 buttonChartByYear.Name
-            { 47562, "label17" },  // FrmHome.Designer.cs:209 labelCard2Title.Name
-            { 47638, "label18" },  // FrmHome.Designer.cs:161 labelCard2Caption3.Name
-            { 47778, "label19" },  // FrmHome.Designer.cs:410 labelCard4Caption3.Name
-            { 47816, "label20" },  // FrmHome.Designer.cs:493 labelCard3Caption3.Name
-            { 47976, "label21" },  // FrmHome.Designer.cs:355 labelCard5Caption2.Name
-            { 48060, "label22" },  // FrmHome.Designer.cs:282 labelCard6Caption1.Name
-            { 48134, "label23" },  // FrmHome.Designer.cs:375 labelCard5Title.Name
-            { 48298, "label24" },  // FrmHome.Designer.cs:292 labelCard6Title.Name
-            { 48398, "label25" },  // FrmHome.Designer.cs:458 labelCard4Title.Name
-            { 48434, "label26" },  // FrmHome.Designer.cs:531 labelCard3Caption1.Name
-            { 48546, "label27" },  // FrmHome.Designer.cs:448 labelCard4Caption1.Name
-            { 48822, "label28" },  // FrmHome.Designer.cs:244 labelCard6Caption3.Name
-            { 48934, "label29" },  // FrmHome.Designer.cs:327 labelCard5Caption3.Name
-            { 51470, "tabPage1" },  // FrmHome.Designer.cs:654 tabPageList.Name
-            { 51678, "tabPage2" },  // FrmHome.Designer.cs:908 tabPageChart.Name
+            { 46662, "label12" },  // frmHome.Designer.cs:189 labelCard2Caption2.Name
+            { 46742, "label13" },  // frmHome.Designer.cs:199 labelCard2Caption1.Name
+            { 46822, "label14" },  // frmHome.Designer.cs:272 labelCard6Caption2.Name
+            { 46974, "label15" },  // frmHome.Designer.cs:365 labelCard5Caption1.Name
+            { 47166, "button4" },  // frmHome.Designer.cs:1048 buttonChartJingBanRen.Name
+            { 47184, "button3" },  // frmHome.Designer.cs:1034 buttonChartTag.Name
+            { 47304, "label16" },  // frmHome.Designer.cs:578 labelCard1Caption3.Name
+            { 47344, "button5" },  // frmHome.Designer.cs:1084 buttonChartByYear.Name
+            { 47562, "label17" },  // frmHome.Designer.cs:209 labelCard2Title.Name
+            { 47638, "label18" },  // frmHome.Designer.cs:161 labelCard2Caption3.Name
+            { 47778, "label19" },  // frmHome.Designer.cs:410 labelCard4Caption3.Name
+            { 47816, "label20" },  // frmHome.Designer.cs:493 labelCard3Caption3.Name
+            { 47976, "label21" },  // frmHome.Designer.cs:355 labelCard5Caption2.Name
+            { 48060, "label22" },  // frmHome.Designer.cs:282 labelCard6Caption1.Name
+            { 48134, "label23" },  // frmHome.Designer.cs:375 labelCard5Title.Name
+            { 48298, "label24" },  // frmHome.Designer.cs:292 labelCard6Title.Name
+            { 48398, "label25" },  // frmHome.Designer.cs:458 labelCard4Title.Name
+            { 48434, "label26" },  // frmHome.Designer.cs:531 labelCard3Caption1.Name
+            { 48546, "label27" },  // frmHome.Designer.cs:448 labelCard4Caption1.Name
+            { 48822, "label28" },  // frmHome.Designer.cs:244 labelCard6Caption3.Name
+            { 48934, "label29" },  // frmHome.Designer.cs:327 labelCard5Caption3.Name
+            { 51470, "tabPage1" },  // frmHome.Designer.cs:654 tabPageList.Name
+            { 51678, "tabPage2" },  // frmHome.Designer.cs:908 tabPageChart.Name
             { 52660, "dtpStart" },  // frmDaily.cs:1609 dtpStart.Name
             { 52680, "至" },  // frmDaily.cs:1621 lblDateTo.Text
             { 52686, "dtpEnd" },  // frmDaily.cs:1628 dtpEnd.Name
@@ -209,91 +209,91 @@ namespace EncodedText
             { 53518, "标签" },  // frmHome.cs:128 taKsuv1Cex.ChartAreas[0].AxisX.Title
             { 53530, "经办人" },  // frmHome.cs:193 taKsuv1Cex.ChartAreas[0].AxisX.Title
             { 53576, "月份" },  // frmHome.cs:277 taKsuv1Cex.ChartAreas[0].AxisX.Title
-            { 53646, "panel1" },  // FrmHome.Designer.cs:127 panelTop.Name
-            { 53662, "roundPanel2" },  // FrmHome.Designer.cs:142 cardPanel2.Name
-            { 53688, "lblZrTotal" },  // FrmHome.Designer.cs:152 labelCard2Value3.Name
-            { 53712, "昨日合计：" },  // FrmHome.Designer.cs:164 labelCard2Caption3.Text
-            { 53726, "lblZrPaid" },  // FrmHome.Designer.cs:171 labelCard2Value2.Name
-            { 53748, "lblZrLiuRu" },  // FrmHome.Designer.cs:180 labelCard2Value1.Name
-            { 53772, "昨日流出：" },  // FrmHome.Designer.cs:192 labelCard2Caption2.Text
-            { 53786, "昨日流入：" },  // FrmHome.Designer.cs:202 labelCard2Caption1.Text
-            { 53800, "昨日统计" },  // FrmHome.Designer.cs:212 labelCard2Title.Text
-            { 53812, "roundPanel6" },  // FrmHome.Designer.cs:225 cardPanel6.Name
-            { 53838, "lblBnHeJi" },  // FrmHome.Designer.cs:235 labelCard6Value3.Name
-            { 53864, "本年合计：" },  // FrmHome.Designer.cs:247 labelCard6Caption3.Text
-            { 53878, "lblBnOutgo" },  // FrmHome.Designer.cs:254 labelCard6Value2.Name
-            { 53902, "lblBnIncome" },  // FrmHome.Designer.cs:263 labelCard6Value1.Name
-            { 53928, "本年流出：" },  // FrmHome.Designer.cs:275 labelCard6Caption2.Text
-            { 53942, "本年流入：" },  // FrmHome.Designer.cs:285 labelCard6Caption1.Text
-            { 53956, "本年统计" },  // FrmHome.Designer.cs:295 labelCard6Title.Text
-            { 53968, "roundPanel5" },  // FrmHome.Designer.cs:308 cardPanel5.Name
-            { 53994, "lblSyTotal" },  // FrmHome.Designer.cs:318 labelCard5Value3.Name
-            { 54030, "上月合计：" },  // FrmHome.Designer.cs:330 labelCard5Caption3.Text
-            { 54044, "lblSyLiuChu" },  // FrmHome.Designer.cs:337 labelCard5Value2.Name
-            { 54078, "lblSyIncome" },  // FrmHome.Designer.cs:346 labelCard5Value1.Name
-            { 54114, "上月流出：" },  // FrmHome.Designer.cs:358 labelCard5Caption2.Text
-            { 54128, "上月流入：" },  // FrmHome.Designer.cs:368 labelCard5Caption1.Text
-            { 54142, "上月统计" },  // FrmHome.Designer.cs:378 labelCard5Title.Text
-            { 54154, "roundPanel4" },  // FrmHome.Designer.cs:391 cardPanel4.Name
-            { 54180, "lblByTotal" },  // FrmHome.Designer.cs:401 labelCard4Value3.Name
-            { 54208, "本月合计：" },  // FrmHome.Designer.cs:413 labelCard4Caption3.Text
-            { 54222, "lblByLiuChu" },  // FrmHome.Designer.cs:420 labelCard4Value2.Name
-            { 54248, "lblByLiuRu" },  // FrmHome.Designer.cs:429 labelCard4Value1.Name
-            { 54276, "本月流出：" },  // FrmHome.Designer.cs:441 labelCard4Caption2.Text
-            { 54290, "本月流入：" },  // FrmHome.Designer.cs:451 labelCard4Caption1.Text
-            { 54304, "本月统计" },  // FrmHome.Designer.cs:461 labelCard4Title.Text
-            { 54316, "roundPanel3" },  // FrmHome.Designer.cs:474 cardPanel3.Name
-            { 54342, "lblBzHeJi" },  // FrmHome.Designer.cs:484 labelCard3Value3.Name
-            { 54368, "本周合计：" },  // FrmHome.Designer.cs:496 labelCard3Caption3.Text
-            { 54382, "lblBzOutgo" },  // FrmHome.Designer.cs:503 labelCard3Value2.Name
-            { 54406, "lblBzIncome" },  // FrmHome.Designer.cs:512 labelCard3Value1.Name
-            { 54432, "本周流出：" },  // FrmHome.Designer.cs:524 labelCard3Caption2.Text
-            { 54446, "本周流入：" },  // FrmHome.Designer.cs:534 labelCard3Caption1.Text
-            { 54460, "本周统计" },  // FrmHome.Designer.cs:544 labelCard3Title.Text
-            { 54472, "roundPanel1" },  // FrmHome.Designer.cs:557 cardPanel1.Name
-            { 54498, "lblJrTotal" },  // FrmHome.Designer.cs:569 labelCard1Value3.Name
-            { 54522, "今日合计：" },  // FrmHome.Designer.cs:581 labelCard1Caption3.Text
-            { 54536, "lblJrPaid" },  // FrmHome.Designer.cs:588 labelCard1Value2.Name
-            { 54558, "lblJrLiuRu" },  // FrmHome.Designer.cs:597 labelCard1Value1.Name
-            { 54582, "今日流出：" },  // FrmHome.Designer.cs:609 labelCard1Caption2.Text
-            { 54596, "今日流入：" },  // FrmHome.Designer.cs:619 labelCard1Caption1.Text
-            { 54610, "今日统计" },  // FrmHome.Designer.cs:629 labelCard1Title.Text
-            { 54622, "tabControlExt1" },  // FrmHome.Designer.cs:638 tabControlMain.Name
-            { 54654, "统计列表" },  // FrmHome.Designer.cs:658 tabPageList.Text
-            { 54666, "panel2" },  // FrmHome.Designer.cs:667 panelList.Name
-            { 54686, "dg1" },  // FrmHome.Designer.cs:676 dataGridViewList.Name
-            { 54708, "panel3" },  // FrmHome.Designer.cs:689 panelListToolbar.Name
-            { 54732, "flpList" },  // FrmHome.Designer.cs:712 flowLayoutPanelList.Name
-            { 54754, "日期：" },  // FrmHome.Designer.cs:725 labelListDate.Text
-            { 54764, "dtFrom" },  // FrmHome.Designer.cs:731 dateTimePickerListStart.Name
-            { 54780, "到" },  // FrmHome.Designer.cs:744 labelListTo.Text
-            { 54786, "dtTo" },  // FrmHome.Designer.cs:750 dateTimePickerListEnd.Name
-            { 54798, "btnLsQuery" },  // FrmHome.Designer.cs:761 buttonListQuery.Name
-            { 54830, "往来方统计" },  // FrmHome.Designer.cs:764 buttonListQuery.Text
-            { 54844, "btnFenLei" },  // FrmHome.Designer.cs:775 buttonListPreset1.Name
-            { 54866, "分类统计" },  // FrmHome.Designer.cs:778 buttonListPreset1.Text
-            { 54878, "btnTag" },  // FrmHome.Designer.cs:789 buttonListPreset2.Name
-            { 54894, "标签统计" },  // FrmHome.Designer.cs:792 buttonListPreset2.Text
-            { 54906, "btnUser" },  // FrmHome.Designer.cs:803 buttonListPreset3.Name
-            { 54924, "经办统计" },  // FrmHome.Designer.cs:806 buttonListPreset3.Text
-            { 54936, "numYear" },  // FrmHome.Designer.cs:823 numericUpDownListYear.Name
-            { 54954, "btnYearSum" },  // FrmHome.Designer.cs:839 buttonListByYear.Name
-            { 54978, "年度统计" },  // FrmHome.Designer.cs:842 buttonListByYear.Text
-            { 54990, "btnWangLaiMonth" },  // FrmHome.Designer.cs:853 buttonListExtra1.Name
-            { 55024, "往来方年度统计" },  // FrmHome.Designer.cs:856 buttonListExtra1.Text
-            { 55042, "btnFenLeiMonth" },  // FrmHome.Designer.cs:867 buttonListExtra2.Name
-            { 55074, "分类年度统计" },  // FrmHome.Designer.cs:870 buttonListExtra2.Text
-            { 55090, "btnTagMonth" },  // FrmHome.Designer.cs:881 buttonListExtra3.Name
-            { 55116, "标签年度统计" },  // FrmHome.Designer.cs:884 buttonListExtra3.Text
-            { 55132, "btnUserMonth" },  // FrmHome.Designer.cs:895 buttonListExtra4.Name
-            { 55160, "经办年度统计" },  // FrmHome.Designer.cs:898 buttonListExtra4.Text
-            { 55176, "统计图表" },  // FrmHome.Designer.cs:912 tabPageChart.Text
-            { 55188, "dtFrom2" },  // FrmHome.Designer.cs:976 dateTimePickerChartStart.Name
-            { 55206, "dtTo2" },  // FrmHome.Designer.cs:995 dateTimePickerChartEnd.Name
-            { 55220, "numYear2" },  // FrmHome.Designer.cs:1068 numericUpDownChartYear.Name
-            { 55240, "list.png" },  // FrmHome.Designer.cs:1095
-            { 55260, "chart.png" },  // FrmHome.Designer.cs:1096
-            { 55354, "frmHome" },  // FrmHome.Designer.cs:1107 Name
+            { 53646, "panel1" },  // frmHome.Designer.cs:127 panelTop.Name
+            { 53662, "roundPanel2" },  // frmHome.Designer.cs:142 cardPanel2.Name
+            { 53688, "lblZrTotal" },  // frmHome.Designer.cs:152 labelCard2Value3.Name
+            { 53712, "昨日合计：" },  // frmHome.Designer.cs:164 labelCard2Caption3.Text
+            { 53726, "lblZrPaid" },  // frmHome.Designer.cs:171 labelCard2Value2.Name
+            { 53748, "lblZrLiuRu" },  // frmHome.Designer.cs:180 labelCard2Value1.Name
+            { 53772, "昨日流出：" },  // frmHome.Designer.cs:192 labelCard2Caption2.Text
+            { 53786, "昨日流入：" },  // frmHome.Designer.cs:202 labelCard2Caption1.Text
+            { 53800, "昨日统计" },  // frmHome.Designer.cs:212 labelCard2Title.Text
+            { 53812, "roundPanel6" },  // frmHome.Designer.cs:225 cardPanel6.Name
+            { 53838, "lblBnHeJi" },  // frmHome.Designer.cs:235 labelCard6Value3.Name
+            { 53864, "本年合计：" },  // frmHome.Designer.cs:247 labelCard6Caption3.Text
+            { 53878, "lblBnOutgo" },  // frmHome.Designer.cs:254 labelCard6Value2.Name
+            { 53902, "lblBnIncome" },  // frmHome.Designer.cs:263 labelCard6Value1.Name
+            { 53928, "本年流出：" },  // frmHome.Designer.cs:275 labelCard6Caption2.Text
+            { 53942, "本年流入：" },  // frmHome.Designer.cs:285 labelCard6Caption1.Text
+            { 53956, "本年统计" },  // frmHome.Designer.cs:295 labelCard6Title.Text
+            { 53968, "roundPanel5" },  // frmHome.Designer.cs:308 cardPanel5.Name
+            { 53994, "lblSyTotal" },  // frmHome.Designer.cs:318 labelCard5Value3.Name
+            { 54030, "上月合计：" },  // frmHome.Designer.cs:330 labelCard5Caption3.Text
+            { 54044, "lblSyLiuChu" },  // frmHome.Designer.cs:337 labelCard5Value2.Name
+            { 54078, "lblSyIncome" },  // frmHome.Designer.cs:346 labelCard5Value1.Name
+            { 54114, "上月流出：" },  // frmHome.Designer.cs:358 labelCard5Caption2.Text
+            { 54128, "上月流入：" },  // frmHome.Designer.cs:368 labelCard5Caption1.Text
+            { 54142, "上月统计" },  // frmHome.Designer.cs:378 labelCard5Title.Text
+            { 54154, "roundPanel4" },  // frmHome.Designer.cs:391 cardPanel4.Name
+            { 54180, "lblByTotal" },  // frmHome.Designer.cs:401 labelCard4Value3.Name
+            { 54208, "本月合计：" },  // frmHome.Designer.cs:413 labelCard4Caption3.Text
+            { 54222, "lblByLiuChu" },  // frmHome.Designer.cs:420 labelCard4Value2.Name
+            { 54248, "lblByLiuRu" },  // frmHome.Designer.cs:429 labelCard4Value1.Name
+            { 54276, "本月流出：" },  // frmHome.Designer.cs:441 labelCard4Caption2.Text
+            { 54290, "本月流入：" },  // frmHome.Designer.cs:451 labelCard4Caption1.Text
+            { 54304, "本月统计" },  // frmHome.Designer.cs:461 labelCard4Title.Text
+            { 54316, "roundPanel3" },  // frmHome.Designer.cs:474 cardPanel3.Name
+            { 54342, "lblBzHeJi" },  // frmHome.Designer.cs:484 labelCard3Value3.Name
+            { 54368, "本周合计：" },  // frmHome.Designer.cs:496 labelCard3Caption3.Text
+            { 54382, "lblBzOutgo" },  // frmHome.Designer.cs:503 labelCard3Value2.Name
+            { 54406, "lblBzIncome" },  // frmHome.Designer.cs:512 labelCard3Value1.Name
+            { 54432, "本周流出：" },  // frmHome.Designer.cs:524 labelCard3Caption2.Text
+            { 54446, "本周流入：" },  // frmHome.Designer.cs:534 labelCard3Caption1.Text
+            { 54460, "本周统计" },  // frmHome.Designer.cs:544 labelCard3Title.Text
+            { 54472, "roundPanel1" },  // frmHome.Designer.cs:557 cardPanel1.Name
+            { 54498, "lblJrTotal" },  // frmHome.Designer.cs:569 labelCard1Value3.Name
+            { 54522, "今日合计：" },  // frmHome.Designer.cs:581 labelCard1Caption3.Text
+            { 54536, "lblJrPaid" },  // frmHome.Designer.cs:588 labelCard1Value2.Name
+            { 54558, "lblJrLiuRu" },  // frmHome.Designer.cs:597 labelCard1Value1.Name
+            { 54582, "今日流出：" },  // frmHome.Designer.cs:609 labelCard1Caption2.Text
+            { 54596, "今日流入：" },  // frmHome.Designer.cs:619 labelCard1Caption1.Text
+            { 54610, "今日统计" },  // frmHome.Designer.cs:629 labelCard1Title.Text
+            { 54622, "tabControlExt1" },  // frmHome.Designer.cs:638 tabControlMain.Name
+            { 54654, "统计列表" },  // frmHome.Designer.cs:658 tabPageList.Text
+            { 54666, "panel2" },  // frmHome.Designer.cs:667 panelList.Name
+            { 54686, "dg1" },  // frmHome.Designer.cs:676 dataGridViewList.Name
+            { 54708, "panel3" },  // frmHome.Designer.cs:689 panelListToolbar.Name
+            { 54732, "flpList" },  // frmHome.Designer.cs:712 flowLayoutPanelList.Name
+            { 54754, "日期：" },  // frmHome.Designer.cs:725 labelListDate.Text
+            { 54764, "dtFrom" },  // frmHome.Designer.cs:731 dateTimePickerListStart.Name
+            { 54780, "到" },  // frmHome.Designer.cs:744 labelListTo.Text
+            { 54786, "dtTo" },  // frmHome.Designer.cs:750 dateTimePickerListEnd.Name
+            { 54798, "btnLsQuery" },  // frmHome.Designer.cs:761 buttonListWangLai.Name
+            { 54830, "往来方统计" },  // frmHome.Designer.cs:764 buttonListWangLai.Text
+            { 54844, "btnFenLei" },  // frmHome.Designer.cs:775 buttonListFenLei.Name
+            { 54866, "分类统计" },  // frmHome.Designer.cs:778 buttonListFenLei.Text
+            { 54878, "btnTag" },  // frmHome.Designer.cs:789 buttonListTag.Name
+            { 54894, "标签统计" },  // frmHome.Designer.cs:792 buttonListTag.Text
+            { 54906, "btnUser" },  // frmHome.Designer.cs:803 buttonListJingBanRen.Name
+            { 54924, "经办统计" },  // frmHome.Designer.cs:806 buttonListJingBanRen.Text
+            { 54936, "numYear" },  // frmHome.Designer.cs:823 numericUpDownListYear.Name
+            { 54954, "btnYearSum" },  // frmHome.Designer.cs:839 buttonListByYear.Name
+            { 54978, "年度统计" },  // frmHome.Designer.cs:842 buttonListByYear.Text
+            { 54990, "btnWangLaiMonth" },  // frmHome.Designer.cs:853 buttonListWangLaiYear.Name
+            { 55024, "往来方年度统计" },  // frmHome.Designer.cs:856 buttonListWangLaiYear.Text
+            { 55042, "btnFenLeiMonth" },  // frmHome.Designer.cs:867 buttonListFenLeiYear.Name
+            { 55074, "分类年度统计" },  // frmHome.Designer.cs:870 buttonListFenLeiYear.Text
+            { 55090, "btnTagMonth" },  // frmHome.Designer.cs:881 buttonListTagYear.Name
+            { 55116, "标签年度统计" },  // frmHome.Designer.cs:884 buttonListTagYear.Text
+            { 55132, "btnUserMonth" },  // frmHome.Designer.cs:895 buttonListJingBanRenYear.Name
+            { 55160, "经办年度统计" },  // frmHome.Designer.cs:898 buttonListJingBanRenYear.Text
+            { 55176, "统计图表" },  // frmHome.Designer.cs:912 tabPageChart.Text
+            { 55188, "dtFrom2" },  // frmHome.Designer.cs:976 dateTimePickerChartStart.Name
+            { 55206, "dtTo2" },  // frmHome.Designer.cs:995 dateTimePickerChartEnd.Name
+            { 55220, "numYear2" },  // frmHome.Designer.cs:1068 numericUpDownChartYear.Name
+            { 55240, "list.png" },  // frmHome.Designer.cs:1095
+            { 55260, "chart.png" },  // frmHome.Designer.cs:1096
+            { 55354, "frmHome" },  // frmHome.Designer.cs:1107 Name
             { 55728, "btnSchName" },  // frmDaily.cs:1721 btnSearchName.Name
             { 55752, "检索" },  // frmDaily.cs:1655 btnSearchDate.Text
             { 55782, "账目明细管理" },  // frmDaily.cs:1799 Text
