@@ -70,8 +70,7 @@ namespace com.PelraVo.Common
                     candidate = TString.getConstStr(text, length, Encoding.Default.BodyName);
                     length++;
                     Size candidateSize = TextRenderer.MeasureText(candidate, font);
-                    bool fits = limit > candidateSize.Width;
-                    if (!fits)
+                    if (!(limit > candidateSize.Width))
                     {
                         break;
                     }
@@ -108,28 +107,23 @@ namespace com.PelraVo.Common
             this.lblMessage.AutoSize = false;
             this.lblMessage.Width = (int)Math.Ceiling((double)widthPerByte * 45.0);
             this.lblMessage.Height = lineHeight * lineCount;
-            bool heightBand1 = this.lblMessage.Height >= 30 && this.lblMessage.Height < 45;
-            if (heightBand1)
+            if (this.lblMessage.Height >= 30 && this.lblMessage.Height < 45)
             {
                 this.lblMessage.Location = new Point(this.lblMessage.Location.X, this.lblMessage.Location.Y - 12);
             }
-            bool heightBand2 = this.lblMessage.Height >= 45 && this.lblMessage.Height < 60;
-            if (heightBand2)
+            if (this.lblMessage.Height >= 45 && this.lblMessage.Height < 60)
             {
                 this.lblMessage.Location = new Point(this.lblMessage.Location.X, this.lblMessage.Location.Y - 20);
             }
-            bool heightBand3 = this.lblMessage.Height >= 60 && this.lblMessage.Height < 75;
-            if (heightBand3)
+            if (this.lblMessage.Height >= 60 && this.lblMessage.Height < 75)
             {
                 this.lblMessage.Location = new Point(this.lblMessage.Location.X, this.lblMessage.Location.Y - 30);
             }
-            bool heightBand4 = this.lblMessage.Height >= 75 && this.lblMessage.Height < 90;
-            if (heightBand4)
+            if (this.lblMessage.Height >= 75 && this.lblMessage.Height < 90)
             {
                 this.lblMessage.Location = new Point(this.lblMessage.Location.X, this.lblMessage.Location.Y - 40);
             }
-            bool heightBand5 = this.lblMessage.Height >= 90 && this.lblMessage.Height < 105;
-            if (heightBand5)
+            if (this.lblMessage.Height >= 90 && this.lblMessage.Height < 105)
             {
                 this.lblMessage.Location = new Point(this.lblMessage.Location.X, this.lblMessage.Location.Y - 50);
             }
@@ -164,8 +158,7 @@ namespace com.PelraVo.Common
 
         private void panelTitle_MouseMove(object sender, MouseEventArgs e)
         {
-            bool dragging = leftFlag;
-            if (dragging)
+            if (leftFlag)
             {
                 int offsetX = e.X - mouseOff.X;   //发上移动后的物体坐标，需要计算偏移量
                 int offsetY = e.Y - mouseOff.Y;
@@ -244,8 +237,7 @@ namespace com.PelraVo.Common
         #region Generated Code
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing && this.components != null;
-            if (flag)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }

@@ -60,8 +60,7 @@ namespace com.PelraVo.Common
         #region Generated Code
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing && this.components != null;
-            if (flag)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }
