@@ -224,7 +224,10 @@ namespace com.PelraVo.Data.SQLite
 				comm.CommandType = CommandType.Text;
 				for (int i = 0; i < Sqls.Count; i++)
 				{
-					if (!string.IsNullOrEmpty(Sqls[i].ToString().Trim()))
+					object[] p = Sqls[i] as object[];
+					if (p != null)
+						ExeSQL((string)p[0], (string[])p[1], (object[])p[2], (System.Data.DbType[])p[3]);
+					else if (!string.IsNullOrEmpty(Sqls[i].ToString().Trim()))
 					{
 						comm.CommandText = Sqls[i].ToString();
 						comm.ExecuteNonQuery();

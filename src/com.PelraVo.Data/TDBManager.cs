@@ -204,6 +204,11 @@ namespace com.PelraVo.Data
 		{
             try
             {
+                if (TDBManager.bTransationBegin)
+                {
+                    TDBManager.arrTransationSQL.Add(new object[] { SQL, Params, Values, ParamDbType });
+                    return 168;
+                }
                 IDBManager DBManager = null;
                 switch (DBType)
                 {
@@ -233,6 +238,11 @@ namespace com.PelraVo.Data
         {
             try
             {
+                if (TDBManager.bTransationBegin)
+                {
+                    TDBManager.arrTransationSQL.Add(new object[] { SQL, Params, Values, ParamDbType });
+                    return 168;
+                }
                 string DBConnectString = TDBServerUtil.GetDBConnectString(DBType, DBServer);
                 IDBManager DBManager = null;
                 switch (DBType)

@@ -186,7 +186,10 @@ namespace com.PelraVo.Data
 				comm.CommandType = CommandType.Text;
 				for (int i = 0; i < SQLs.Count; i++)
 				{
-					if (!string.IsNullOrEmpty(SQLs[i].ToString().Trim()))
+					object[] p = SQLs[i] as object[];
+					if (p != null)
+						ExeSQL((string)p[0], (string[])p[1], (object[])p[2], (System.Data.DbType[])p[3]);
+					else if (!string.IsNullOrEmpty(SQLs[i].ToString().Trim()))
 					{
 						comm.CommandText = SQLs[i].ToString();
 						comm.ExecuteNonQuery();

@@ -31,19 +31,21 @@ namespace YWLiuShui.Tests
         {
             TDBManager.BeginTransation();
             TDBManager.ExeSQL("insert into rptFormat(name) values ('c')");
+            TDBManager.ExeSQL("insert into rptFormat(name) values (@n)", new[] { "@n" }, new object[] { "p" }, new[] { DbType.String });
             Assert.Empty(TDBManager.GetDataTable("select * from rptFormat").Rows);
             Assert.True(TDBManager.CommitTransation());
-            Assert.Single(TDBManager.GetDataTable("select * from rptFormat").Rows);
+            Assert.Equal(2, TDBManager.GetDataTable("select * from rptFormat").Rows.Count);
 
             TDBManager.BeginTransation();
             TDBManager.ExeSQL("insert into rptFormat(name) values ('d')");
+            TDBManager.ExeSQL("insert into rptFormat(name) values (@n)", new[] { "@n" }, new object[] { "q" }, new[] { DbType.String });
             TDBManager.RollBackTransation();
-            Assert.Single(TDBManager.GetDataTable("select * from rptFormat").Rows);
+            Assert.Equal(2, TDBManager.GetDataTable("select * from rptFormat").Rows.Count);
 
             TDBManager.BeginTransation();
             Assert.True(TDBManager.CommitTransation());
             Assert.Equal(1, TDBManager.ExeSQL("insert into rptFormat(name) values ('e')"));
-            Assert.Equal(2, TDBManager.GetDataTable("select * from rptFormat").Rows.Count);
+            Assert.Equal(3, TDBManager.GetDataTable("select * from rptFormat").Rows.Count);
         }
 
         [Fact]
