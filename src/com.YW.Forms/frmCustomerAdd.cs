@@ -101,6 +101,7 @@ namespace com.YW.Forms
         }
             catch (Exception err)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(err.Message);
                 TLog log = new TLog(TConst.LogFileName);
                 log.PageName = this.Text;

@@ -253,6 +253,7 @@ namespace com.YW.Forms
             }
             catch (Exception ex)
             {
+                TDBTransation.RollBackTransation();
                 TMsgBox.showError(ex.Message);
                 TLog tlog = new TLog(TConst.LogFileName);
                 tlog.PageName = this.Text;
