@@ -42,9 +42,9 @@ namespace com.YW.DALSQLServer
             try
             {
                 StringBuilder strSql = new StringBuilder();
-                strSql.Append("SELECT top 1 gmonth,gMemberID,MemberName,BumenName,gZong,gJiangjin,gbutie,gotherbu,");
+                strSql.Append("SELECT gmonth,gMemberID,MemberName,BumenName,gZong,gJiangjin,gbutie,gotherbu,");
                 strSql.Append("gshebao,ggongjijin,ggeshui,gjie,gotherkou,gzongshiji,gmemo,gmodifyTime,gdepartemnetid,projectcode,gdays ");
-                strSql.Append("from v_gongzi where gid='" + EscapeSql(gname) + "'");
+                strSql.Append("from v_gongzi where gid='" + EscapeSql(gname) + "' limit 1");
 
                 DataTable dt = TDBManager.GetDataTable(strSql.ToString());
                 if (dt.Rows.Count > 0)
@@ -88,9 +88,9 @@ namespace com.YW.DALSQLServer
             try
             {
                 StringBuilder strSql = new StringBuilder();
-                strSql.Append("SELECT top 1 gmonth,gMemberID,MemberName,BumenName,gZong,gJiangjin,gbutie,gotherbu,");
+                strSql.Append("SELECT gmonth,gMemberID,MemberName,BumenName,gZong,gJiangjin,gbutie,gotherbu,");
                 strSql.Append("gshebao,ggongjijin,ggeshui,gjie,gotherkou,gzongshiji,gmemo,gmodifyTime,gdepartemnetid,projectcode,gdays,gid ");
-                strSql.Append("from v_gongzi where nian like '" + EscapeSql(month) + "' and gMemberID='" + EscapeSql(UserID) + "' ");
+                strSql.Append("from v_gongzi where nian like '" + EscapeSql(month) + "' and gMemberID='" + EscapeSql(UserID) + "' limit 1");
 
                 DataTable dt = TDBManager.GetDataTable(strSql.ToString());
                 if (dt.Rows.Count > 0)
